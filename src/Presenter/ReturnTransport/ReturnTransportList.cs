@@ -1,0 +1,140 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using log4net;
+using ElbeRel.Model;
+using ElbeRel.Presenter.Notice;
+using ElbeRel.Presenter.Routesheet;
+using ElbeRel.View;
+using ElbeRel.View.ReturnTransport;
+using ElbeRel.Model.Shipping;
+
+#endregion
+
+namespace ElbeRel.Presenter.ReturnTransport
+{
+    internal partial class ReturnTransportList : PresenterBase<TList>
+    {
+        private static ILog _logger = LogManager.GetLogger(typeof (ReturnTransportList));
+        private const string PRINT_WIZYTYLISTA = "Lista Op. zwrotne";
+        private const string PRM_WIZYTYLISTA_DATA = "DataZakres";
+
+        private Regex _licPlateRegex;
+
+        private DateTime _startDate;
+        private DateTime _endDate;
+
+        private PrintControler _printCntrl;
+        private ReportDocument _reportDoc;
+        private ParameterRangeValue _prmDateRange;
+
+        public ReturnTransportList()
+        {
+            View = new TList();
+            View.GetDataForDate += GetRTForDate;
+            View.FiltrRetTransports += GetRetTransportsWithFilter;
+            View.ExportData += ExportData;
+            View.ShowRTInfo += ShowRetTransport;
+            View.SetRTStatus += SetRetTransportState;
+            View.ViewRouteSheet += ViewRouteSheet;
+            View.CreateRouteSheet += CreateRouteSheet;
+            View.PrintData += PrintData;
+            BindRetTransportStates();
+        }
+
+        #region Private methods
+        internal UserControl GetView()
+        {
+            return View;
+        }
+
+        private void BindRetTransportStates()
+        {
+            // An empty first entry lets the filter select no status.
+            List<string> _stateList = Enum.GetNames(typeof(Status)).ToList();
+            _stateList.Insert(0,string.Empty);
+            View.BindStates(_stateList);
+        }
+
+        private void ExportData(DataGridView dgv)
+        {
+            DataExport _exp = new DataExport();
+            _exp.ExportDataGridtoCsv(dgv);
+        }
+
+        private void PrintData()
+        {
+            try
+            {
+                _reportDoc = new ReportDocument();
+                _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_WIZYTYLISTA));
+
+                _prmDateRange = new ParameterRangeValue();
+                // The range is taken from _startDate and _endDate, which are set elsewhere in this
+                // partial class; before they are set they hold DateTime.MinValue.
+                _prmDateRange.StartValue = _startDate;
+                _prmDateRange.EndValue = _endDate;
+                _reportDoc.SetParameterValue(PRM_WIZYTYLISTA_DATA, _prmDateRange);
+                _printCntrl = new PrintControler(_reportDoc);
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(ex.Message);
+            }
+        }
+
+        private void ShowRetTransport(int id)
+        {
+            RetTransportInfo dlg = new RetTransportInfo(id);
+            dlg.ShowView();
+        }
+
+        /// <summary>
+        /// The state is saved straight away through SubmitChanges. The confirmation message builds
+        /// the document symbol with a second database call, and if that call fails after saving, an
+        /// error is shown even though the status was already changed.
+        /// </summary>
+        private void SetRetTransportState(int id, short state)
+        {
+            try
+            {
+                var rt = DataContext.UPRS_RetPackageTransport.Where(v => v.ID == id).Single();
+                rt.State = state;
+                DataContext.SubmitChanges();
+                MessageBox.Show("Transport Op. zwrotne nr: " + DataContext.UPRS_DocGetSymbol((int) rt.DocType, rt.DocNo,
+                    rt.RegDate) + " został zmieniony.", "Zmiana statusu", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                View.RefreshData();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Wystąpił błąd podczas zmiany statusu.","Błąd",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                _logger.Error(ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Creates a new presenter each time with newRoute true, so the sheet is inserted on save.
+        /// </summary>
+        private void CreateRouteSheet(int docid)
+        {
+            RouteSheetReturnTransport rst = new RouteSheetReturnTransport(true);
+            rst.CreateNewRouteSheet(docid);
+        }
+
+        /// <summary>
+        /// With newRoute false the sheet opens in update mode.
+        /// </summary>
+        private void ViewRouteSheet(int id)
+        {
+            RouteSheetReturnTransport rst = new RouteSheetReturnTransport(false);
+            rst.ShowRouteSheet(id);
+        }
+        #endregion
+    }
+}

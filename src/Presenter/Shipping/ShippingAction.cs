@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.Linq;
+
+namespace ElbeRel.Presenter.Shipping
+{
+    /// <summary>
+    /// Presenter that closes a shipment when its vehicle leaves. All the work runs from the
+    /// constructor, and only for the Out direction.
+    /// </summary>
+    class ShippingAction : PresenterBase<View.IView>
+    {
+        private static log4net.ILog _logger = log4net.LogManager.GetLogger(typeof(ShippingAction));
+
+        private Model.UPRS_Shipping _shipping;
+        private int _gateNo;
+        private string _licPlate;
+        private VehicleRegister _vehicleRegister;
+
+        /// <summary>
+        /// For any direction other than Out, the constructor only stores the gate number.
+        /// </summary>
+        public ShippingAction(int gateNo, VDRS_BRIVOTOData.ActionType inout)
+        {
+            _gateNo = gateNo;
+            if (inout == VDRS_BRIVOTOData.ActionType.Out)
+            {
+                ShippingtActionOut();
+            }
+        }
+
+        private void GetLicPlate()
+        {
+            _vehicleRegister = new VehicleRegister(_gateNo, VDRS_BRIVOTOData.ActionType.Out);
+            _licPlate = _vehicleRegister.GetLicPlate();
+
+        }
+
+        private void ShippingtActionOut()
+        {
+            this.GetLicPlate();
+            try
+            {
+                _shipping = GetShippingByLicPlate(_licPlate);
+				
+                if (_shipping != null)
+                {
+                    View.Shipping.DialogShipSealMarket dialog = new View.Shipping.DialogShipSealMarket();
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        _shipping.SealNo = dialog.Values;
+                        _shipping.State = 2;
+                    }
+
+                    // Changes are submitted and the confirmation is shown whether or not the
+                    // operator pressed OK in the seal dialog.
+                    DataContext.SubmitChanges();
+
+                    MessageBox.Show(string.Format("Spedycja nr {0} została zakończona.", _shipping.DocNo),
+                        "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    using (View.ALMessageBox dlg = new View.ALMessageBox())
+                    {
+                        dlg.ShowMessage("Brak spedycji dla podanego numeru rejestracyjnego!", "Komunikat", MessageBoxIcon.Information);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Errors are only logged here, and the operator sees no message.
+                _logger.Error(ex.Message, ex);
+            }
+        }
+
+        private void GetSealAndMarket()
+        {
+
+        }
+
+        private Model.UPRS_Shipping GetShippingByLicPlate(string licPlate)
+        {
+            Model.UPRS_Shipping result;
+            try
+            {
+                // Single throws when no confirmed shipment matches or when several do. Both cases
+                // return null, so duplicates read as "no shipment".
+                result = 
+					this.DataContext.UPRS_Shipping.Single(v => v.LicPlate == _licPlate && v.State == (sbyte)Model.DocumentDefinition.RSDocState.Confirmed);
+            }
+            catch (Exception)
+            {
+
+                result = null;
+            }
+            return result;
+        }
+    }
+}

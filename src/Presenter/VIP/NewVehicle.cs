@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using log4net;
+using ElbeRel.View.VIP;
+
+namespace ElbeRel.Presenter.VIP
+{
+    class NewVehicle :PresenterBase<Vehicle>
+    {
+        static ILog _logger = LogManager.GetLogger(typeof(NewVehicle));
+
+        public NewVehicle()
+        {
+            View = new Vehicle();
+            View.CreateControl();
+            View.SaveChanges += (new Action(SaveVehicle));
+            View.CheckLicPlateInDB += (new Func<string, bool>(CheckLicPlate));
+            SetProperties();
+       }
+        private void SaveVehicle()
+        {
+            try
+            {
+                Model.UPRS_VIPVehicle UPRS_VIPVehicle = new Model.UPRS_VIPVehicle();
+                UPRS_VIPVehicle.LicPlate = View.LicPlate;
+                UPRS_VIPVehicle.CarModel = View.CarModel;
+                UPRS_VIPVehicle.Driver = View.Driver;
+                UPRS_VIPVehicle.Description = View.Description;
+                UPRS_VIPVehicle.AlertType = View.AlertType;
+
+                // Creator and modifier are both the logged-in user's UID on a new record.
+                UPRS_VIPVehicle.OpeCreate = ElbeRel.Model.User.UserSession.Instance.UID;
+                UPRS_VIPVehicle.OpeMod = ElbeRel.Model.User.UserSession.Instance.UID;
+                // Modification time comes from the database clock, not the local machine.
+                UPRS_VIPVehicle.ModTime = DataContext.GetDate();
+
+                DataContext.UPRS_VIPVehicle.InsertOnSubmit(UPRS_VIPVehicle);
+                DataContext.SubmitChanges();
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(ex.Message, ex);
+                System.Windows.Forms.MessageBox.Show("Wystąpił błąd podczas zapisu danych!", "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Closes the form whether the save succeeded or failed, so a failed entry is lost.
+                View.Close();
+            }
+        }
+
+        private void SetProperties()
+        {
+            // The form shows the login name, while the saved record stores the UID.
+            View.OpeCreate = ElbeRel.Model.User.UserSession.Instance.ULogin;
+            View.OpeMod = ElbeRel.Model.User.UserSession.Instance.ULogin;
+            View.ModTime = DataContext.GetDate().ToString();
+        }
+        /// <summary>
+        /// Returns true when no stored vehicle has this plate, false when one or more do.
+        /// </summary>
+        private bool CheckLicPlate(string licPlate)
+        {
+            int count = DataContext.UPRS_VIPVehicle.Count(x => x.LicPlate == licPlate);
+            if (count > 0)
+            {
+                return false;
+            }
+            else
+            {
+                return true;
+            }
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using log4net;
+using ElbeRel.View.Vehicle;
+
+namespace ElbeRel.Presenter.Vehicle
+{
+    class VehicleList : PresenterBase<List>
+    {
+        private static readonly ILog _logger = LogManager.GetLogger(typeof(VehicleList));
+
+        public VehicleList()
+        {
+            View = new List();
+            // The first load runs here directly, before the GetData handler is attached, so it
+            // does not go through the view's event.
+            GetVehicleList();
+
+            View.GetData += GetVehicleList;
+            View.ChangeSort += ChangeSortOrder;
+        }
+
+        public UserControl GetView()
+        {
+            return View;
+        }
+        
+        private void GetVehicleList()
+        {
+            try
+            {
+                // The query is deferred, so each Count() below sends its own query. The totals
+                // come from separate reads of the table.
+                var vehicles = from vehicle in DataContext.UPRS_VehiclesOnSite select vehicle;
+                // With no vehicles on site, nothing is bound and the count fields keep their
+                // previous text.
+                if (vehicles.Count() > 0)
+                {
+                    View.BindVehiclesList(vehicles);
+                    var CountSupply = vehicles.Count(x => x.DocType == 1010);
+                    var CountShipping = vehicles.Count(x => x.DocType == 1020);
+                    var CountRetTransport = vehicles.Count(x => x.DocType == 1030);
+                    var CountOtherVisit = vehicles.Count(x => x.DocType == 1040);
+
+                    View.CountSupply = CountSupply.ToString();
+                    View.CountShipping = CountShipping.ToString();
+                    View.CountRetTransport = CountRetTransport.ToString();
+                    View.CountOtherVisit = CountOtherVisit.ToString();
+                    View.CountTotal = vehicles.Count().ToString();
+                }
+                
+            }
+            catch (Exception exception)
+            {
+                // Only the message is logged. The view keeps whatever it showed before.
+                _logger.Error(exception.Message);
+            }
+        }
+        
+        private void ChangeSortOrder()
+        {
+            
+        }
+        
+    }
+}
