@@ -38,10 +38,10 @@ namespace ElbeRel
         #region Constructor
         public VDRS_BRIVOTOData()
         {
-            if(string.IsNullOrEmpty(Settings.Default.BRIVOTODataPath))
+            if(string.IsNullOrEmpty(Properties.Settings.Default.BRIVOTODataPath))
                 return;
 
-            DATA_PATH = Settings.Default.BRIVOTODataPath;
+            DATA_PATH = Properties.Settings.Default.BRIVOTODataPath;
         }
 
         #endregion
@@ -182,15 +182,15 @@ namespace ElbeRel
                 
                 case ActionType.In:
                     if (gateNo == 1)
-                        return Settings.Default.G1INCam;
+                        return Properties.Settings.Default.G1INCam;
                     else
-                        return Settings.Default.G2INCam;
+                        return Properties.Settings.Default.G2INCam;
 
                 case ActionType.Out:
                     if (gateNo == 1)
-                        return Settings.Default.G1OUTCam;
+                        return Properties.Settings.Default.G1OUTCam;
                     else
-                        return Settings.Default.G2OUTCam;
+                        return Properties.Settings.Default.G2OUTCam;
                     
                 default:
                     return 0;

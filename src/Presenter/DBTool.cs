@@ -60,7 +60,7 @@ namespace ElbeRel.Presenter
 
         public bool CheckSqlConnection()
         {
-            using (SqlConnection con = new SqlConnection(Settings.Default.VDRSConnectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.VDRSConnectionString))
             {
                 using (SqlCommand cmd = new SqlCommand("USE VDRS", con))
                 {

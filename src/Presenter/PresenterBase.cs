@@ -54,7 +54,7 @@ namespace ElbeRel.Presenter
             {
                 if (_dataContext == null)
                 {
-                    _dataContext = new UPRSDataContext(Settings.Default.VDRSConnectionString);
+                    _dataContext = new UPRSDataContext(Properties.Settings.Default.VDRSConnectionString);
                 }
                 return _dataContext;
             }

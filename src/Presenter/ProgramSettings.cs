@@ -37,27 +37,27 @@ namespace ElbeRel.Presenter
                 case 1:
                     if (direction == "IN")
                     {
-                        Settings.Default.G1INCam = camno;
+                        Properties.Settings.Default.G1INCam = camno;
                     }
                     else
                     {
-                        Settings.Default.G1OUTCam = camno;
+                        Properties.Settings.Default.G1OUTCam = camno;
                     }
                     break;
                 case 2:
                     if (direction == "IN")
                     {
-                        Settings.Default.G2INCam = camno;
+                        Properties.Settings.Default.G2INCam = camno;
                     }
                     else
                     {
-                        Settings.Default.G2OUTCam = camno;
+                        Properties.Settings.Default.G2OUTCam = camno;
                     }
                     break;
             }
             // Each camera change is saved to user settings at once, not only when the dialog's
             // save button is pressed.
-            Settings.Default.Save();
+            Properties.Settings.Default.Save();
         }
 
         private void RunAtStartup(bool run)

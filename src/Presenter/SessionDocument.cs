@@ -5,7 +5,7 @@ using ElbeRel.Model;
 using ElbeRel.View;
 using System.Data.Linq;
 
-using ElbeRel.Model.DocumentDefinition;
+using static ElbeRel.Model.DocumentDefinition;
 using System.Transactions;
 using ElbeRel.Properties;
 using log4net;
@@ -73,11 +73,11 @@ namespace ElbeRel.Presenter
                 {
                     // The row always stores the GUID from the settings, never the clientGUID
                     // argument.
-                    DataContext.UPRS_DocSession.InsertOnSubmit(new UPRS_DocSession { ID_Doc = docID, DocType = docType, Client = Settings.Default.ClientGUID});
+                    DataContext.UPRS_DocSession.InsertOnSubmit(new UPRS_DocSession { ID_Doc = docID, DocType = docType, Client = Properties.Settings.Default.ClientGUID});
                     DataContext.SubmitChanges();
                     // The local entry is added only after the insert is submitted, so the list
                     // does not hold rows that failed to save.
-                    _localList.Add(new UPRS_DocSession { ID_Doc = docID, DocType = docType, Client = Settings.Default.ClientGUID });
+                    _localList.Add(new UPRS_DocSession { ID_Doc = docID, DocType = docType, Client = Properties.Settings.Default.ClientGUID });
                     ts.Complete();
                 }
             }

@@ -94,7 +94,7 @@ namespace ElbeRel.View
             InitializeComponent();
             // This overrides the 250 ms set in the designer, so the flash rate comes only from the
             // settings.
-            timer1.Interval = (int)Settings.Default.VIPAnimInterval;
+            timer1.Interval = (int)Properties.Settings.Default.VIPAnimInterval;
         }
 
         #endregion
@@ -149,7 +149,7 @@ namespace ElbeRel.View
                     _imgIndex = 2;
                     break;
             }
-            _msgAnimCount = (int)Settings.Default.VIPAnimCount;
+            _msgAnimCount = (int)Properties.Settings.Default.VIPAnimCount;
             timer1.Enabled = true;
         }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using ElbeRel.Model;
 using System.Windows.Forms;
 using log4net;
-using ElbeRel.Model.Repository;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 

@@ -9,7 +9,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using log4net;
 using ElbeRel.Model;
-using ElbeRel.Model.Shipping;
+using static ElbeRel.Model.Shipping;
 using ElbeRel.Presenter.Notice;
 using ElbeRel.Settings;
 using ElbeRel.View.OtherVisit;
@@ -194,7 +194,7 @@ namespace ElbeRel.Presenter.OtherVisit
 			try
 			{
 				_reportDoc = new ReportDocument();
-				_reportDoc.Load(ElbeRel.Settings.ReportRepository.Instance.GetReportByName(PRINT_WIZYTYLISTA));
+				_reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_WIZYTYLISTA));
 
 				prmDateRange = new ParameterRangeValue();
 				// The report uses startDate and endDate, which this class never assigns, not the

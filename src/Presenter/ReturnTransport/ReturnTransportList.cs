@@ -13,7 +13,7 @@ using ElbeRel.Presenter.Notice;
 using ElbeRel.Presenter.Routesheet;
 using ElbeRel.View;
 using ElbeRel.View.ReturnTransport;
-using ElbeRel.Model.Shipping;
+using static ElbeRel.Model.Shipping;
 
 #endregion
 

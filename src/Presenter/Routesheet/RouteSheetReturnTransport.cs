@@ -267,7 +267,7 @@ namespace ElbeRel.Presenter.Routesheet
                     _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_ROUTESHEET_SHIPPING));
                     // The report is selected by the transport ID, not by the route-sheet ID.
                     _reportDoc.SetParameterValue(PRM_SHIP_ID, _retTransport.ID);
-                    _reportDoc.SetParameterValue("PrintLocusPage", Settings.Default.PrintLocusPage);  
+                    _reportDoc.SetParameterValue("PrintLocusPage", Properties.Settings.Default.PrintLocusPage);  
                     _printCntrl = new PrintControler(_reportDoc);                                            
                 }
                 catch (Exception e)

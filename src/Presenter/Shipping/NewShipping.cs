@@ -7,7 +7,7 @@ using ElbeRel.Model.User;
 using ElbeRel.View.Shipping;
 using ElbeRel.Presenter;
 using log4net;
-using ElbeRel.Model.Shipping;
+using static ElbeRel.Model.Shipping;
 using ElbeRel.Presenter.Routesheet;
 using ElbeRel.Properties;
 using System.Linq.Expressions;

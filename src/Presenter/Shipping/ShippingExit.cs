@@ -119,11 +119,11 @@ namespace ElbeRel.Presenter.Shipping
                 // With similar-plate search on, any open shipment whose plate is within the
                 // configured Levenshtein distance matches. More than one match makes
                 // SingleOrDefault throw, and the catch turns that into null.
-                if (Settings.Default.SearchSimilarPlate)
+                if (Properties.Settings.Default.SearchSimilarPlate)
                 {
                     var qL = DataContext.UPRS_Shipping
                             .Select(s => new { s, lev = DataContext.UPRS_GetLevenshtein(s.LicPlate, plate) })
-                            .Where(h => h.s.State == 1 && h.lev <= (int)Settings.Default.SearchSimilarValue)
+                            .Where(h => h.s.State == 1 && h.lev <= (int)Properties.Settings.Default.SearchSimilarValue)
                             .Select(h => h.s);
 
                     return qL.SingleOrDefault();

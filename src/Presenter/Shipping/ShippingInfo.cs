@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ElbeRel.Model;
-using ElbeRel.Model.Shipping;
+using static ElbeRel.Model.Shipping;
 using log4net;
 using ElbeRel.Properties;
 using ElbeRel.Model.User;
@@ -59,7 +59,7 @@ namespace ElbeRel.Presenter.Shipping
             UPRS_DocSession session = SessionDocument.Instance.GetDocumentActivity(_shipping.ID, _shipping.DocType);
             if (session == null ) 
             {
-                SessionDocument.Instance.AddDocumentSession(_shipping.ID, _shipping.DocType, Settings.Default.ClientGUID);
+                SessionDocument.Instance.AddDocumentSession(_shipping.ID, _shipping.DocType, Properties.Settings.Default.ClientGUID);
                 BindDataToView(_shipping);
                 ShowView();
             }
@@ -67,7 +67,7 @@ namespace ElbeRel.Presenter.Shipping
             {
                 // When this workstation already holds the lock, the form is not opened a second
                 // time; only a message is shown.
-                if (session.Client == Settings.Default.ClientGUID)
+                if (session.Client == Properties.Settings.Default.ClientGUID)
                 {
                    
                     using (View.ALMessageBox openmessage = new View.ALMessageBox()) {
@@ -170,7 +170,7 @@ namespace ElbeRel.Presenter.Shipping
                 UPRS_DocSession session = SessionDocument.Instance.GetDocumentActivity(_shipping.ID, _shipping.DocType);
                 if (session == null ) 
                     return;
-                if (session.Client == Settings.Default.ClientGUID) 
+                if (session.Client == Properties.Settings.Default.ClientGUID) 
                 {
                     SessionDocument.Instance.DestroySession(session);
                 }

@@ -304,7 +304,7 @@ namespace ElbeRel.Presenter.Supply
             {
                 if (_supply != null)
                 {
-                    _supply.State = (int)SupplyDef.Status.zakonczona;   //potwierdzenie realizacji, zakończenie dostawy
+                    _supply.State = (int)SupplyDef.Status.ukonczona;   //potwierdzenie realizacji, zakończenie dostawy
                     DataContext.SubmitChanges();    //update dokumentu
                     //wyświetl komunikat o zakończeniu
                     MessageBox.Show(string.Format("Dostawa nr {0} została zakończona.",

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ElbeRel.Model;
-using ElbeRel.Model.Menu;
 using ElbeRel.View;
 using ElbeRel.Model.User;
 using ElbeRel.View.Supply;

@@ -150,7 +150,7 @@ namespace ElbeRel.Presenter.Supply
                     UPRS_Supply supply = DataContext.UPRS_Supply.Where(s => s.ID == id).Single();
                     supply.State = status;
                     //Удаление авто из реестра при доставке
-                    if (status == (int)SupplyDef.Status.done || status == (int)SupplyDef.Status.cancel)
+                    if (status == (int)SupplyDef.Status.ukonczona || status == (int)SupplyDef.Status.anulowana)
                     {
                         // The vehicle is matched by plate text. Only the first matching record is
                         // removed, and a missing record is simply skipped.

@@ -5,13 +5,13 @@ using ElbeRel.View.VIP;
 
 namespace ElbeRel.Presenter.VIP
 {
-    class NewVehicle :PresenterBase<Vehicle>
+    class NewVehicle :PresenterBase<ElbeRel.View.VIP.Vehicle>
     {
         static ILog _logger = LogManager.GetLogger(typeof(NewVehicle));
 
         public NewVehicle()
         {
-            View = new Vehicle();
+            View = new ElbeRel.View.VIP.Vehicle();
             View.CreateControl();
             View.SaveChanges += (new Action(SaveVehicle));
             View.CheckLicPlateInDB += (new Func<string, bool>(CheckLicPlate));

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using ElbeRel.Model.Shipping;
+using static ElbeRel.Model.Shipping;
 using ElbeRel.Model.User;
 using ElbeRel.Settings;
 

@@ -12,12 +12,11 @@ using ElbeRel.Presenter.Notice;
 
 using log4net;
 using ElbeRel.Presenter.Supply;
-using ElbeRel.Presenter.ReturnPack;
 using ElbeRel.Presenter.Shipping;
 
 namespace ElbeRel.View.Shell
 {
-    public partial class Shell : Form, IShellView
+    public partial class Shell : Form, IShellView, IView
     {
         bool _loginAction = true;
         UserControl _activeControl;

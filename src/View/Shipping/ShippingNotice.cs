@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ElbeRel.Model;
-using ElbeRel.Model.SupplyDef;
+using static ElbeRel.Model.SupplyDef;
 
 #endregion
 

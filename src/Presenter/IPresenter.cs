@@ -1,0 +1,9 @@
+namespace ElbeRel.Presenter
+{
+    /// <summary>
+    /// Marks every presenter.
+    /// </summary>
+    public interface IPresenter
+    {
+    }
+}

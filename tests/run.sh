@@ -1,0 +1,36 @@
+#!/bin/bash
+# The test command: builds the program and its tests, starts PostgreSQL and the SQL Server
+# stand-in on a fresh VDRS database, runs the tests with Mono under Xvfb and stops what it
+# started. Its last line is "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")/.."
+root=$(pwd)
+
+dotnet build tests/ElbeRel.Tests -nologo -v q || exit 1
+
+if [ -f db/up.sh ]; then
+    bash db/up.sh --fresh || exit 1
+    trap 'bash "$root/db/down.sh"' EXIT
+fi
+
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+out=tests/ElbeRel.Tests/bin/Debug/net48
+export MONO_IOMAP=all
+export ELBEREL_PRINT_DIR="$root/$out/printed"
+rm -rf "$ELBEREL_PRINT_DIR" "$out/results.xml"
+
+(cd "$out" && timeout 2400 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" ElbeRel.Tests.dll -noshadow -parallel none -xml results.xml)
+code=$?
+
+python3 - "$out/results.xml" "$code" <<'PY'
+import sys, xml.etree.ElementTree as ET
+try:
+    a = ET.parse(sys.argv[1]).getroot().find("assembly")
+    passed, failed = int(a.get("passed")), int(a.get("failed")) + int(a.get("errors"))
+except Exception:
+    passed, failed = 0, 1
+if int(sys.argv[2]) != 0 and failed == 0:
+    failed = 1
+print("%d passed, %d failed" % (passed, failed))
+sys.exit(1 if failed else 0)
+PY
