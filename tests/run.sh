@@ -6,6 +6,10 @@ set -uo pipefail
 cd "$(dirname "$0")/.."
 root=$(pwd)
 
+# One run at a time on this machine: the runs share the database and the stand-in's port.
+exec 9>/tmp/elberel-tests.lock
+flock 9
+
 dotnet build tests/ElbeRel.Tests -nologo -v q || exit 1
 
 if [ -f db/up.sh ]; then
