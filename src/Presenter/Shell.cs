@@ -628,8 +628,14 @@ namespace ElbeRel.Presenter
 			}
 		}		
 		 
+		/// <summary>
+		/// Each tick of the view timer starts one count unless the previous one is still running.
+		/// </summary>
 		private void GetVehicleCount()
 		{
+			if (!bgWorkerVehicleCount.IsBusy) {
+				bgWorkerVehicleCount.RunWorkerAsync();
+			}
 		}
 		
 		//

@@ -92,7 +92,9 @@ namespace ElbeRel.View.Shell
             // 
             this.statusStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tslbAppStatus,
-            this.tslbUserData});
+            this.tslbUserData,
+            this.toolStripStatusLabel1,
+            this.tslbVehicleCount});
             this.statusStripMain.Location = new System.Drawing.Point(0, 708);
             this.statusStripMain.Name = "statusStripMain";
             this.statusStripMain.Size = new System.Drawing.Size(1008, 22);
