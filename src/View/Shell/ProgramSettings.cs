@@ -52,14 +52,15 @@ namespace ElbeRel.View.Shell
         }
 
         /// <summary>
-        /// Click comes after the binding has stored the new state, so a failed registry write that
-        /// resets the setting also clears the box.
+        /// Click comes after the binding has stored the new state. A failed registry write resets
+        /// the setting, and the box then shows it.
         /// </summary>
         private void cbRunAtStartup_Click(object sender, EventArgs e)
         {
             if (RunAtStartup != null)
             {
                 RunAtStartup(cbRunAtStartup.Checked);
+                cbRunAtStartup.Checked = Properties.Settings.Default.RunAtStartup;
             }
         }
 
