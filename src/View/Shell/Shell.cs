@@ -25,6 +25,11 @@ namespace ElbeRel.View.Shell
         {
             InitializeComponent();
 
+            // Under Mono, Invoke runs the call on the calling thread until the handle is fully
+            // created, which is only after Load; the presenter calls Invoke from worker threads
+            // while Load shows the splash and the login, so the handle is created here.
+            CreateHandle();
+
             SetProgramVersionLabel();
             SetDefaultLoginBtnAction();
         }

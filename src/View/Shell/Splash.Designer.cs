@@ -5,20 +5,28 @@ namespace ElbeRel.View.Shell
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// The splash is disposed while its ShowDialog still runs. Mono then leaves the other
-        /// windows disabled, so a modal splash is closed first, which ends the dialog as usual.
+        /// The Shell disposes the splash from inside its ShowDialog and shows messages from
+        /// Disposed. Under Mono, destroying a form while its dialog runs leaves the dialog waiting
+        /// for a quit message that the next message box takes, so both hang. A modal splash is
+        /// therefore only closed, and Disposed is raised once the dialog has ended.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && Modal)
             {
+                FormClosed += delegate { RaiseDisposed(); };
                 Close();
+                return;
             }
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                RaiseDisposed();
+            }
         }
 
         #region Windows Form Designer generated code

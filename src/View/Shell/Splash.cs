@@ -6,9 +6,27 @@ namespace ElbeRel.View.Shell
 {
     public partial class Splash : Form
     {
+        bool _disposedRaised = false;
+
         public Splash()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Raised once when the splash is gone (see Dispose).
+        /// </summary>
+        public new event EventHandler Disposed;
+
+        private void RaiseDisposed()
+        {
+            if (_disposedRaised) return;
+
+            _disposedRaised = true;
+            if (Disposed != null)
+            {
+                Disposed(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
