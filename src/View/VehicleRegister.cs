@@ -6,7 +6,7 @@ using ElbeRel.Properties;
 
 namespace ElbeRel.View
 {
-    public partial class VehicleRegister : Form
+    public partial class VehicleRegister : Form, IView
     {
 		#region Private members
 
@@ -188,6 +188,20 @@ namespace ElbeRel.View
                 pbSvrSnapshot.Image = null;
             }
         }
+
+        #region IView Members
+
+        event EventHandler IView.Load
+        {
+            add { Load += value; }
+            remove { Load -= value; }
+        }
+
+        public void SaveGUIProperties()
+        {
+        }
+
+        #endregion
 
         /// <summary>
         /// This runs whenever focus leaves the plate box, including when the operator clicks
