@@ -173,6 +173,28 @@ namespace ElbeRel.Tests
             Assert.False(string.IsNullOrEmpty(symbol));
         }
 
+        [Fact]
+        public void SealDialogEditsTheNumbersHeldAsOneString()
+        {
+            var exit = new VehicleExit(1, VDRS_BRIVOTOData.ActionType.Out);
+            string seals = null;
+            exit.SetSealNoAction += s => seals = s;
+            using (var dialogs = new Dialogs().Then<View.Shipping.DialogShipSealMarket>(f =>
+            {
+                Dialogs.Find<ListBox>(f, "lbValues").SelectedItem = "P-2";
+                Dialogs.Click(f, "Usuń");
+                Dialogs.Find<TextBox>(f, "tbValue").Text = "P-3";
+                Dialogs.Click(f, "Dodaj");
+                Dialogs.Click(f, "Zatwierdź");
+            }))
+            {
+                exit.GetSealNo("P-1, P-2");
+                Assert.True(dialogs.AllAnswered);
+            }
+
+            Assert.Equal("P-1,P-3", seals);
+        }
+
         private static DataGridView Grid()
         {
             var grid = new DataGridView { AllowUserToAddRows = false };
