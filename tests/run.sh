@@ -12,10 +12,8 @@ flock 9
 
 dotnet build tests/ElbeRel.Tests -nologo -v q || exit 1
 
-if [ -f db/up.sh ]; then
-    bash db/up.sh --fresh || exit 1
-    trap 'bash "$root/db/down.sh"' EXIT
-fi
+bash db/up.sh --fresh || exit 1
+trap 'bash "$root/db/down.sh"' EXIT
 
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=tests/ElbeRel.Tests/bin/Debug/net48
