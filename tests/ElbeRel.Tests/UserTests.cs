@@ -239,7 +239,7 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
-        public void TakenLoginIsOnlyAWarning()
+        public void TakenLoginIsWarnedAbout()
         {
             var user = AddUser("Zofia", false, true, false);
 
@@ -247,11 +247,11 @@ namespace ElbeRel.Tests
             {
                 Dialogs.Click(f, "Nowy");
                 var login = Dialogs.Find<TextBox>(f, "tbLogin");
+                login.Focus();
                 login.Text = user.Login;
-                // The operator leaves the login box.
-                typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(login, new object[] { EventArgs.Empty });
-            }, d => d.Message("OK"));
+                Dialogs.Find<TextBox>(f, "tbPass").Focus();
+                // Under Mono the warning comes once more when the list closes.
+            }, d => d.AnyMessages());
 
             Assert.Contains(dialogs.Texts, t => t.Contains("Podany login jest już zajęty!"));
         }
