@@ -63,6 +63,42 @@ namespace ElbeRel.Presenter.OtherVisit
 			return View;
 		}
 
+		/// <summary>
+		/// Lists the visits registered in the date range; the range is kept for printing.
+		/// </summary>
+		private void GetVisitsForDate(DateTime start, DateTime end)
+		{
+			startDate = start;
+			endDate = end;
+			try
+			{
+				var visits = from v in DataContext.UPRS_OtherVisit
+							 where v.RegDate.Date >= start && v.RegDate.Date <= end
+							 join status in DataContext.UPRS_DocSession
+							 on new { ID = v.ID, DocType = v.DocType } equals new { ID = status.ID_Doc, DocType = status.DocType } into g
+							 from h in g.DefaultIfEmpty()
+							 select new
+							 {
+								 ID = v.ID,
+								 DocNo = DataContext.UPRS_DocGetSymbol((Int32?)v.DocType, (Int32?)v.DocNo, (DateTime?)v.RegDate),
+								 RegDate = v.RegDate,
+								 Driver = v.Driver,
+								 CarModel = v.CarModel,
+								 LicPlate = v.LicPlate,
+								 Purpose = v.Purpose,
+								 State = Enum.GetName(typeof(Status), v.State),
+								 TimeIn = v.TimeIn,
+								 TimeOut = v.TimeOut,
+								 Activ = h != null ? h.ID_Doc : 0
+							 };
+				View.BindData(visits);
+			}
+			catch (Exception e)
+			{
+				_logger.Error(e.Message, e);
+			}
+		}
+
 		// Filtr
 		private void GetVisitsWithFilter()
 		{
@@ -71,7 +107,7 @@ namespace ElbeRel.Presenter.OtherVisit
 				var visits = DataContext.UPRS_OtherVisit
 				.Where(
 					v =>
-					v.RegDate >= View.FStartDate && v.RegDate <= View.FEndDate);
+					v.RegDate.Date >= View.FStartDate && v.RegDate.Date <= View.FEndDate);
 				// Szukaj kierowcy
 				// Wyszukiwanie po nazwisku kierowcy
 				if (!string.IsNullOrEmpty(View.FDriver))
@@ -197,8 +233,7 @@ namespace ElbeRel.Presenter.OtherVisit
 				_reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_WIZYTYLISTA));
 
 				prmDateRange = new ParameterRangeValue();
-				// The report uses startDate and endDate, which this class never assigns, not the
-				// view's filter dates.
+				// The report uses the range last listed by date, not the view's filter dates.
 				prmDateRange.StartValue = startDate;
 				prmDateRange.EndValue = endDate;
 

@@ -54,6 +54,82 @@ namespace ElbeRel.Presenter.ReturnTransport
             return View;
         }
 
+        /// <summary>
+        /// Lists the transports registered in the date range; the range is kept for printing.
+        /// </summary>
+        private void GetRTForDate(DateTime start, DateTime end)
+        {
+            _startDate = start;
+            _endDate = end;
+            _licPlateRegex = null;
+            try
+            {
+                BindRetTransports(DataContext.UPRS_RetPackageTransport.Where(r => r.RegDate.Date >= start && r.RegDate.Date <= end));
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Lists the transports of the view's date range, narrowed to the chosen status and to
+        /// plates the pattern matches.
+        /// </summary>
+        private void GetRetTransportsWithFilter()
+        {
+            DateTime start = _startDate = View.FStartDate;
+            DateTime end = _endDate = View.FEndDate;
+            try
+            {
+                var list = DataContext.UPRS_RetPackageTransport.Where(r => r.RegDate.Date >= start && r.RegDate.Date <= end);
+                if (!string.IsNullOrEmpty(View.FRTState))
+                {
+                    short dbstate = (short)(Status)Enum.Parse(typeof(Status), View.FRTState);
+                    list = list.Where(r => r.State == dbstate);
+                }
+                _licPlateRegex = string.IsNullOrEmpty(View.FLicPlate) ? null : new Regex(View.FLicPlate);
+                BindRetTransports(list);
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Left join on the document sessions: Activ is the session's document ID, or 0. The plate
+        /// pattern cannot go to SQL, so it runs in memory on the fetched rows.
+        /// </summary>
+        private void BindRetTransports(IQueryable<UPRS_RetPackageTransport> list)
+        {
+            var query = from rt in list
+                        join status in DataContext.UPRS_DocSession
+                        on new { ID = rt.ID, DocType = rt.DocType } equals new { ID = status.ID_Doc, DocType = status.DocType } into g
+                        from h in g.DefaultIfEmpty()
+                        select new
+                        {
+                            ID = rt.ID,
+                            DocNo = DataContext.UPRS_DocGetSymbol((int?)rt.DocType, (int?)rt.DocNo, (DateTime?)rt.RegDate),
+                            RegDate = rt.RegDate,
+                            Driver = rt.Driver,
+                            DriverPhone = rt.DriverPhone,
+                            LicPlate = rt.LicPlate,
+                            GuestCard = rt.GuestCard,
+                            RouteSheetID = rt.RouteSheetID,
+                            RouteSheet = rt.RouteSheetID != null,
+                            State = Enum.GetName(typeof(Status), rt.State),
+                            TimeIn = rt.TimeIn,
+                            TimeOut = rt.TimeOut,
+                            RampNo = rt.RampNo,
+                            Activ = h != null ? h.ID_Doc : 0
+                        };
+            if (_licPlateRegex != null)
+                View.BindData(query.AsEnumerable().Where(r => _licPlateRegex.IsMatch(r.LicPlate)).ToList<object>());
+            else
+                View.BindData(query);
+        }
+
         private void BindRetTransportStates()
         {
             // An empty first entry lets the filter select no status.
@@ -76,8 +152,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_WIZYTYLISTA));
 
                 _prmDateRange = new ParameterRangeValue();
-                // The range is taken from _startDate and _endDate, which are set elsewhere in this
-                // partial class; before they are set they hold DateTime.MinValue.
+                // The range is the one last listed; before any listing it is DateTime.MinValue.
                 _prmDateRange.StartValue = _startDate;
                 _prmDateRange.EndValue = _endDate;
                 _reportDoc.SetParameterValue(PRM_WIZYTYLISTA_DATA, _prmDateRange);
