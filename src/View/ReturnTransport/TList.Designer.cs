@@ -116,7 +116,7 @@ namespace ElbeRel.View.ReturnTransport
       this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
       this.tblMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
       this.tblMain.Controls.Add(this.panel1, 0, 0);
-      this.tblMain.Controls.Add(this.dgvReturnTran, 0, 1);
+      this.tblMain.Controls.Add(this.dgvReturnTran, 1, 1);
       this.tblMain.Controls.Add(this.toolStrip1, 1, 0);
       this.tblMain.Controls.Add(this.flpLeft, 0, 1);
       this.tblMain.Dock = System.Windows.Forms.DockStyle.Fill;
