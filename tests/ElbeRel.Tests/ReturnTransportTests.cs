@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ElbeRel.Model;
@@ -9,6 +11,10 @@ using RTForm = ElbeRel.View.ReturnTransport.ReturnTransport;
 
 namespace ElbeRel.Tests
 {
+    /// <summary>
+    /// Return transports: entry and exit at the gate, the list with its route sheets, printing and
+    /// export. Clicks that open a further dialog are posted, so the next answer can take it.
+    /// </summary>
     public class ReturnTransportTests
     {
         private static string NewPlate()
@@ -39,6 +45,181 @@ namespace ElbeRel.Tests
                 return db.UPRS_RetPackageTransport.Single(r => r.ID == id);
         }
 
+        internal static void Post(Form f, string button)
+        {
+            f.BeginInvoke(new Action(() => Dialogs.Click(f, button)));
+        }
+
+        internal static bool Reserved(short docType, int docNo)
+        {
+            using (var db = TestDb.Context())
+                return db.UPRS_DocReservedNumber.Any(r => r.DocType == docType && r.DocNumber == docNo);
+        }
+
+        /// <summary>Shows the list in a window, as the Shell shows it in its panel.</summary>
+        internal static Form Host(UserControl view)
+        {
+            var f = new Form();
+            view.Dock = DockStyle.Fill;
+            f.Controls.Add(view);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        internal static void ListYesterdayAndToday(Control view)
+        {
+            Dialogs.Find<MonthCalendar>(view, "monthCalendar").SetSelectionRange(DateTime.Today.AddDays(-1), DateTime.Today);
+        }
+
+        internal static int[] Ids(Control view, string grid)
+        {
+            return Dialogs.Find<DataGridView>(view, grid).Rows.Cast<DataGridViewRow>()
+                .Select(r => Convert.ToInt32(r.Cells["ID"].Value)).ToArray();
+        }
+
+        internal static void ClickTool(Control view, string text)
+        {
+            Dialogs.AllControls(view).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>())
+                .First(b => b.Text == text).PerformClick();
+        }
+
+        /// <summary>The pages the Crystal Reports stand-in prints while the action runs.</summary>
+        internal static string[] PrintedPages(Action print)
+        {
+            string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
+            string dir = Path.Combine(Path.GetTempPath(), "printed-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", dir);
+            try
+            {
+                print();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", old);
+            }
+            return Directory.Exists(dir) ? Directory.GetFiles(dir).Select(File.ReadAllText).ToArray() : new string[0];
+        }
+
+        /// <summary>Prints the list and exports its grid; returns the printed page and the CSV.</summary>
+        internal static string[] PrintAndExport(Control view)
+        {
+            string page = Assert.Single(PrintedPages(() => ClickTool(view, "Drukuj")));
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            using (var d = new Dialogs().Then<View.DataManagement.ExportToCsv>(f =>
+            {
+                Dialogs.Find<TextBox>(f, "tbFile").Text = file;
+                Dialogs.Click(f, "Eksportuj");
+                Dialogs.Click(f, "Zamknij");
+            }))
+            {
+                ClickTool(view, "Eksportuj dane");
+                Assert.True(d.AllAnswered);
+            }
+            string csv = File.ReadAllText(file);
+            File.Delete(file);
+            return new[] { page, csv };
+        }
+
+        [Fact]
+        public void EntryAtTheGateSavesTheTransportAndReleasesItsNumber()
+        {
+            TestDb.Login(false);
+            string plate = NewPlate();
+
+            using (var d = new Dialogs()
+                .Then<View.VehicleRegister>(f => { f.LicPlate = plate; Dialogs.Click(f, "Akceptuj"); })
+                .Then<RTForm>(f =>
+                {
+                    f.Driver = "Jan Kowalski";
+                    f.Phone = "600100200";
+                    Dialogs.Find<NumericUpDown>(f, "nudPalletIn").Value = 8;
+                    Post(f, "Zapisz");
+                })
+                .Message("No"))
+            {
+                new NewReturnTransport(1);
+                Assert.True(d.AllAnswered);
+                Assert.Contains("Utworzyć kartę obiegową?", d.Texts.Last());
+            }
+
+            UPRS_RetPackageTransport rt;
+            using (var db = TestDb.Context())
+                rt = db.UPRS_RetPackageTransport.Single(r => r.LicPlate == plate);
+            Assert.Equal(1, rt.State);
+            Assert.Equal(1030, rt.DocType);
+            Assert.Equal("Jan Kowalski", rt.Driver);
+            Assert.Equal(8, rt.PackReturn);
+            Assert.False(Reserved(1030, rt.DocNo));
+        }
+
+        [Fact]
+        public void EntryIsRefusedWhileTheVehicleIsOnSite()
+        {
+            int uid = TestDb.Login(false);
+            string plate = NewPlate();
+            AddTransport(uid, plate, 1);
+
+            using (var d = new Dialogs()
+                .Then<View.VehicleRegister>(f => { f.LicPlate = plate; Dialogs.Click(f, "Akceptuj"); })
+                .Message("OK"))
+            {
+                new NewReturnTransport(1);
+                Assert.True(d.AllAnswered);
+                Assert.Contains("znajduje się na obiekcie", d.Texts.Last());
+            }
+
+            using (var db = TestDb.Context())
+                Assert.Equal(1, db.UPRS_RetPackageTransport.Count(r => r.LicPlate == plate));
+        }
+
+        [Fact]
+        public void ExitAtTheGateClosesTheOpenTransport()
+        {
+            int uid = TestDb.Login(false);
+            var rt = AddTransport(uid, NewPlate(), 1);
+            string driver = null;
+
+            using (var d = new Dialogs()
+                .Then<View.VehicleExit>(f =>
+                {
+                    f.LicPlate = rt.LicPlate;
+                    Dialogs.Click(f, "Szukaj");
+                    driver = Dialogs.Find<Label>(f, "lbDocDriver").Text;
+                    Post(f, "Zatwierdź wyjazd");
+                })
+                .Message("OK"))
+            {
+                new RetTransportAction(1, VDRS_BRIVOTOData.ActionType.Out);
+                Assert.True(d.AllAnswered);
+            }
+
+            Assert.Equal("Jan Kowalski", driver);
+            Assert.Equal(2, Read(rt.ID).State);
+        }
+
+        [Fact]
+        public void ListShowsTheRangeAndFiltersByStateAndPlatePattern()
+        {
+            int uid = TestDb.Login(false);
+            string tag = NewPlate().Substring(0, 7);
+            var open = AddTransport(uid, tag + "1", 1);
+            var closed = AddTransport(uid, tag + "2", 2);
+
+            var list = new ReturnTransportList();
+            using (Host(list.View))
+            {
+                ListYesterdayAndToday(list.View);
+                Assert.Contains(open.ID, Ids(list.View, "dgvReturnTran"));
+                Assert.Contains(closed.ID, Ids(list.View, "dgvReturnTran"));
+
+                Dialogs.Find<ComboBox>(list.View, "cbRTState").SelectedItem = "zamknieta";
+                Dialogs.Find<TextBox>(list.View, "tbLicPlate").Text = "^" + tag;
+                Dialogs.Find<Button>(list.View, "btnSearch").PerformClick();
+                Assert.Equal(new[] { closed.ID }, Ids(list.View, "dgvReturnTran"));
+            }
+        }
+
         [Fact]
         public void InfoSavesTheEditedTransport()
         {
@@ -49,12 +230,12 @@ namespace ElbeRel.Tests
             using (var d = new Dialogs().Then<RTForm>(f =>
             {
                 title = f.Text;
-                Dialogs.Find<TextBox>(f, "tbDriver").Text = "Adam Nowak";
+                f.Driver = "Adam Nowak";
                 Dialogs.Find<NumericUpDown>(f, "nudPalletIn").Value = 12;
                 Dialogs.Click(f, "Zapisz");
             }))
             {
-                new RetTransportInfo(rt.ID).ShowView();
+                new ReturnTransportList().View.ShowRTInfo(rt.ID);
                 Assert.True(d.AllAnswered);
             }
 
@@ -83,6 +264,83 @@ namespace ElbeRel.Tests
             }
             Assert.True(readOnly);
             Assert.False(canSave);
+        }
+
+        [Fact]
+        public void StateChangeEndsTheTransport()
+        {
+            int uid = TestDb.Login(false);
+            var rt = AddTransport(uid, NewPlate(), 1);
+
+            var list = new ReturnTransportList();
+            using (Host(list.View))
+            using (var d = new Dialogs().Message("OK"))
+            {
+                list.View.SetRTStatus(rt.ID, 2);
+                Assert.True(d.AllAnswered);
+                Assert.Contains("został zmieniony", d.Texts.Single());
+            }
+
+            Assert.Equal(2, Read(rt.ID).State);
+        }
+
+        [Fact]
+        public void RouteSheetIsSavedBeforePrintingAndCanBeViewed()
+        {
+            int uid = TestDb.Login(false);
+            var rt = AddTransport(uid, NewPlate(), 1);
+            var list = new ReturnTransportList();
+            string[] pages;
+
+            using (var d = new Dialogs()
+                .Then<View.Routesheet.Routesheet>(f =>
+                {
+                    Dialogs.Find<NumericUpDown>(f, "nudForkLiftQual").Value = 2;
+                    Post(f, "Drukuj");
+                })
+                .Message("Yes"))
+            {
+                pages = PrintedPages(() => list.View.CreateRouteSheet(rt.ID));
+                Assert.True(d.AllAnswered);
+            }
+
+            int? sheetID = Read(rt.ID).RouteSheetID;
+            Assert.NotNull(sheetID);
+            using (var db = TestDb.Context())
+                Assert.Equal(2, db.UPRS_RouteSheet.Single(s => s.ID == sheetID).ForkLiftQual);
+            string page = Assert.Single(pages);
+            Assert.Contains("Report: Karta Obiegowa OpZwrotne", page);
+            Assert.Contains("IDRetTransport: " + rt.ID, page);
+
+            string number = null;
+            using (var d = new Dialogs().Then<View.Routesheet.Routesheet>(f =>
+            {
+                number = Dialogs.Find<Label>(f, "lbRouteSheetNumber").Text;
+                Dialogs.Click(f, "Anuluj");
+            }))
+            {
+                list.View.ViewRouteSheet(sheetID.Value);
+                Assert.True(d.AllAnswered);
+            }
+            Assert.StartsWith("KO", number);
+        }
+
+        [Fact]
+        public void ListIsPrintedForItsRangeAndExported()
+        {
+            int uid = TestDb.Login(true);
+            var rt = AddTransport(uid, NewPlate(), 1);
+
+            var list = new ReturnTransportList();
+            using (Host(list.View))
+            {
+                ListYesterdayAndToday(list.View);
+                string[] output = PrintAndExport(list.View);
+
+                Assert.Contains("Report: Lista Op. zwrotne", output[0]);
+                Assert.Contains("DataZakres: " + DateTime.Today.AddDays(-1).ToString(CultureInfo.InvariantCulture), output[0]);
+                Assert.Contains(rt.LicPlate, output[1]);
+            }
         }
     }
 }
