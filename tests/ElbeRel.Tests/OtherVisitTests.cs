@@ -138,7 +138,7 @@ namespace ElbeRel.Tests
             string driver = "Kierowca " + tag;
             var open = AddVisit(uid, tag + "1", driver, 1);
             var closed = AddVisit(uid, tag + "2", driver, 2);
-            var otherPlate = AddVisit(uid, NewPlate(), driver, 2);
+            AddVisit(uid, NewPlate(), driver, 2);
 
             var list = new OtherVisitList();
             using (ReturnTransportTests.Host(list.View))
