@@ -193,6 +193,7 @@ namespace ElbeRel.Presenter.Routesheet
                 DataContext.SubmitChanges();
 
                 _supply.RouteSheetID = _routeSheet.ID;
+                DataContext.SubmitChanges();
                 _newRoute = false;
                 this.View.Close();
             }

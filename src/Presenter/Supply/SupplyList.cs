@@ -84,7 +84,7 @@ namespace ElbeRel.Presenter.Supply
                 // This is a left join on the document session table. Activ holds the session's
                 // document ID, or 0 when the supply has no session row.
                 var query = from supply in list
-                            join status in DataContext.UPRS_DocSession on new { supply.ID, supply.DocType } equals new { status.ID_Doc, status.DocType }
+                            join status in DataContext.UPRS_DocSession on new { ID = supply.ID, supply.DocType } equals new { ID = status.ID_Doc, status.DocType }
                             into g
                             from h in g.DefaultIfEmpty()
                             select new
