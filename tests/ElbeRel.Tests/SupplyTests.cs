@@ -1,0 +1,311 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ElbeRel.Model;
+using ElbeRel.Model.User;
+using ElbeRel.Presenter.Supply;
+using ElbeRel.Tests.Support;
+using ElbeRel.View.Supply;
+using Xunit;
+using Status = ElbeRel.Model.SupplyDef.Status;
+
+namespace ElbeRel.Tests
+{
+    public class SupplyTests
+    {
+        private const short SupplyDoc = 1010;
+        private static readonly Random _random = new Random();
+
+        private static string Card()
+        {
+            return "K" + Guid.NewGuid().ToString("N").Substring(0, 12).ToUpper();
+        }
+
+        private static string Plate()
+        {
+            return "T" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+        }
+
+        private static int AddSupply(string card, Status state, string plate)
+        {
+            using (var db = TestDb.Context())
+            {
+                var supply = new UPRS_Supply
+                {
+                    DocNo = _random.Next(100000, 900000),
+                    DocType = SupplyDoc,
+                    RegDate = DateTime.Now,
+                    Driver = "Jan Kowalski",
+                    LicPlate = plate,
+                    DriverPhone = "600100200",
+                    GuestCard = card,
+                    State = (short)state,
+                    DocCreateUID = UserSession.Instance.UID,
+                    DocModUID = UserSession.Instance.UID,
+                    DocModTime = DateTime.Now
+                };
+                db.UPRS_Supply.InsertOnSubmit(supply);
+                db.SubmitChanges();
+                db.UPRS_SupplyNElement.InsertOnSubmit(new UPRS_SupplyNElement { SupplyID = supply.ID, SupOrderNo = supply.ID, SupSName = "Hurtownia", HaveNotice = false });
+                db.SubmitChanges();
+                return supply.ID;
+            }
+        }
+
+        private static UPRS_Supply Read(int id)
+        {
+            using (var db = TestDb.Context())
+                return db.UPRS_Supply.Single(s => s.ID == id);
+        }
+
+        private static long AddNotice()
+        {
+            long orderNo = _random.Next(1000000, 2000000000);
+            using (var db = TestDb.Context())
+            {
+                db.UPRS_SupplyNotice.InsertOnSubmit(new UPRS_SupplyNotice
+                {
+                    OrderNo = orderNo,
+                    Supplier = "Dostawca " + orderNo,
+                    ArrivalTimeFrom = DateTime.Now.AddHours(-1),
+                    ArrivalTimeTo = DateTime.Now.AddHours(1),
+                    ImpDate = DateTime.Now
+                });
+                db.SubmitChanges();
+            }
+            return orderNo;
+        }
+
+        private static int[] GridIds(TList view)
+        {
+            var grid = Dialogs.Find<DataGridView>(view, "dgvSupplies");
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ID"].Value)).ToArray();
+        }
+
+        /// <summary>
+        /// Clicks the button once the dialog handler has returned, so that a dialog it opens is
+        /// answered by the next handler.
+        /// </summary>
+        private static void ClickLater(Form f, string button)
+        {
+            f.BeginInvoke(new Action(() => Dialogs.Click(f, button)));
+        }
+
+        /// <summary>
+        /// Starts a new supply as the Shell does and accepts the given order in the order dialog;
+        /// the supply form that opens then is answered by the dialogs given. Returns the order's
+        /// time status as the dialog showed it.
+        /// </summary>
+        private static string RegisterSupply(long orderNo, Dialogs dialogs)
+        {
+            new NewSupply();
+            var order = Application.OpenForms.OfType<DialogOrder>().Last();
+            Dialogs.Find<TextBox>(order, "tbOrderNo").Text = orderNo.ToString();
+            Dialogs.Click(order, "Szukaj");
+            var item = Dialogs.Find<ListView>(order, "lvOrders").Items[0];
+            string status = item.SubItems[3].Text;
+            item.Checked = true;
+            Dialogs.Click(order, "Akceptuj");
+            Assert.True(dialogs.AllAnswered);
+            return status;
+        }
+
+        [Fact]
+        public void ListShowsTheRangeWithSymbolsAndOpenDocumentsAndFilters()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            int waiting = AddSupply(card, Status.oczekuje, Plate());
+            int inside = AddSupply(card, Status.realizacja, "QX" + Plate().Substring(1, 5));
+            int other = AddSupply(Card(), Status.oczekuje, Plate());
+            using (var db = TestDb.Context())
+            {
+                db.UPRS_DocSession.InsertOnSubmit(new UPRS_DocSession { ID_Doc = inside, DocType = SupplyDoc, Client = Guid.NewGuid() });
+                db.SubmitChanges();
+            }
+
+            var list = new SupplyList();
+            list.View.GetDataForDate(DateTime.Today, DateTime.Today);
+
+            Assert.Contains(other, GridIds(list.View));
+            var grid = Dialogs.Find<DataGridView>(list.View, "dgvSupplies");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == inside);
+            var supply = Read(inside);
+            using (var db = TestDb.Context())
+                Assert.Equal(db.UPRS_DocGetSymbol(SupplyDoc, supply.DocNo, supply.RegDate), row.Cells["DocNo"].Value);
+            Assert.Equal(inside, Convert.ToInt32(row.Cells["Activ"].Value));
+            Assert.Equal("realizacja", row.Cells["State"].Value);
+
+            Dialogs.Find<TextBox>(list.View, "tbGuestCard").Text = card;
+            list.View.FiltrSupplies();
+            Assert.Equal(new[] { waiting, inside }, GridIds(list.View).OrderBy(i => i));
+
+            Dialogs.Find<TextBox>(list.View, "tbLicPlate").Text = "^QX";
+            list.View.FiltrSupplies();
+            Assert.Equal(new[] { inside }, GridIds(list.View));
+
+            Dialogs.Find<TextBox>(list.View, "tbLicPlate").Text = "";
+            Dialogs.Find<ComboBox>(list.View, "cbSupplyState").SelectedItem = "oczekuje";
+            list.View.FiltrSupplies();
+            Assert.Equal(new[] { waiting }, GridIds(list.View));
+        }
+
+        [Fact]
+        public void NewSupplyIsSavedWaitingWithItsOrdersAndItsNumberReleased()
+        {
+            TestDb.Login(false);
+            long orderNo = AddNotice();
+            string card = Card();
+            using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
+            {
+                f.Driver = "Anna Nowak";
+                f.LicPlate = "WX12345";
+                f.GuestCard = card;
+                f.PalletIn = 12;
+                ClickLater(f, "Zapisz");
+            }))
+                Assert.Equal("Zgodne", RegisterSupply(orderNo, dialogs));
+
+            using (var db = TestDb.Context())
+            {
+                var supply = db.UPRS_Supply.Single(s => s.GuestCard == card);
+                Assert.Equal((short)Status.oczekuje, supply.State);
+                Assert.Equal(12, supply.PalletDelivered);
+                var element = db.UPRS_SupplyNElement.Single(e => e.SupplyID == supply.ID);
+                Assert.Equal(orderNo, element.SupOrderNo);
+                Assert.Equal("Dostawca " + orderNo, element.SupSName);
+                Assert.False(db.UPRS_DocReservedNumber.Any(r => r.DocType == SupplyDoc && r.DocNumber == supply.DocNo));
+            }
+        }
+
+        [Fact]
+        public void ClosingTheNewSupplyUnsavedReleasesTheReservedNumber()
+        {
+            TestDb.Login(false);
+            int reserved = 0;
+            using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
+            {
+                using (var db = TestDb.Context())
+                    reserved = db.UPRS_DocReservedNumber.Count(r => r.DocType == SupplyDoc && r.UserSessionID == UserSession.Instance.SessionID);
+                ClickLater(f, "Anuluj");
+            }))
+                RegisterSupply(AddNotice(), dialogs);
+
+            Assert.Equal(1, reserved);
+            using (var db = TestDb.Context())
+                Assert.False(db.UPRS_DocReservedNumber.Any(r => r.DocType == SupplyDoc && r.UserSessionID == UserSession.Instance.SessionID));
+        }
+
+        [Fact]
+        public void NewSupplyIsRefusedForAGuestCardWithAnUnsettledSupply()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            AddSupply(card, Status.realizacja, Plate());
+            using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
+            {
+                f.Driver = "Anna Nowak";
+                f.LicPlate = "WX54321";
+                f.GuestCard = card;
+                ClickLater(f, "Zapisz");
+            }).Message("OK"))
+            {
+                RegisterSupply(AddNotice(), dialogs);
+                Assert.Contains(dialogs.Texts, t => t.Contains("Dla podanej karty gościa istnieją nierozliczone dostawy!"));
+            }
+
+            using (var db = TestDb.Context())
+                Assert.Equal(1, db.UPRS_Supply.Count(s => s.GuestCard == card));
+        }
+
+        [Fact]
+        public void InfoLocksTheSupplySavesTheEditAndReleasesTheLock()
+        {
+            TestDb.Login(false);
+            int id = AddSupply(Card(), Status.oczekuje, Plate());
+
+            var info = new SupplyInfo(id);
+            using (var db = TestDb.Context())
+                Assert.True(db.UPRS_DocSession.Any(s => s.ID_Doc == id && s.DocType == SupplyDoc));
+            Assert.Equal("Jan Kowalski", info.View.Driver);
+
+            info.View.Driver = "Piotr Zieliński";
+            info.View.RampNo = 7;
+            Dialogs.Click(info.View, "Zapisz");
+
+            var supply = Read(id);
+            Assert.Equal("Piotr Zieliński", supply.Driver);
+            Assert.Equal(7, supply.RampNo);
+            using (var db = TestDb.Context())
+                Assert.False(db.UPRS_DocSession.Any(s => s.ID_Doc == id && s.DocType == SupplyDoc));
+        }
+
+        [Fact]
+        public void ListFinishesASupply()
+        {
+            TestDb.Login(false);
+            int id = AddSupply(Card(), Status.realizacja, Plate());
+
+            var list = new SupplyList();
+            list.View.SetSupplyStatus(id, (short)Status.ukonczona);
+
+            Assert.Equal((short)Status.ukonczona, Read(id).State);
+        }
+
+        [Fact]
+        public void GateEntryByGuestCardStartsTheWaitingSupply()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            string plate = Plate();
+            int id = AddSupply(card, Status.oczekuje, "");
+            using (var dialogs = new Dialogs()
+                .Then<DialogGuestCard>(d => { d.GuestCard = card; Dialogs.Click(d, "Szukaj"); })
+                .Then<SupplyINOUT>(f => { f.LicPlate = plate; f.RampNo = 4; ClickLater(f, "Akceptuj"); }))
+            {
+                new SupplyAction(SupplyAction.ActionType.In, 1);
+                Assert.True(dialogs.AllAnswered);
+            }
+
+            var supply = Read(id);
+            Assert.Equal((short)Status.realizacja, supply.State);
+            Assert.Equal(plate, supply.LicPlate.Trim());
+            Assert.Equal(4, supply.RampNo);
+        }
+
+        [Fact]
+        public void GateEntryWithAnUnknownGuestCardSaysSo()
+        {
+            TestDb.Login(false);
+            using (var dialogs = new Dialogs()
+                .Then<DialogGuestCard>(d => { d.GuestCard = Card(); Dialogs.Click(d, "Szukaj"); })
+                .Message("Cancel"))
+            {
+                new SupplyAction(SupplyAction.ActionType.In, 1);
+                Assert.True(dialogs.AllAnswered);
+                Assert.Contains(dialogs.Texts, t => t.Contains("Brak dostawy dla podanej karty gościa!"));
+            }
+        }
+
+        [Fact]
+        public void GateEntryOfAVehicleAlreadyOnSiteIsNotSaved()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            string plate = Plate();
+            AddSupply(Card(), Status.realizacja, plate);
+            int id = AddSupply(card, Status.oczekuje, "");
+            using (var dialogs = new Dialogs()
+                .Then<DialogGuestCard>(d => { d.GuestCard = card; Dialogs.Click(d, "Szukaj"); })
+                .Then<SupplyINOUT>(f => { f.LicPlate = plate; ClickLater(f, "Akceptuj"); })
+                .Message("OK"))
+            {
+                new SupplyAction(SupplyAction.ActionType.In, 1);
+                Assert.True(dialogs.AllAnswered);
+                Assert.Contains(dialogs.Texts, t => t.Contains("znajduje się na obiekcie"));
+            }
+
+            Assert.Equal((short)Status.oczekuje, Read(id).State);
+        }
+    }
+}
