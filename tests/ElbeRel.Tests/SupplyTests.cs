@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ElbeRel.Model;
@@ -86,9 +88,13 @@ namespace ElbeRel.Tests
         /// Clicks the button once the dialog handler has returned, so that a dialog it opens is
         /// answered by the next handler.
         /// </summary>
-        private static void ClickLater(Form f, string button)
+        private static void ClickLater(Form f, params string[] buttons)
         {
-            f.BeginInvoke(new Action(() => Dialogs.Click(f, button)));
+            f.BeginInvoke(new Action(() =>
+            {
+                foreach (string button in buttons)
+                    Dialogs.Click(f, button);
+            }));
         }
 
         /// <summary>
@@ -306,6 +312,161 @@ namespace ElbeRel.Tests
             }
 
             Assert.Equal((short)Status.oczekuje, Read(id).State);
+        }
+    
+        private static string[] PrintedPages(Action print)
+        {
+            string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
+            string printDir = Path.Combine(Path.GetTempPath(), "supply-print-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", printDir);
+            try
+            {
+                print();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", old);
+            }
+            return Directory.Exists(printDir) ? Directory.GetFiles(printDir).Select(File.ReadAllText).ToArray() : new string[0];
+        }
+
+        [Fact]
+        public void GateExitByPlateFinishesTheSupply()
+        {
+            TestDb.Login(false);
+            string plate = Plate();
+            int id = AddSupply(Card(), Status.realizacja, plate);
+            using (var dialogs = new Dialogs()
+                .Then<View.VehicleExit>(f => f.BeginInvoke(new Action(() =>
+                {
+                    f.LicPlate = plate;
+                    Dialogs.Click(f, "Szukaj");
+                    Dialogs.Click(f, "Zatwierdź wyjazd");
+                })))
+                .Message("OK"))
+            {
+                new SupplyAction(SupplyAction.ActionType.Out, 1);
+                Assert.True(dialogs.AllAnswered);
+                Assert.Contains(dialogs.Texts, t => t.Contains("została zakończona"));
+            }
+
+            Assert.Equal((short)Status.ukonczona, Read(id).State);
+        }
+
+        [Fact]
+        public void GateExitFindsASimilarPlateOnlyWhenThatSearchIsOn()
+        {
+            TestDb.Login(false);
+            string plate = Plate();
+            string near = plate.Substring(0, 6) + (plate[6] == 'X' ? "Y" : "X");
+            int id = AddSupply(Card(), Status.realizacja, plate);
+            string missed = null;
+            try
+            {
+                using (var dialogs = new Dialogs()
+                    .Then<View.VehicleExit>(f => f.BeginInvoke(new Action(() =>
+                    {
+                        f.LicPlate = near;
+                        Dialogs.Click(f, "Szukaj");
+                        missed = Dialogs.Find<Label>(f, "lbMessage").Text;
+                        Properties.Settings.Default.SearchSimilarPlate = true;
+                        Dialogs.Click(f, "Szukaj");
+                        Dialogs.Click(f, "Zatwierdź wyjazd");
+                    })))
+                    .Message("OK"))
+                {
+                    new SupplyAction(SupplyAction.ActionType.Out, 2);
+                    Assert.True(dialogs.AllAnswered);
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.SearchSimilarPlate = false;
+            }
+
+            Assert.Equal("Nie odnaleziono dostawy dla podanego numeru rejestracyjnego", missed);
+            Assert.Equal((short)Status.ukonczona, Read(id).State);
+        }
+
+        [Fact]
+        public void GateExitByGuestCardFinishesTheSupply()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            int id = AddSupply(card, Status.realizacja, Plate());
+            using (var dialogs = new Dialogs()
+                .Then<View.VehicleExit>(f => ClickLater(f, "Karta gościa", "Zatwierdź wyjazd"))
+                .Then<DialogGuestCard>(d => { d.GuestCard = card; Dialogs.Click(d, "Szukaj"); })
+                .Message("OK"))
+            {
+                new SupplyAction(SupplyAction.ActionType.Out, 1);
+                Assert.True(dialogs.AllAnswered);
+            }
+
+            Assert.Equal((short)Status.ukonczona, Read(id).State);
+        }
+
+        [Fact]
+        public void RouteSheetIsCreatedFromTheListLinkedToTheSupplyAndPrinted()
+        {
+            TestDb.Login(false);
+            int id = AddSupply(Card(), Status.realizacja, Plate());
+            var list = new SupplyList();
+            using (var dialogs = new Dialogs().Then<View.Routesheet.Routesheet>(f =>
+            {
+                Dialogs.Find<NumericUpDown>(f, "nudForkLiftQual").Value = 2;
+                ClickLater(f, "Zapisz");
+            }))
+            {
+                list.View.CreateRouteSheet(id);
+                Assert.True(dialogs.AllAnswered);
+            }
+
+            int routeSheetId = Read(id).RouteSheetID.Value;
+            using (var db = TestDb.Context())
+                Assert.Equal(2, db.UPRS_RouteSheet.Single(r => r.ID == routeSheetId).ForkLiftQual);
+
+            string[] pages = PrintedPages(() =>
+            {
+                using (var dialogs = new Dialogs().Then<View.Routesheet.Routesheet>(f => ClickLater(f, "Drukuj", "Zapisz")))
+                {
+                    list.View.ViewRouteSheet(routeSheetId);
+                    Assert.True(dialogs.AllAnswered);
+                }
+            });
+            string page = Assert.Single(pages);
+            Assert.Contains("Report: Karta Obiegowa", page);
+            Assert.Contains("IDSupply: " + id, page);
+        }
+
+        [Fact]
+        public void ListPrintsItsDateRangeAndExportsItsGrid()
+        {
+            TestDb.Login(true);
+            string card = Card();
+            AddSupply(card, Status.oczekuje, Plate());
+            var list = new SupplyList();
+            DateTime start = DateTime.Today.AddDays(-3);
+            list.View.GetDataForDate(start, DateTime.Today);
+
+            string[] pages = PrintedPages(() => list.View.PrintData());
+            string page = Assert.Single(pages);
+            Assert.Contains("Report: Lista Dostaw", page);
+            Assert.Contains("DataZakres: " + Convert.ToString(start, CultureInfo.InvariantCulture) + " - " + Convert.ToString(DateTime.Today, CultureInfo.InvariantCulture), page);
+
+            string file = Path.Combine(Path.GetTempPath(), "dostawy-" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var dialogs = new Dialogs().Then<View.DataManagement.ExportToCsv>(f =>
+            {
+                Dialogs.Find<TextBox>(f, "tbFile").Text = file;
+                Dialogs.Click(f, "Eksportuj");
+                Dialogs.Click(f, "Zamknij");
+            }))
+            {
+                list.View.ExportData(Dialogs.Find<DataGridView>(list.View, "dgvSupplies"));
+                Assert.True(dialogs.AllAnswered);
+            }
+            Assert.Contains(card, File.ReadAllText(file));
+            File.Delete(file);
         }
     }
 }
