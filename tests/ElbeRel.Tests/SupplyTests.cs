@@ -259,19 +259,37 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
-        public void GateEntryByGuestCardStartsTheWaitingSupply()
+        public void GateEntryByGuestCardStartsTheWaitingSupplyWithTheCameraPlate()
         {
             TestDb.Login(false);
             string card = Card();
             string plate = Plate();
             int id = AddSupply(card, Status.oczekuje, "");
-            using (var dialogs = new Dialogs()
-                .Then<DialogGuestCard>(d => { d.GuestCard = card; Dialogs.Click(d, "Szukaj"); })
-                .Then<SupplyINOUT>(f => { f.LicPlate = plate; f.RampNo = 4; ClickLater(f, "Akceptuj"); }))
+            string dir = Path.Combine(Path.GetTempPath(), "brivoto-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            // Gate 2 entry reads camera G2INCam, whose file is numbered from 0.
+            File.WriteAllText(Path.Combine(dir, "C" + (Properties.Settings.Default.G2INCam - 1) + "_last_detection.txt"),
+                "7," + plate + ",2026-12-13 10:15:00,95,10,20,110,60,D:\\svrSnapshots\\2026\\cam0001.jpg\r\n");
+            string oldPath = Properties.Settings.Default.BRIVOTODataPath;
+            Properties.Settings.Default.BRIVOTODataPath = dir;
+            string shown = null;
+            try
             {
-                new SupplyAction(SupplyAction.ActionType.In, 1);
-                Assert.True(dialogs.AllAnswered);
+                using (var dialogs = new Dialogs()
+                    .Then<DialogGuestCard>(d => { d.GuestCard = card; Dialogs.Click(d, "Szukaj"); })
+                    .Then<SupplyINOUT>(f => { shown = f.LicPlate; f.RampNo = 4; ClickLater(f, "Akceptuj"); }))
+                {
+                    new SupplyAction(SupplyAction.ActionType.In, 2);
+                    Assert.True(dialogs.AllAnswered);
+                }
             }
+            finally
+            {
+                Properties.Settings.Default.BRIVOTODataPath = oldPath;
+                Directory.Delete(dir, true);
+            }
+
+            Assert.Equal(plate, shown);
 
             var supply = Read(id);
             Assert.Equal((short)Status.realizacja, supply.State);
