@@ -312,6 +312,26 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void GateEntryRefusesAGuestCardWithTwoWaitingSupplies()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            int first = AddSupply(card, Status.oczekuje, "");
+            AddSupply(card, Status.oczekuje, "");
+            using (var dialogs = new Dialogs()
+                .Then<DialogGuestCard>(d => { d.GuestCard = card; Dialogs.Click(d, "Szukaj"); })
+                .Message("Cancel"))
+            {
+                new SupplyAction(SupplyAction.ActionType.In, 1);
+                Assert.True(dialogs.AllAnswered);
+                Assert.Contains(dialogs.Texts, t => t.Contains("Istnieje więcej niż jedna oczekująca dostawa"));
+                Assert.Empty(dialogs.Unexpected);
+            }
+
+            Assert.Equal((short)Status.oczekuje, Read(first).State);
+        }
+
+        [Fact]
         public void GateEntryOfAVehicleAlreadyOnSiteIsNotSaved()
         {
             TestDb.Login(false);
