@@ -167,6 +167,9 @@ namespace ElbeRel.Presenter.Routesheet
                 SetOpeInfo();
                 BindDataToView();
                 this.View.ShowDialog();
+                // A dialog shown with ShowDialog is not disposed by closing it; undisposed, one
+                // that owned a message box can crash Mono when both are finalized.
+                this.View.Dispose();
             }
             catch (Exception ex)
             {
@@ -275,6 +278,7 @@ namespace ElbeRel.Presenter.Routesheet
                     GetSupply(DataContext.UPRS_Supply.Where(x => x.RouteSheetID == routeSheetID).Single().ID);
                     BindDataToView();
                     this.View.ShowDialog();
+                    this.View.Dispose();
                 }
                 catch (Exception ex)
                 {

@@ -82,6 +82,9 @@ namespace ElbeRel.Presenter.Supply
 
                     //wyświetl dialog
                     View.ShowDialog();
+                    // Closing a dialog shown with ShowDialog does not dispose it; an undisposed
+                    // dialog that owns a message box can crash Mono when both are finalized.
+                    View.Dispose();
                 }
                 catch (Exception _ex)
                 {
