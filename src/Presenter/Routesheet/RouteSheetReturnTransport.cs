@@ -146,6 +146,9 @@ namespace ElbeRel.Presenter.Routesheet
                 SetOpeInfo();
                 this.BindDataToView();
                 this.View.ShowDialog();
+                // A dialog shown with ShowDialog is not disposed by closing it; undisposed, one
+                // that owned a message box can crash Mono when both are finalized.
+                this.View.Dispose();
             }
             catch (Exception e)
             {
@@ -288,6 +291,7 @@ namespace ElbeRel.Presenter.Routesheet
                                                   
                 BindDataToView();
                 this.View.ShowDialog();
+                this.View.Dispose();
             }
             catch (Exception e)
             {
