@@ -43,7 +43,7 @@ namespace ElbeRel.Tests.Support
             return this;
         }
 
-        /// <summary>Answers the next message box with the button whose text is given ("OK", "Tak", "Nie"...).</summary>
+        /// <summary>Answers the next message box with the button whose text is given ("OK", "Yes", "No"... as Mono labels them).</summary>
         public Dialogs Message(string button)
         {
             _expected.Enqueue(f =>
