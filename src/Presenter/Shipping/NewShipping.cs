@@ -4,6 +4,7 @@ using System.Linq;
 using ElbeRel.Model;
 using System.Windows.Forms;
 using ElbeRel.Model.User;
+using ElbeRel.View;
 using ElbeRel.View.Shipping;
 using ElbeRel.Presenter;
 using log4net;

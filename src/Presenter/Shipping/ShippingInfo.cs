@@ -115,8 +115,7 @@ namespace ElbeRel.Presenter.Shipping
             View.Comments = _shipping.Comments;
             // Single throws if the user ID has no match in UPRS_User.
             View.OpeCreate = Queryable.Single(DataContext.UPRS_User, x => x.ID == _shipping.DocCreateUID).Login;
-            // Reads DocCreateUID, the same column as the creator line above.
-            View.OpeMod = Queryable.Single(DataContext.UPRS_User, x => x.ID == _shipping.DocCreateUID).Login;
+            View.OpeMod = Queryable.Single(DataContext.UPRS_User, x => x.ID == _shipping.DocModUID).Login;
             View.ModDate = _shipping.DocModTime.ToString();
             View.MarketNoList = this._shipping.UPRS_ShippingMarketNo.ToDictionary(x => x.ID, x => x.ShipMarketNo);
             View.SealNoList = this._shipping.UPRS_ShippingSealNo.ToDictionary(x => x.ID, x => x.SealNo);
