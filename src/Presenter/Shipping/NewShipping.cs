@@ -147,12 +147,7 @@ namespace ElbeRel.Presenter.Shipping
                 // Every new shipping is saved in the realizacja state, which is the same state
                 // UncommitedGuestCard treats as unsettled.
                 _shippping.State = (int)ElbeRel.Model.Shipping.Status.realizacja;
-                _shippping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
-                _shippping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
 
-                // This check runs after the seal and market lists were appended to the entity.
-                // Returning here leaves them attached, so a second submit from the same form
-                // appends the same rows again.
                 if (UncommitedGuestCard(_shippping.GuestCard))
                 {
                     using (ALMessageBox msg = new ALMessageBox())
@@ -162,6 +157,8 @@ namespace ElbeRel.Presenter.Shipping
                     }
                     return;
                 }
+                _shippping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
+                _shippping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
 
                 // The notice is only marked shipped when the form was opened from a notice. It is
                 // saved in the same SubmitChanges as the new shipping, so both commit or neither
