@@ -50,11 +50,15 @@ namespace ElbeRel.View.Shipping
             this.State,
             this.TimeIn,
             this.TimeOut});
-            this.dgvShipping.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvShipping.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvShipping.Location = new System.Drawing.Point(175, 0);
             this.dgvShipping.MultiSelect = false;
             this.dgvShipping.Name = "dgvShipping";
             this.dgvShipping.ReadOnly = true;
             this.dgvShipping.RowHeadersVisible = false;
+            this.dgvShipping.Size = new System.Drawing.Size(872, 549);
             this.dgvShipping.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvShipping.TabIndex = 1;
             this.dgvShipping.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvShipping_CellDoubleClick);
@@ -143,7 +147,7 @@ namespace ElbeRel.View.Shipping
             // 
             // monthCalendar
             // 
-            this.monthCalendar.Dock = System.Windows.Forms.DockStyle.Left;
+            this.monthCalendar.Location = new System.Drawing.Point(0, 0);
             this.monthCalendar.MaxSelectionCount = 365;
             this.monthCalendar.Name = "monthCalendar";
             this.monthCalendar.TabIndex = 0;
