@@ -177,11 +177,13 @@ namespace ElbeRel.Presenter.Shipping
                      _shippping.DocNo && x.DocType == _shippping.DocType && x.UserSessionID ==
                      UserSession.Instance.SessionID));
                 DataContext.SubmitChanges();
-                View.Dispose();
 
                 // This runs after SubmitChanges, so the generated ID is available for the route
-                // sheet. Declining the prompt still leaves the shipping saved.
+                // sheet. Declining the prompt still leaves the shipping saved. The form is disposed
+                // only after the prompt: under Mono a message box shown once the modal form is
+                // disposed returns at once, and the form's ShowDialog never returns.
                 CreateRouteSheet();
+                View.Dispose();
                 
             }
             catch (Exception ex)
