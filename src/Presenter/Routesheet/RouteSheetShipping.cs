@@ -146,6 +146,9 @@ namespace ElbeRel.Presenter.Routesheet
                 SetOpeInfo();
                 BindDataToView();
                 View.ShowDialog();
+                // A dialog shown with ShowDialog is not disposed by closing it; undisposed, one
+                // that owned a message box can crash Mono when both are finalized.
+                View.Dispose();
             }
             catch (Exception ex)
             {
@@ -271,6 +274,7 @@ namespace ElbeRel.Presenter.Routesheet
                 GetShipping(DataContext.UPRS_Shipping.Where(x => x.RouteSheetID == routeSheetID).Single().ID);
                 BindDataToView();
                 View.ShowDialog();
+                View.Dispose();
             }
             catch (Exception ex)
             {
