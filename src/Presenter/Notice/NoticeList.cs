@@ -61,7 +61,7 @@ namespace ElbeRel.Presenter.Notice
                 View.BindSupply(supplyData, supplyData.Count());
 
                 var shippingData = from ship in DataContext.UPRS_ShippingNotice
-                                   where ship.ArrivalTimeFrom.Date >= start.Date && ship.ArrivalTimeFrom <= end
+                                   where ship.ArrivalTimeFrom.Date >= start.Date && ship.ArrivalTimeFrom.Date <= end
                                    select ship;
 
                 View.BindShipping(shippingData, shippingData.Count());

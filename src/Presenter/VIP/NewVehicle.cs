@@ -57,18 +57,18 @@ namespace ElbeRel.Presenter.VIP
             View.ModTime = DataContext.GetDate().ToString();
         }
         /// <summary>
-        /// Returns true when no stored vehicle has this plate, false when one or more do.
+        /// Returns true when a stored vehicle already has this plate, false when none does.
         /// </summary>
         private bool CheckLicPlate(string licPlate)
         {
             int count = DataContext.UPRS_VIPVehicle.Count(x => x.LicPlate == licPlate);
             if (count > 0)
             {
-                return false;
+                return true;
             }
             else
             {
-                return true;
+                return false;
             }
         }
     }

@@ -123,7 +123,7 @@ namespace ElbeRel.Presenter.VIP
                         vehicle.Driver = _vipVehicle.Driver;
                         vehicle.Description = _vipVehicle.Description;
                         vehicle.OpeCreate = DataContext.UPRS_User.Where(x => x.ID == _vipVehicle.OpeCreate).SingleOrDefault().Login;
-                        vehicle.OpeMod = DataContext.UPRS_User.Where(x => x.ID == _vipVehicle.OpeCreate).SingleOrDefault().Login;
+                        vehicle.OpeMod = DataContext.UPRS_User.Where(x => x.ID == _vipVehicle.OpeMod).SingleOrDefault().Login;
                         vehicle.ModTime = _vipVehicle.ModTime.ToString();
                         vehicle.AlertType = _vipVehicle.AlertType;
 
