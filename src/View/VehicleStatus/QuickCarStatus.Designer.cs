@@ -57,7 +57,7 @@ namespace ElbeRel.View.VehicleStatus
             // 
             this.tbLicPlate.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.tbLicPlate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.tbLicPlate.Location = new System.Drawing.Point(120, 8);
+            this.tbLicPlate.Location = new System.Drawing.Point(130, 8);
             this.tbLicPlate.MaxLength = 8;
             this.tbLicPlate.Name = "tbLicPlate";
             this.tbLicPlate.Size = new System.Drawing.Size(110, 21);
@@ -65,7 +65,7 @@ namespace ElbeRel.View.VehicleStatus
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(240, 6);
+            this.btnSearch.Location = new System.Drawing.Point(250, 6);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(75, 24);
             this.btnSearch.TabIndex = 1;

@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ElbeRel.Model;
+using ElbeRel.Tests.Support;
+using Xunit;
+
+namespace ElbeRel.Tests
+{
+    /// <summary>
+    /// The notice list, the notice import dialog and the evacuation list.
+    /// </summary>
+    public class NoticeTests
+    {
+        private static string[] PrintedPages(Action print)
+        {
+            string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
+            string printDir = Path.Combine(Path.GetTempPath(), "printed-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", printDir);
+            try
+            {
+                print();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", old);
+            }
+            return Directory.Exists(printDir) ? Directory.GetFiles(printDir).Select(File.ReadAllText).ToArray() : new string[0];
+        }
+
+        [Fact]
+        public void NoticeListShowsTheNoticesOfTheRangeAndPrintsIt()
+        {
+            var rnd = new Random();
+            DateTime day = new DateTime(2040, 1, 1).AddDays(rnd.Next(0, 5000));
+            long no = rnd.Next(100000000, int.MaxValue);
+            using (var db = TestDb.Context())
+            {
+                db.UPRS_SupplyNotice.InsertOnSubmit(new UPRS_SupplyNotice { OrderNo = no, ArrivalTimeFrom = day.AddHours(8), ArrivalTimeTo = day.AddHours(10), Supplier = "Dostawca", ImpDate = DateTime.Now });
+                db.UPRS_ShippingNotice.InsertOnSubmit(new UPRS_ShippingNotice { ShipNo = no, ArrivalTimeFrom = day.AddHours(15), ArrivalTimeTo = day.AddHours(16), Driver = "Jan Nowak", LicPlate = "WE1234", Shipper = "Spedex", ImpDate = DateTime.Now });
+                db.UPRS_ShippingNotice.InsertOnSubmit(new UPRS_ShippingNotice { ShipNo = no + 1, ArrivalTimeFrom = day.AddDays(1).AddHours(9), ArrivalTimeTo = day.AddDays(1).AddHours(10), Driver = "Adam Lis", LicPlate = "WE5678", Shipper = "Spedex", ImpDate = DateTime.Now });
+                db.SubmitChanges();
+            }
+            var list = new Presenter.Notice.NoticeList();
+            var form = new Form();
+            form.Controls.Add(list.View);
+            form.Show();
+
+            list.View.GetData(day, day);
+
+            Assert.Equal("Awizo dostaw: 1", Dialogs.Find<GroupBox>(form, "gbSupply").Text);
+            Assert.Equal("Awizo spedycji: 1", Dialogs.Find<GroupBox>(form, "gbShipping").Text);
+            Assert.Equal(no, Convert.ToInt64(Dialogs.Find<DataGridView>(form, "dgvShipping").Rows[0].Cells["ShipNo"].Value));
+
+            string[] pages = PrintedPages(() => Dialogs.Find<ToolStrip>(form, "toolStrip").Items["tsbtnPrint"].PerformClick());
+            string page = Assert.Single(pages);
+            Assert.Contains("Report: Awizo Lista", page);
+            string d = day.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Contains("DataZakres: " + d + " - " + d, page);
+        }
+
+        [Fact]
+        public void NoticeImportOfAMissingFileImportsNothing()
+        {
+            TestDb.Login(true);
+            bool logEnabled = true;
+            string messages = null;
+            using (var dialogs = new Dialogs().Then<View.Notice.NoticeDataImport>(f =>
+            {
+                f.FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                Dialogs.Click(f, "Importuj");
+                logEnabled = Dialogs.Find<Button>(f, "btnSaveResults").Enabled;
+                messages = Dialogs.Find<RichTextBox>(f, "rtbMessage").Text;
+                f.Close();
+            }))
+            {
+                new Presenter.Notice.NoticeDataImport();
+                Assert.True(dialogs.AllAnswered);
+            }
+            Assert.False(logEnabled);
+            Assert.Equal("", messages);
+        }
+
+        [Fact]
+        public void EvacuationListIsPrinted()
+        {
+            string[] pages = PrintedPages(() => new Presenter.Vehicle.AlertEvacuation());
+
+            Assert.Equal("Report: Ewakuacja Lista", Assert.Single(pages).Trim());
+        }
+    }
+}

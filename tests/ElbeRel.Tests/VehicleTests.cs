@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ElbeRel.Model;
+using ElbeRel.Tests.Support;
+using ElbeRel.View.VehicleStatus;
+using Xunit;
+
+namespace ElbeRel.Tests
+{
+    /// <summary>
+    /// The vehicles on site and the quick status of a plate.
+    /// </summary>
+    public class VehicleTests
+    {
+        private static string NewPlate()
+        {
+            return "V" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+        }
+
+        /// <summary>An other visit of the plate that has come in and not left.</summary>
+        private static void AddVisit(string plate, string comments)
+        {
+            int uid = TestDb.Login(false);
+            using (var db = TestDb.Context())
+            {
+                db.UPRS_OtherVisit.InsertOnSubmit(new UPRS_OtherVisit
+                {
+                    DocType = 1040, DocNo = new Random().Next(1000, 90000), RegDate = DateTime.Now, Driver = "Anna Wiśniewska",
+                    LicPlate = plate, Comments = comments, State = 1, TimeIn = DateTime.Now, DocCreateUID = uid, DocModUID = uid, DocModTime = DateTime.Now
+                });
+                db.SubmitChanges();
+            }
+        }
+
+        [Fact]
+        public void VehiclesOnSiteAreListedWithTheirCounts()
+        {
+            string plate = NewPlate();
+            AddVisit(plate, null);
+            var list = new Presenter.Vehicle.VehicleList();
+            var form = new Form();
+            form.Controls.Add(list.View);
+            form.Show();
+
+            var labels = Dialogs.Find<ToolStrip>(form, "toolStrip").Items;
+            using (var db = TestDb.Context())
+            {
+                Assert.Equal("Inne wizyty: " + db.UPRS_VehiclesOnSite.Count(x => x.DocType == 1040), labels["tslbOtherVisit"].Text);
+                Assert.Equal("Razem: " + db.UPRS_VehiclesOnSite.Count(), labels["tslbTotal"].Text);
+            }
+            var plates = Dialogs.Find<DataGridView>(form, "dgvVehicles").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["LicPlate"].Value).Trim());
+            Assert.Contains(plate, plates);
+        }
+
+        private static string[] QuickStatus(string plate, Action<QuickCarStatus> answer)
+        {
+            string[] shown = null;
+            using (var dialogs = new Dialogs().Then<QuickCarStatus>(f =>
+            {
+                if (answer != null)
+                    answer(f);
+                shown = new[] { "lbSupply", "lbShipping", "lbRetTransport", "lbOtherVisit" }.Select(n => Dialogs.Find<Label>(f, n).Text)
+                    .Concat(Dialogs.Find<DataGridView>(f, "dgvHistory").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Description"].Value)))
+                    .ToArray();
+                f.Close();
+            }))
+            {
+                new Presenter.VehicleStatus.QuickVehicleStatus(plate);
+                Assert.True(dialogs.AllAnswered);
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void QuickStatusShowsTheHistoryOfThePlateAndOfAnotherOne()
+        {
+            string plate = NewPlate(), other = NewPlate();
+            AddVisit(plate, "pierwsza");
+            AddVisit(plate, "druga");
+            AddVisit(other, "inna");
+
+            string[] shown = QuickStatus(plate, null);
+            Assert.Equal(new[] { "Dostawy: 0", "Spedycja: 0", "Opk. zwrotne: 0", "Inne wizyty: 2" }, shown.Take(4));
+            Assert.Equal(new[] { "druga", "pierwsza" }, shown.Skip(4).OrderBy(s => s));
+
+            shown = QuickStatus(plate, f =>
+            {
+                Dialogs.Find<TextBox>(f, "tbLicPlate").Text = other;
+                Dialogs.Click(f, "Szukaj");
+            });
+            Assert.Equal(new[] { "Inne wizyty: 1", "inna" }, shown.Skip(3));
+        }
+
+        [Fact]
+        public void QuickStatusOfAnUnknownPlateIsEmpty()
+        {
+            string plate = NewPlate();
+            string typed = null;
+
+            string[] shown = QuickStatus(plate, f => typed = Dialogs.Find<TextBox>(f, "tbLicPlate").Text);
+
+            Assert.Equal(plate, typed);
+            Assert.Equal(new[] { "Dostawy: 0", "Spedycja: 0", "Opk. zwrotne: 0", "Inne wizyty: 0" }, shown);
+        }
+    }
+}
