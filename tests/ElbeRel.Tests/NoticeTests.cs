@@ -63,7 +63,6 @@ namespace ElbeRel.Tests
         [Fact]
         public void NoticeImportOfAMissingFileImportsNothing()
         {
-            TestDb.Login(true);
             bool logEnabled = true;
             string messages = null;
             using (var dialogs = new Dialogs().Then<View.Notice.NoticeDataImport>(f =>
