@@ -12,7 +12,7 @@ namespace ElbeRel.Presenter.VIP
     using System.ComponentModel;
     using ElbeRel.View.VIP;
 
-    internal class VIPVehicleList : PresenterBase<View.VIP.VIPVehicleList>
+    internal class VIPVehicleList : PresenterBase<ElbeRel.View.VIP.VIPVehicleList>
     {
         private static log4net.ILog _logger = log4net.LogManager.GetLogger(typeof(VIPVehicleList));
         private Regex _licPlateRegex = null;
@@ -24,7 +24,7 @@ namespace ElbeRel.Presenter.VIP
         /// </summary>
         public VIPVehicleList()
         {
-            View = new View.VIP.VIPVehicleList();
+            View = new ElbeRel.View.VIP.VIPVehicleList();
             View.CreateControl();
 
             View.ShowVIPVehicleInfo += ShowVehicleInfo;
