@@ -11,8 +11,20 @@ namespace ElbeRel.Tests
     /// <summary>
     /// The notice list, the notice import dialog and the evacuation list.
     /// </summary>
-    public class NoticeTests
+    public class NoticeTests : IDisposable
     {
+        private readonly Form form = new Form();
+
+        /// <summary>
+        /// The window and its fonts go on the test's thread (see VIPTests.Dispose).
+        /// </summary>
+        public void Dispose()
+        {
+            form.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         private static string[] PrintedPages(Action print)
         {
             string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
@@ -43,7 +55,6 @@ namespace ElbeRel.Tests
                 db.SubmitChanges();
             }
             var list = new Presenter.Notice.NoticeList();
-            var form = new Form();
             form.Controls.Add(list.View);
             form.Show();
 

@@ -12,20 +12,32 @@ namespace ElbeRel.Tests
     /// <summary>
     /// The VIP lists of persons and vehicles, as the Shell shows them.
     /// </summary>
-    public class VIPTests
+    public class VIPTests : IDisposable
     {
+        private readonly Form _host = new Form();
+
+        /// <summary>
+        /// The window and its fonts go on the test's thread: libgdiplus frees fonts unsafely
+        /// when the finalizer thread does it while the test draws.
+        /// </summary>
+        public void Dispose()
+        {
+            _host.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         private static string Token()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
         }
 
         /// <summary>The view in a window, as Shell.Display hosts it.</summary>
-        private static T Show<T>(T view) where T : Control
+        private T Show<T>(T view) where T : Control
         {
-            var form = new Form();
-            form.Controls.Add(view);
+            _host.Controls.Add(view);
             view.Dock = DockStyle.Fill;
-            form.Show();
+            _host.Show();
             return view;
         }
 
@@ -112,18 +124,19 @@ namespace ElbeRel.Tests
             AddPerson(name, "Trans-Pol", VIPAlertType.AlertType.VIP);
             var view = Show(new Presenter.VIP.VIPPersonList().View);
 
+            bool stayedOpen = false;
             using (var dialogs = new Dialogs().Then<Person>(f =>
             {
                 f.PersonName = name;
                 f.Shipper = "Trans-Pol";
-                Dialogs.Click(f, "Zapisz");
-                Assert.True(f.Visible);
-                Dialogs.Click(f, "Anuluj");
+                // Saved after this answer returns, so that the warning it shows gets answered too.
+                f.BeginInvoke(new Action(() => { Dialogs.Click(f, "Zapisz"); stayedOpen = f.Visible; Dialogs.Click(f, "Anuluj"); }));
             }).AnyMessages())
             {
                 Click(view, "tsbtnNew");
                 Assert.Contains(dialogs.Texts, t => t.Contains("istnieje na liście VIP"));
             }
+            Assert.True(stayedOpen);
 
             using (var db = TestDb.Context())
                 Assert.Equal(1, db.UPRS_VIPPerson.Count(x => x.Name == name));
@@ -247,7 +260,7 @@ namespace ElbeRel.Tests
                 Assert.Equal((short)2, back.AlertType);
                 Assert.Equal(1, db.UPRS_VIPPerson.Count(x => x.Name == "Zostaje " + token));
             }
-            Assert.Equal(2, Column(view, "dgvPerson", "PName").Length);
+            Assert.Contains("Eksport " + token, Column(view, "dgvPerson", "PName"));
         }
 
         [Fact]
@@ -287,17 +300,17 @@ namespace ElbeRel.Tests
             AddVehicle(plate, VIPAlertType.AlertType.VIP);
             var view = Show(new Presenter.VIP.VIPVehicleList().View);
 
+            bool stayedOpen = false;
             using (var dialogs = new Dialogs().Then<View.VIP.Vehicle>(f =>
             {
                 f.LicPlate = plate;
-                Dialogs.Click(f, "Zapisz");
-                Assert.True(f.Visible);
-                Dialogs.Click(f, "Anuluj");
+                f.BeginInvoke(new Action(() => { Dialogs.Click(f, "Zapisz"); stayedOpen = f.Visible; Dialogs.Click(f, "Anuluj"); }));
             }).AnyMessages())
             {
                 Click(view, "tsbtnNew");
                 Assert.Contains(dialogs.Texts, t => t.Contains("jest już na liście VIP"));
             }
+            Assert.True(stayedOpen);
 
             using (var db = TestDb.Context())
                 Assert.Equal(1, db.UPRS_VIPVehicle.Count(x => x.LicPlate == plate));

@@ -11,8 +11,20 @@ namespace ElbeRel.Tests
     /// <summary>
     /// The vehicles on site and the quick status of a plate.
     /// </summary>
-    public class VehicleTests
+    public class VehicleTests : IDisposable
     {
+        private readonly Form form = new Form();
+
+        /// <summary>
+        /// The window and its fonts go on the test's thread (see VIPTests.Dispose).
+        /// </summary>
+        public void Dispose()
+        {
+            form.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         private static string NewPlate()
         {
             return "V" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
@@ -39,7 +51,6 @@ namespace ElbeRel.Tests
             string plate = NewPlate();
             AddVisit(plate, null);
             var list = new Presenter.Vehicle.VehicleList();
-            var form = new Form();
             form.Controls.Add(list.View);
             form.Show();
 
