@@ -12,7 +12,7 @@ namespace ElbeRel.Presenter.VIP
     using System.ComponentModel;
     using ElbeRel.View.VIP;
 
-    internal class VIPVehicleList : PresenterBase<View.VIP.VIPVehicleList>
+    internal class VIPVehicleList : PresenterBase<ElbeRel.View.VIP.VIPVehicleList>
     {
         private static log4net.ILog _logger = log4net.LogManager.GetLogger(typeof(VIPVehicleList));
         private Regex _licPlateRegex = null;
@@ -24,7 +24,7 @@ namespace ElbeRel.Presenter.VIP
         /// </summary>
         public VIPVehicleList()
         {
-            View = new View.VIP.VIPVehicleList();
+            View = new ElbeRel.View.VIP.VIPVehicleList();
             View.CreateControl();
 
             View.ShowVIPVehicleInfo += ShowVehicleInfo;
@@ -123,7 +123,7 @@ namespace ElbeRel.Presenter.VIP
                         vehicle.Driver = _vipVehicle.Driver;
                         vehicle.Description = _vipVehicle.Description;
                         vehicle.OpeCreate = DataContext.UPRS_User.Where(x => x.ID == _vipVehicle.OpeCreate).SingleOrDefault().Login;
-                        vehicle.OpeMod = DataContext.UPRS_User.Where(x => x.ID == _vipVehicle.OpeCreate).SingleOrDefault().Login;
+                        vehicle.OpeMod = DataContext.UPRS_User.Where(x => x.ID == _vipVehicle.OpeMod).SingleOrDefault().Login;
                         vehicle.ModTime = _vipVehicle.ModTime.ToString();
                         vehicle.AlertType = _vipVehicle.AlertType;
 
