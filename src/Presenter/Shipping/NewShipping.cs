@@ -4,6 +4,7 @@ using System.Linq;
 using ElbeRel.Model;
 using System.Windows.Forms;
 using ElbeRel.Model.User;
+using ElbeRel.View;
 using ElbeRel.View.Shipping;
 using ElbeRel.Presenter;
 using log4net;
@@ -146,12 +147,7 @@ namespace ElbeRel.Presenter.Shipping
                 // Every new shipping is saved in the realizacja state, which is the same state
                 // UncommitedGuestCard treats as unsettled.
                 _shippping.State = (int)ElbeRel.Model.Shipping.Status.realizacja;
-                _shippping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
-                _shippping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
 
-                // This check runs after the seal and market lists were appended to the entity.
-                // Returning here leaves them attached, so a second submit from the same form
-                // appends the same rows again.
                 if (UncommitedGuestCard(_shippping.GuestCard))
                 {
                     using (ALMessageBox msg = new ALMessageBox())
@@ -161,6 +157,8 @@ namespace ElbeRel.Presenter.Shipping
                     }
                     return;
                 }
+                _shippping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
+                _shippping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
 
                 // The notice is only marked shipped when the form was opened from a notice. It is
                 // saved in the same SubmitChanges as the new shipping, so both commit or neither
@@ -179,11 +177,13 @@ namespace ElbeRel.Presenter.Shipping
                      _shippping.DocNo && x.DocType == _shippping.DocType && x.UserSessionID ==
                      UserSession.Instance.SessionID));
                 DataContext.SubmitChanges();
-                View.Dispose();
 
                 // This runs after SubmitChanges, so the generated ID is available for the route
-                // sheet. Declining the prompt still leaves the shipping saved.
+                // sheet. Declining the prompt still leaves the shipping saved. The form is disposed
+                // only after the prompt: under Mono a message box shown once the modal form is
+                // disposed returns at once, and the form's ShowDialog never returns.
                 CreateRouteSheet();
+                View.Dispose();
                 
             }
             catch (Exception ex)
