@@ -1,12 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using ElbeRel.Model;
 using ElbeRel.Tests.Support;
+using ElbeRel.View.Shell;
 using ElbeRel.View.User;
 using Xunit;
 
@@ -312,6 +314,120 @@ namespace ElbeRel.Tests
                     Assert.All(d.Texts, t => Assert.Contains("Brak uprawnień do wykonania procedury!", t));
                 }
             });
+        }
+
+        [Fact]
+        public void MenusAndToolbarOpenEveryList()
+        {
+            var user = User(true);
+
+            RunShell(() => Login(user), shell =>
+            {
+                var toolbar = Dialogs.Find<ToolStrip>(shell, "toolStripMainMenu").Items;
+                var panel = Dialogs.Find<Panel>(shell, "panelMain");
+                Func<ToolStripItem, Type> shown = item =>
+                {
+                    item.PerformClick();
+                    return panel.Controls.Cast<Control>().Single().GetType();
+                };
+                Func<string, string, ToolStripItem> sub = (button, item) => ((ToolStripDropDownItem)toolbar[button]).DropDownItems[item];
+
+                Assert.Equal(typeof(View.Notice.NoticeList), shown(toolbar["tsmenuNoticeList"]));
+                Assert.Equal(typeof(View.Supply.TList), shown(sub("tsbtnSupply", "tsmenuSupplyList")));
+                Assert.Equal(typeof(View.Shipping.TList), shown(sub("tsbtnShipping", "tsmenuShippingList")));
+                Assert.Equal(typeof(View.ReturnTransport.TList), shown(sub("tsbtnReturnPack", "tsmenuReturnPackList")));
+                Assert.Equal(typeof(View.OtherVisit.TList), shown(sub("tsbtnOthers", "tsmenuOtherList")));
+                Assert.Equal(typeof(View.VIP.VIPVehicleList), shown(sub("tsbtnVIP", "tsmenuVIPVehicle")));
+                Assert.Equal(typeof(View.VIP.VIPPersonList), shown(sub("tsbtnVIP", "tsmenuVIPPerson")));
+                Assert.Equal(typeof(View.Vehicle.List), shown(toolbar["tsmenuVehicleList"]));
+
+                sub("tsbtnSupply", "tsmenuNewSupply").PerformClick();
+                var orders = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Dostawa - zlecenia");
+                orders.Close();
+
+                string[] pages = ReturnTransportTests.PrintedPages(() => toolbar["tsbtnEvacuationAlert"].PerformClick());
+                Assert.Contains("Report: Ewakuacja Lista", Assert.Single(pages));
+
+                using (var d = new Dialogs().Then<View.Notice.NoticeDataImport>(f => f.Close()).Then<AboutBox>(f => f.Close()))
+                {
+                    MenuItem(shell, "toolStripDropDownButton1", "tsmenuImportData").PerformClick();
+                    MenuItem(shell, "pomocToolStripMenuItem", "oProgramieToolStripMenuItem").PerformClick();
+                    Assert.True(d.AllAnswered);
+                }
+            });
+        }
+
+        [Fact]
+        public void GatePanelButtonsStartTheirJobsForTheirGate()
+        {
+            var user = User(false);
+            var settings = Properties.Settings.Default;
+            string oldPath = settings.BRIVOTODataPath;
+            settings.BRIVOTODataPath = Path.Combine(Path.GetTempPath(), "gates-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(settings.BRIVOTODataPath);
+            // Each camera of each gate and direction has read a plate of its own.
+            foreach (var camera in new[] { Tuple.Create(settings.G1INCam, "BR1WJ"), Tuple.Create(settings.G1OUTCam, "BR1WY"), Tuple.Create(settings.G2INCam, "BR2WJ"), Tuple.Create(settings.G2OUTCam, "BR2WY") })
+                File.WriteAllText(Path.Combine(settings.BRIVOTODataPath, "C" + (camera.Item1 - 1) + "_last_detection.txt"),
+                    "1," + camera.Item2 + ",2026-12-13 10:15:00,95,10,20,110,60,D:\\svrSnapshots\\2026\\cam0001.jpg\r\n");
+            try
+            {
+                RunShell(() => Login(user), shell =>
+                {
+                    // The dialog the button opens: its title and the plate its camera read.
+                    Func<GatePanel, string, string> press = (panel, button) =>
+                    {
+                        string opened = null;
+                        using (new Dialogs().Then<Form>(f => f.BeginInvoke(new Action(() =>
+                        {
+                            opened = f.Text;
+                            if (Dialogs.AllControls(f).OfType<Button>().Any(b => b.Text == "Odczytaj"))
+                            {
+                                Dialogs.Click(f, "Odczytaj");
+                                opened += " " + Dialogs.Find<TextBox>(f, "tbLicPlate").Text;
+                            }
+                            f.Close();
+                        }))).AnyMessages())
+                            Dialogs.Find<Button>(panel, button).PerformClick();
+                        return opened;
+                    };
+                    var entry = shell.GATE_PANEL_1;
+                    var exit = shell.GATE_PANEL_2;
+
+                    Assert.Equal("Dostawa - karta gościa", press(entry, "btnSupply"));
+                    Assert.Equal("Spedycja - Wjazd BR1WJ", press(entry, "btnShipping"));
+                    Assert.Equal("Inna wizyta - Wjazd BR1WJ", press(entry, "btnOtherVisit"));
+                    Assert.Equal("Op. zwrotne - Wjazd BR1WJ", press(entry, "btnReturnTransport"));
+                    Assert.Equal("Dostawa - wyjazd BR2WY", press(exit, "btnSupply"));
+                    Assert.Equal("Spedycja - wyjazd BR2WY", press(exit, "btnShipping"));
+                    Assert.Equal("Inna wizyta - wyjazd BR2WY", press(exit, "btnOtherVisit"));
+                    Assert.Equal("Op. zwrotne - wyjazd BR2WY", press(exit, "btnReturnTransport"));
+
+                    foreach (var panel in new[] { entry, exit })
+                    {
+                        string status = null;
+                        using (var d = new Dialogs()
+                            .Then<View.VehicleRegister>(f => f.BeginInvoke(new Action(() =>
+                            {
+                                Dialogs.Click(f, "Odczytaj");
+                                Dialogs.Click(f, "Akceptuj");
+                            })))
+                            .Then<View.VehicleStatus.QuickCarStatus>(f =>
+                            {
+                                status = Dialogs.Find<TextBox>(f, "tbLicPlate").Text;
+                                f.Close();
+                            }))
+                        {
+                            Dialogs.Find<Button>(panel, "btnCarStatus").PerformClick();
+                            Assert.True(d.AllAnswered);
+                        }
+                        Assert.Equal(panel == entry ? "BR1WJ" : "BR2WY", status);
+                    }
+                });
+            }
+            finally
+            {
+                settings.BRIVOTODataPath = oldPath;
+            }
         }
     }
 }
