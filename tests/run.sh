@@ -12,7 +12,7 @@ flock 9
 
 dotnet build tests/ElbeRel.Tests -nologo -v q || exit 1
 
-bash db/up.sh --fresh || exit 1
+bash db/up.sh --fresh 9>&- || exit 1
 trap 'bash "$root/db/down.sh"' EXIT
 
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
