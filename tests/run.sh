@@ -21,8 +21,19 @@ export MONO_IOMAP=all
 export ELBEREL_PRINT_DIR="$root/$out/printed"
 rm -rf "$ELBEREL_PRINT_DIR" "$out/results.xml"
 
-(cd "$out" && timeout 2400 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" ElbeRel.Tests.dll -noshadow -parallel none -xml results.xml)
+run_tests() {
+    (cd "$out" && xvfb-run -a -s "-screen 0 1280x1024x24" timeout -s QUIT -k 20 600 mono "$runner" ElbeRel.Tests.dll -noshadow -parallel none -xml results.xml)
+}
+run_tests
 code=$?
+# A run that hangs (seen now and then with the WinForms dialogs under Mono) gets a thread dump
+# from SIGQUIT, is killed and is run once more.
+if [ $code -eq 124 ] || [ $code -eq 137 ]; then
+    echo "The test run hung; running it once more."
+    bash db/up.sh --fresh 9>&- >/dev/null || exit 1
+    run_tests
+    code=$?
+fi
 
 python3 - "$out/results.xml" "$code" <<'PY'
 import sys, xml.etree.ElementTree as ET
