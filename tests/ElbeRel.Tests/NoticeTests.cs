@@ -25,22 +25,6 @@ namespace ElbeRel.Tests
             GC.WaitForPendingFinalizers();
         }
 
-        private static string[] PrintedPages(Action print)
-        {
-            string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
-            string printDir = Path.Combine(Path.GetTempPath(), "printed-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", printDir);
-            try
-            {
-                print();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", old);
-            }
-            return Directory.Exists(printDir) ? Directory.GetFiles(printDir).Select(File.ReadAllText).ToArray() : new string[0];
-        }
-
         [Fact]
         public void NoticeListShowsTheNoticesOfTheRangeAndPrintsIt()
         {
@@ -64,7 +48,7 @@ namespace ElbeRel.Tests
             Assert.Equal("Awizo spedycji: 1", Dialogs.Find<GroupBox>(form, "gbShipping").Text);
             Assert.Equal(no, Convert.ToInt64(Dialogs.Find<DataGridView>(form, "dgvShipping").Rows[0].Cells["ShipNo"].Value));
 
-            string[] pages = PrintedPages(() => Dialogs.Find<ToolStrip>(form, "toolStrip").Items["tsbtnPrint"].PerformClick());
+            string[] pages = Printer.PrintedPages(() => Dialogs.Find<ToolStrip>(form, "toolStrip").Items["tsbtnPrint"].PerformClick());
             string page = Assert.Single(pages);
             Assert.Contains("Report: Awizo Lista", page);
             string d = day.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -95,7 +79,7 @@ namespace ElbeRel.Tests
         [Fact]
         public void EvacuationListIsPrinted()
         {
-            string[] pages = PrintedPages(() => new Presenter.Vehicle.AlertEvacuation());
+            string[] pages = Printer.PrintedPages(() => new Presenter.Vehicle.AlertEvacuation());
 
             Assert.Equal("Report: Ewakuacja Lista", Assert.Single(pages).Trim());
         }

@@ -84,27 +84,10 @@ namespace ElbeRel.Tests
                 .First(b => b.Text == text).PerformClick();
         }
 
-        /// <summary>The pages the Crystal Reports stand-in prints while the action runs.</summary>
-        internal static string[] PrintedPages(Action print)
-        {
-            string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
-            string dir = Path.Combine(Path.GetTempPath(), "printed-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", dir);
-            try
-            {
-                print();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", old);
-            }
-            return Directory.Exists(dir) ? Directory.GetFiles(dir).Select(File.ReadAllText).ToArray() : new string[0];
-        }
-
         /// <summary>Prints the list and exports its grid; returns the printed page and the CSV.</summary>
         internal static string[] PrintAndExport(Control view)
         {
-            string page = Assert.Single(PrintedPages(() => ClickTool(view, "Drukuj")));
+            string page = Assert.Single(Printer.PrintedPages(() => ClickTool(view, "Drukuj")));
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
             using (var d = new Dialogs().Then<View.DataManagement.ExportToCsv>(f =>
             {
@@ -300,7 +283,7 @@ namespace ElbeRel.Tests
                 })
                 .Message("Yes"))
             {
-                pages = PrintedPages(() => list.View.CreateRouteSheet(rt.ID));
+                pages = Printer.PrintedPages(() => list.View.CreateRouteSheet(rt.ID));
                 Assert.True(d.AllAnswered);
             }
 

@@ -238,26 +238,10 @@ namespace ElbeRel.Tests
             Assert.Empty(Directory.GetFiles(_dir));
         }
 
-        private string[] PrintedPages(Action print)
-        {
-            string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
-            string printDir = Path.Combine(_dir, "printed");
-            Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", printDir);
-            try
-            {
-                print();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", old);
-            }
-            return Directory.Exists(printDir) ? Directory.GetFiles(printDir).Select(File.ReadAllText).ToArray() : new string[0];
-        }
-
         [Fact]
         public void PrintingAReportFromTheRepositoryWritesItsNameAndParameters()
         {
-            string[] pages = PrintedPages(() =>
+            string[] pages = Printer.PrintedPages(() =>
             {
                 var doc = new ReportDocument();
                 doc.Load(ReportRepository.Instance.GetReportByName("Karta Obiegowa Spedycja"));
@@ -278,7 +262,7 @@ namespace ElbeRel.Tests
             var log = new MemoryAppender();
             log4net.Config.BasicConfigurator.Configure(log);
             string path = null;
-            string[] pages = PrintedPages(() =>
+            string[] pages = Printer.PrintedPages(() =>
             {
                 path = ReportRepository.Instance.GetReportByName("Raport nieznany");
                 var doc = new ReportDocument();

@@ -345,7 +345,7 @@ namespace ElbeRel.Tests
                 var orders = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Dostawa - zlecenia");
                 orders.Close();
 
-                string[] pages = ReturnTransportTests.PrintedPages(() => toolbar["tsbtnEvacuationAlert"].PerformClick());
+                string[] pages = Printer.PrintedPages(() => toolbar["tsbtnEvacuationAlert"].PerformClick());
                 Assert.Contains("Report: Ewakuacja Lista", Assert.Single(pages));
 
                 using (var d = new Dialogs().Then<View.Notice.NoticeDataImport>(f => f.Close()).Then<AboutBox>(f => f.Close()))

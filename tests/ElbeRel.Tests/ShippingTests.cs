@@ -348,14 +348,13 @@ namespace ElbeRel.Tests
                 id = s.ID;
             }
 
-            string printDir = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR") ?? Path.Combine(Path.GetTempPath(), "ElbeRel-print");
             new ShippingInfo(id);
             var info = Application.OpenForms.OfType<ShippingForm>().Single(f => f.LicPlate.Trim() == plate);
-            Run(new Dialogs().Then<Routesheet>(f => Later(f, "Drukuj", "Anuluj")),
-                () => Dialogs.Click(info, "Karta obiegowa"));
+            string[] pages = Printer.PrintedPages(() => Run(new Dialogs().Then<Routesheet>(f => Later(f, "Drukuj", "Anuluj")),
+                () => Dialogs.Click(info, "Karta obiegowa")));
             Dialogs.Click(info, "Anuluj");
 
-            Assert.Contains(Directory.GetFiles(printDir), f => File.ReadAllText(f).Contains("IDShipping: " + id + Environment.NewLine));
+            Assert.Contains(pages, p => p.Contains("IDShipping: " + id + Environment.NewLine));
         }
     }
 }

@@ -351,22 +351,6 @@ namespace ElbeRel.Tests
 
             Assert.Equal((short)Status.oczekuje, Read(id).State);
         }
-    
-        private static string[] PrintedPages(Action print)
-        {
-            string old = Environment.GetEnvironmentVariable("ELBEREL_PRINT_DIR");
-            string printDir = Path.Combine(Path.GetTempPath(), "supply-print-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", printDir);
-            try
-            {
-                print();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("ELBEREL_PRINT_DIR", old);
-            }
-            return Directory.Exists(printDir) ? Directory.GetFiles(printDir).Select(File.ReadAllText).ToArray() : new string[0];
-        }
 
         [Fact]
         public void GateExitByPlateFinishesTheSupply()
@@ -464,7 +448,7 @@ namespace ElbeRel.Tests
             using (var db = TestDb.Context())
                 Assert.Equal(2, db.UPRS_RouteSheet.Single(r => r.ID == routeSheetId).ForkLiftQual);
 
-            string[] pages = PrintedPages(() =>
+            string[] pages = Printer.PrintedPages(() =>
             {
                 using (var dialogs = new Dialogs().Then<View.Routesheet.Routesheet>(f => ClickLater(f, "Drukuj", "Zapisz")))
                 {
@@ -487,7 +471,7 @@ namespace ElbeRel.Tests
             DateTime start = DateTime.Today.AddDays(-3);
             list.View.GetDataForDate(start, DateTime.Today);
 
-            string[] pages = PrintedPages(() => list.View.PrintData());
+            string[] pages = Printer.PrintedPages(() => list.View.PrintData());
             string page = Assert.Single(pages);
             Assert.Contains("Report: Lista Dostaw", page);
             Assert.Contains("DataZakres: " + Convert.ToString(start, CultureInfo.InvariantCulture) + " - " + Convert.ToString(DateTime.Today, CultureInfo.InvariantCulture), page);
