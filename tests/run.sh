@@ -22,7 +22,7 @@ export ELBEREL_PRINT_DIR="$root/$out/printed"
 rm -rf "$ELBEREL_PRINT_DIR" "$out/results.xml"
 
 run_tests() {
-    (cd "$out" && xvfb-run -a -s "-screen 0 1280x1024x24" timeout -s QUIT -k 20 600 mono "$runner" ElbeRel.Tests.dll -noshadow -parallel none -xml results.xml)
+    (cd "$out" && xvfb-run -a -s "-screen 0 1280x1024x24" timeout -s QUIT -k 20 300 mono "$runner" ElbeRel.Tests.dll -noshadow -parallel none -xml results.xml)
 }
 run_tests
 code=$?

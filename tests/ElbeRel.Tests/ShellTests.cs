@@ -21,7 +21,7 @@ namespace ElbeRel.Tests
     public class ShellTests
     {
         /// <summary>
-        /// Starts the program. The dialogs are answered from the moment the splash opens (the
+        /// Starts the program. The dialogs are answered from the moment the window is there (the
         /// splash itself is left alone: it closes when the database check is done); `whileOpen`
         /// runs once the start-up inside the window's Load has ended, then the window is closed
         /// (unless the test has ended the program).
@@ -37,7 +37,12 @@ namespace ElbeRel.Tests
             {
                 var shell = Application.OpenForms.OfType<View.Shell.Shell>().FirstOrDefault();
                 if (shell != null && start == null)
+                {
                     start = answers();
+                    // This first tick may come only once the splash has gone and the next
+                    // dialog is open.
+                    start.AnswerOpenDialogsBut<Splash>();
+                }
                 seen = shell ?? seen;
                 bool starting = start == null || !start.AllAnswered
                     || new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "View_Load");

@@ -65,6 +65,12 @@ namespace ElbeRel.Tests.Support
 
         private bool _acceptAllMessages;
 
+        /// <summary>Answers also the dialogs that are open now, but those of type T.</summary>
+        public void AnswerOpenDialogsBut<T>() where T : Form
+        {
+            _seen.RemoveWhere(f => f.Modal && !(f is T));
+        }
+
         public bool AllAnswered { get { return _expected.Count == 0; } }
 
         private readonly List<string> _unexpected = new List<string>();
