@@ -67,8 +67,11 @@ namespace ElbeRel.Tests
                     f.Close();
             };
             timer.Start();
-            new Presenter.Shell();
+            var presenter = new Presenter.Shell();
             timer.Dispose();
+            // One program runs one Shell. Left subscribed, this one's exit handler would end the
+            // session of a later test's Shell before that Shell's own handler stops its watchdog.
+            Application.ApplicationExit -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), presenter, "Application_ApplicationExit");
             // Mono leaves a disposed NotifyIcon that has shown a balloon registered for
             // finalization, and its finalizer fails when the test process ends.
             if (seen != null)
