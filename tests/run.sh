@@ -26,8 +26,8 @@ run_tests() {
 }
 run_tests
 code=$?
-# A run that hangs (seen now and then with the WinForms dialogs under Mono) gets a thread dump
-# from SIGQUIT, is killed and is run once more.
+# A run that hangs (a modal dialog that no test answers waits forever) gets a thread dump from
+# SIGQUIT after 5 minutes, is killed and is run once more.
 if [ $code -eq 124 ] || [ $code -eq 137 ]; then
     echo "The test run hung; running it once more."
     bash db/up.sh --fresh 9>&- >/dev/null || exit 1
