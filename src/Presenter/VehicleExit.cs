@@ -109,7 +109,10 @@ namespace ElbeRel.Presenter
         internal void ShowView()
         {
             if (View != null)
+            {
                 View.ShowDialog();
+                View.Dispose();
+            }
         }
         /// <summary>
         /// Used as a plate prompt, for example by the entry presenter. Anything other than OK
@@ -232,7 +235,7 @@ namespace ElbeRel.Presenter
 
         internal void CloseView()
         {
-            View.Dispose();
+            View.Close();
         }
 
         internal void EnableShipOptions()

@@ -202,8 +202,13 @@ namespace ElbeRel.Tests
                 Dialogs.Click(f, "Zapisz");
             }))
             {
-                new OtherVisitList().View.ShowOtherVisitInfo(visit.ID);
-                Assert.True(d.AllAnswered);
+                var list = new OtherVisitList();
+                using (var host = ReturnTransportTests.Host(list.View))
+                {
+                    list.View.ShowOtherVisitInfo(visit.ID);
+                    Assert.True(d.AllAnswered);
+                    Assert.True(host.Enabled);
+                }
             }
 
             var saved = Read(visit.ID);

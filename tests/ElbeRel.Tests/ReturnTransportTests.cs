@@ -218,8 +218,13 @@ namespace ElbeRel.Tests
                 Dialogs.Click(f, "Zapisz");
             }))
             {
-                new ReturnTransportList().View.ShowRTInfo(rt.ID);
-                Assert.True(d.AllAnswered);
+                var list = new ReturnTransportList();
+                using (var host = Host(list.View))
+                {
+                    list.View.ShowRTInfo(rt.ID);
+                    Assert.True(d.AllAnswered);
+                    Assert.True(host.Enabled);
+                }
             }
 
             Assert.StartsWith("Op. zwrotne - OPZ", title);

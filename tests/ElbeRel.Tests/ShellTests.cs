@@ -63,8 +63,12 @@ namespace ElbeRel.Tests
                 // One program runs one Shell; the database monitor would still call the closed
                 // ones of earlier tests.
                 Presenter.DBTool.Instance.SqlConnectionStatus = null;
+                // A window that a fault left disabled would ignore closing.
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    f.Enabled = true;
                     f.Close();
+                }
             };
             timer.Start();
             var presenter = new Presenter.Shell();
@@ -363,6 +367,53 @@ namespace ElbeRel.Tests
                     Assert.True(d.AllAnswered);
                 }
             });
+        }
+
+        [Fact]
+        public void GateEntriesAndExitLeaveTheMainWindowEnabled()
+        {
+            var user = User(false);
+            string plate = "GE" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            Func<Dialogs> platePrompt = () => new Dialogs().Then<View.VehicleRegister>(f => { f.LicPlate = plate; Dialogs.Click(f, "Akceptuj"); });
+
+            RunShell(() => Login(user), shell =>
+            {
+                Action<GatePanel, string, Dialogs> press = (panel, button, answers) =>
+                {
+                    using (answers)
+                    {
+                        Dialogs.Find<Button>(panel, button).PerformClick();
+                        Assert.True(answers.AllAnswered, button + ": " + string.Join(" | ", answers.Texts));
+                        Assert.Empty(answers.Unexpected);
+                    }
+                    Assert.True(shell.Enabled, button);
+                };
+
+                press(shell.GATE_PANEL_1, "btnReturnTransport", platePrompt()
+                    .Then<View.ReturnTransport.ReturnTransport>(f => { f.Driver = "Jan Kowalski"; ReturnTransportTests.Post(f, "Zapisz"); })
+                    .Message("No"));
+                press(shell.GATE_PANEL_2, "btnReturnTransport", new Dialogs()
+                    .Then<View.VehicleExit>(f =>
+                    {
+                        f.LicPlate = plate;
+                        Dialogs.Click(f, "Szukaj");
+                        ReturnTransportTests.Post(f, "Zatwierdź wyjazd");
+                    })
+                    .Message("OK"));
+                press(shell.GATE_PANEL_1, "btnOtherVisit", platePrompt()
+                    .Then<View.OtherVisit.OtherVisit>(f => { f.Driver = "Jan Kowalski"; ReturnTransportTests.Post(f, "Zapisz"); }));
+                press(shell.GATE_PANEL_1, "btnShipping", platePrompt()
+                    .Message("Yes")
+                    .Then<View.Shipping.Shipping>(f => { f.GuestCard = plate; ReturnTransportTests.Post(f, "Zapisz"); })
+                    .Message("No"));
+            });
+
+            using (var db = TestDb.Context())
+            {
+                Assert.Equal(2, db.UPRS_RetPackageTransport.Single(r => r.LicPlate == plate).State);
+                Assert.True(db.UPRS_OtherVisit.Any(v => v.LicPlate == plate));
+                Assert.True(db.UPRS_Shipping.Any(s => s.LicPlate == plate));
+            }
         }
 
         [Fact]

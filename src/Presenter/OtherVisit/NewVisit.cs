@@ -82,6 +82,7 @@ namespace ElbeRel.Presenter.OtherVisit
                     else
                     {
                         this.View.ShowDialog();
+                        this.View.Dispose();
                     }
                 }
             }
@@ -122,9 +123,9 @@ namespace ElbeRel.Presenter.OtherVisit
             }
             finally 
             {
-                // The view is disposed on every outcome, so it cannot be shown again after a
+                // The view is closed on every outcome, so it cannot be shown again after a
                 // submit.
-                this.View.Dispose();
+                this.View.DialogResult = DialogResult.OK;
             }
         }
 

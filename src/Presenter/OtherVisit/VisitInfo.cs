@@ -47,6 +47,7 @@ namespace ElbeRel.Presenter.OtherVisit
                 // State 2 marks a closed visit, which is shown read-only.
                 if (_otherVisit.State == 2) { View.DisableEditControls(); }
                 View.ShowDialog();
+                View.Dispose();
             }
         }
 
@@ -107,10 +108,10 @@ namespace ElbeRel.Presenter.OtherVisit
             try
             {
                 GetDataFromView();
-                // Disposal happens only after a successful submit. On failure the dialog stays
+                // Closing happens only after a successful submit. On failure the dialog stays
                 // open with the entered values.
                 DataContext.SubmitChanges();
-                View.Dispose();
+                View.Close();
             }
             catch (Exception ex) { _logger.Error(ex.Message, ex); }
         }

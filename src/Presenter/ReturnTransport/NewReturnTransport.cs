@@ -89,6 +89,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 {
                     BindDataToView();
                     View.ShowDialog();
+                    View.Dispose();
                 }
             }
             catch (Exception _errmsg)
@@ -140,8 +141,8 @@ namespace ElbeRel.Presenter.ReturnTransport
             }
             finally
             {
-                // The view is disposed whether or not the save succeeded.
-                View.Dispose();
+                // The view is closed whether or not the save succeeded.
+                View.DialogResult = DialogResult.OK;
             }
         } // end method
 

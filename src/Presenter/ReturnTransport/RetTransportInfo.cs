@@ -53,6 +53,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 }
 
                 View.ShowDialog();
+                View.Dispose();
             }
         }
 
@@ -113,7 +114,7 @@ namespace ElbeRel.Presenter.ReturnTransport
              {
                  GetDataFromView();
                  DataContext.SubmitChanges();
-                 View.Dispose(); 
+                 View.Close(); 
              }
              catch (Exception ex)
              {

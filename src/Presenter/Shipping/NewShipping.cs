@@ -103,6 +103,7 @@ namespace ElbeRel.Presenter.Shipping
                     BindDataToView();
                     View.DisableNoticeControls();
                     View.ShowDialog();
+                    View.Dispose();
                 }
             }
             catch (Exception ex)
@@ -119,6 +120,7 @@ namespace ElbeRel.Presenter.Shipping
                 {
                     BindDataToView();
                     View.ShowDialog();
+                    View.Dispose();
                 }
             }
             catch (Exception ex)
@@ -179,11 +181,11 @@ namespace ElbeRel.Presenter.Shipping
                 DataContext.SubmitChanges();
 
                 // This runs after SubmitChanges, so the generated ID is available for the route
-                // sheet. Declining the prompt still leaves the shipping saved. The form is disposed
-                // only after the prompt: under Mono a message box shown once the modal form is
-                // disposed returns at once, and the form's ShowDialog never returns.
+                // sheet. Declining the prompt still leaves the shipping saved. The form is closed
+                // only after the prompt; it is disposed once its ShowDialog has returned (under
+                // Mono a modal form disposed from its own handler leaves its owners disabled).
                 CreateRouteSheet();
-                View.Dispose();
+                View.Close();
                 
             }
             catch (Exception ex)
@@ -192,7 +194,7 @@ namespace ElbeRel.Presenter.Shipping
                 {
                     msg.ShowMessage("Wystąpił błąd podczas zapisywania danych!",
                         "Błąd", MessageBoxIcon.Error);
-                    View.Dispose();
+                    View.Close();
                 }
                 _logger.Error(ex.Message, ex);
             }
@@ -222,7 +224,7 @@ namespace ElbeRel.Presenter.Shipping
             }
             finally
             {
-                View.Dispose();
+                View.Close();
             }
         }
 

@@ -143,11 +143,11 @@ namespace ElbeRel.View.ReturnTransport
 
         /// <summary>
         /// Closing without saving (Anuluj, Esc or the close box) gives the registration up. A form
-        /// the presenter has already disposed after saving is past that.
+        /// the presenter has already closed with OK after saving is past that.
         /// </summary>
         private void ReturnTransport_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!IsDisposed && CancelRegistration != null)
+            if (DialogResult != DialogResult.OK && CancelRegistration != null)
                 CancelRegistration();
         }
 
