@@ -98,13 +98,16 @@ namespace ElbeRel.Tests
         }
 
         /// <summary>
-        /// Starts a new supply as the Shell does and accepts the given order in the order dialog;
-        /// the supply form that opens then is answered by the dialogs given. Returns the order's
-        /// time status as the dialog showed it.
+        /// Starts a new supply as the Shell does, or with "Nowa dostawa" of the list given, and
+        /// accepts the given order in the order dialog; the supply form that opens then is
+        /// answered by the dialogs given. Returns the order's time status as the dialog showed it.
         /// </summary>
-        private static string RegisterSupply(long orderNo, Dialogs dialogs)
+        private static string RegisterSupply(long orderNo, Dialogs dialogs, SupplyList list = null)
         {
-            new NewSupply();
+            if (list == null)
+                new NewSupply();
+            else
+                ReturnTransportTests.ClickTool(list.View, "Nowa dostawa");
             var order = Application.OpenForms.OfType<DialogOrder>().Last();
             Dialogs.Find<TextBox>(order, "tbOrderNo").Text = orderNo.ToString();
             Dialogs.Click(order, "Szukaj");
@@ -162,6 +165,7 @@ namespace ElbeRel.Tests
             TestDb.Login(false);
             long orderNo = AddNotice();
             string card = Card();
+            var list = new SupplyList();
             using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
             {
                 f.Driver = "Anna Nowak";
@@ -170,7 +174,7 @@ namespace ElbeRel.Tests
                 f.PalletIn = 12;
                 ClickLater(f, "Zapisz");
             }))
-                Assert.Equal("Zgodne", RegisterSupply(orderNo, dialogs));
+                Assert.Equal("Zgodne", RegisterSupply(orderNo, dialogs, list));
 
             using (var db = TestDb.Context())
             {
@@ -181,6 +185,7 @@ namespace ElbeRel.Tests
                 Assert.Equal(orderNo, element.SupOrderNo);
                 Assert.Equal("Dostawca " + orderNo, element.SupSName);
                 Assert.False(db.UPRS_DocReservedNumber.Any(r => r.DocType == SupplyDoc && r.DocNumber == supply.DocNo));
+                Assert.Contains(supply.ID, GridIds(list.View));
             }
         }
 

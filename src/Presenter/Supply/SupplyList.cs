@@ -221,9 +221,9 @@ namespace ElbeRel.Presenter.Supply
         private void RegisterSupply()
         {
             NewSupply doc = new NewSupply();
-            // The refresh runs after the NewSupply object is created, so it picks up whatever that
-            // object has saved by then.
-            View.RefreshData();
+            // NewSupply shows its order dialog without waiting; it invokes the list's refresh once
+            // its delivery form is disposed, so the list then shows what was saved.
+            doc.RefreshData = View.RefreshData;
         }
         //Экспорт данных датагрид
         private void ExportData(DataGridView dgv)
