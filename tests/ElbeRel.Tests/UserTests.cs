@@ -166,11 +166,20 @@ namespace ElbeRel.Tests
         {
             var user = AddUser("Ewa", false, true, true);
             int sessions = 0;
+            string shown = null;
 
             RunUserList(f =>
             {
+                // A new user saved first empties the session list, which must show "id - start" again.
+                Dialogs.Click(f, "Nowy");
+                Dialogs.Find<TextBox>(f, "tbFName").Text = "Nowa";
+                Dialogs.Find<TextBox>(f, "tbLogin").Text = "n" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                Dialogs.Find<TextBox>(f, "tbPass").Text = "tajne";
+                Dialogs.Click(f, "Zapisz");
                 Select(f, "lbUsers", user.ID);
-                sessions = Dialogs.Find<ListBox>(f, "lbSessions").Items.Count;
+                var list = Dialogs.Find<ListBox>(f, "lbSessions");
+                sessions = list.Items.Count;
+                shown = list.GetItemText(list.Items[0]);
                 Dialogs.Find<TextBox>(f, "tbLName").Text = "Zmieniona";
                 Dialogs.Find<TextBox>(f, "tbPass").Text = "nowe";
                 Dialogs.Find<CheckBox>(f, "cbAdmin").Checked = true;
@@ -180,6 +189,7 @@ namespace ElbeRel.Tests
 
             var saved = Reload(user.ID);
             Assert.Equal(1, sessions);
+            Assert.Matches(@"^\d+ - \d", shown);
             Assert.Equal("Zmieniona", saved.LName);
             Assert.True(UserSession.Instance.CheckPassword("nowe", "Ewa", saved.Pass));
             Assert.True(saved.IsAdmin);

@@ -78,7 +78,7 @@ namespace ElbeRel.View.User
                 tbPass.Text = "";
                 cbAdmin.Checked = false;
                 cbActive.Checked = true;
-                lbSessions.DataSource = null;
+                BindUserSession(new Dictionary<int, string>());
                 tbFName.Focus();
             }
         }
