@@ -45,8 +45,9 @@ namespace ElbeRel.Presenter
 
         private UPRSDataContext _dataContext;
         /// <summary>
-        /// Created on first use and kept for the presenter's lifetime, so all queries from one
-        /// presenter share one context. Dispose releases it only if it was ever created.
+        /// Created on first use, by CreateDataContext when it is set, and kept for the presenter's
+        /// lifetime, so all queries from one presenter share one context. Dispose releases it only
+        /// if it was ever created.
         /// </summary>
         protected UPRSDataContext DataContext
         {
@@ -54,7 +55,7 @@ namespace ElbeRel.Presenter
             {
                 if (_dataContext == null)
                 {
-                    _dataContext = new UPRSDataContext(Properties.Settings.Default.VDRSConnectionString);
+                    _dataContext = CreateDataContext != null ? CreateDataContext() : new UPRSDataContext(Properties.Settings.Default.VDRSConnectionString);
                 }
                 return _dataContext;
             }

@@ -84,6 +84,10 @@ namespace ElbeRel.Presenter
                 // entry that was not written.
                 Properties.Settings.Default.RunAtStartup = false;
             }
+            finally
+            {
+                if (registryRunPom != null) registryRunPom.Close();
+            }
         }
 
         private void SaveSettings()

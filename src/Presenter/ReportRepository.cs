@@ -58,7 +58,7 @@ namespace ElbeRel.Presenter
         {
             _logger.Info("Restore reports from \\Reports.dat file.");
             BinaryFormatter bf = new BinaryFormatter();
-            FileStream fs;
+            FileStream fs = null;
             bool retVal;
             try
             {
@@ -76,6 +76,7 @@ namespace ElbeRel.Presenter
             }
             finally
             {
+                if (fs != null) fs.Close();
                 bf = null; fs = null;
             }
             return retVal;

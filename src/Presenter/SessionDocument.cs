@@ -135,8 +135,8 @@ namespace ElbeRel.Presenter
                                 where doc.ID_Doc == docID & doc.DocType == docType
                                 select doc).SingleOrDefault();
                 // If no row exists, docActiv is null and reading it throws, so the method returns
-                // null.
-                if (_localList.Exists(delegate(UPRS_DocSession doc)
+                // null. Another client's row is returned, so the caller opens it read-only.
+                if (docActiv.Client != Properties.Settings.Default.ClientGUID || _localList.Exists(delegate(UPRS_DocSession doc)
                 {
                     return doc.ID_Doc == docActiv.ID_Doc && doc.DocType == docActiv.DocType && doc.Client == docActiv.Client;
                 }))
@@ -146,8 +146,8 @@ namespace ElbeRel.Presenter
                 }
                 else
                 {
-                    // A row with no local match is taken as stale and removed. The caller still
-                    // gets null, so it cannot reuse another client's session.
+                    // A row of this client with no local match is left from an earlier run, so
+                    // it is taken as stale and removed, and the caller gets null.
                     RepairDocumentSession(docActiv);
                     return null;
                 }
@@ -168,8 +168,8 @@ namespace ElbeRel.Presenter
         {
             try
             {
-                // The delete uses a new object built from the key values instead of a loaded row.
-                UPRS_DocSession d = new UPRS_DocSession { ID_Doc = docID, DocType = docType, Client = clientGuid };
+                // The delete uses the loaded row of these key values.
+                UPRS_DocSession d = DataContext.UPRS_DocSession.Single(s => s.ID_Doc == docID && s.DocType == docType && s.Client == clientGuid);
                 DataContext.UPRS_DocSession.DeleteOnSubmit(d);
                 DataContext.SubmitChanges();
                 // Remove finds the entry only if UPRS_DocSession equality matches on these values.

@@ -232,15 +232,16 @@ namespace ElbeRel.Presenter
 				
 				Guid code;
 				
-				// The key is opened again for each check; if the key itself is missing, nothing is
+				// The key is opened once for both checks; if the key itself is missing, nothing is
 				// stored and ClientGUID stays unset, so the check repeats on the next start.
-				if (Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography") != null)
+				using (RegistryKey cryptography = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography"))
+				if (cryptography != null)
 				{
-					if (Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography").GetValue("MachineGuid") != null)
+					if (cryptography.GetValue("MachineGuid") != null)
 					{
 						// new Guid throws on a value that is not in Guid format; the catch below
 						// then logs it and leaves the setting unchanged.
-						code = new Guid(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography").GetValue("MachineGuid").ToString());
+						code = new Guid(cryptography.GetValue("MachineGuid").ToString());
 					} 
 					else
 					{

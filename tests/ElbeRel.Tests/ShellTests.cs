@@ -260,6 +260,24 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void AControlLoadedFromAnotherThreadIsInTheWindowWhenTheCallReturns()
+        {
+            using (var shell = new View.Shell.Shell())
+            {
+                var control = new UserControl();
+                bool shown = false;
+                var worker = new Thread(() =>
+                {
+                    shell.LoadUserControl(control);
+                    shown = Dialogs.Find<Panel>(shell, "panelMain").Controls.Contains(control);
+                }) { IsBackground = true };
+                worker.Start();
+                WaitFor(() => !worker.IsAlive);
+                Assert.True(shown);
+            }
+        }
+
+        [Fact]
         public void GateDirectionFromTheMenuSwapsTheGates()
         {
             var user = User(false);

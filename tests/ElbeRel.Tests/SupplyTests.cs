@@ -252,6 +252,36 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void ASupplyOpenOnAnotherComputerIsReadOnlyAndItsLockStays()
+        {
+            TestDb.Login(false);
+            int id = AddSupply(Card(), Status.oczekuje, Plate());
+            Guid other = Guid.NewGuid();
+            using (var db = TestDb.Context())
+            {
+                db.UPRS_DocSession.InsertOnSubmit(new UPRS_DocSession { ID_Doc = id, DocType = SupplyDoc, Client = other });
+                db.SubmitChanges();
+            }
+
+            using (var dialogs = new Dialogs().Message("OK"))
+            {
+                var info = new SupplyInfo(id);
+                Assert.Contains(dialogs.Texts, t => t.Contains("Dokument tylko do odczytu!"));
+                info.View.Close();
+            }
+
+            using (var db = TestDb.Context())
+                Assert.Equal(other, db.UPRS_DocSession.Single(s => s.ID_Doc == id && s.DocType == SupplyDoc).Client);
+
+            // This computer's own lock is released by its key values too.
+            int own = AddSupply(Card(), Status.oczekuje, Plate());
+            Presenter.SessionDocument.Instance.AddDocumentSession(own, SupplyDoc, Properties.Settings.Default.ClientGUID);
+            Presenter.SessionDocument.Instance.DestroySession(own, SupplyDoc, Properties.Settings.Default.ClientGUID);
+            using (var db = TestDb.Context())
+                Assert.False(db.UPRS_DocSession.Any(s => s.ID_Doc == own && s.DocType == SupplyDoc));
+        }
+
+        [Fact]
         public void ListFinishesASupply()
         {
             TestDb.Login(false);

@@ -1,4 +1,6 @@
+using System;
 using ElbeRel.Model.User;
+using ElbeRel.Tests.Support;
 using Xunit;
 
 namespace ElbeRel.Tests
@@ -39,6 +41,15 @@ namespace ElbeRel.Tests
             Assert.NotEqual(both, session.CalculateCRC("jan", false, true));
             Assert.NotEqual(both, session.CalculateCRC("jan", true, false));
             Assert.NotEqual(both, session.CalculateCRC("ewa", true, true));
+        }
+
+        [Fact]
+        public void SessionTimeCountsFromTheStartOfTheSession()
+        {
+            TestDb.Login(false);
+
+            TimeSpan time = UserSession.Instance.SessionTime.Value;
+            Assert.True(time >= TimeSpan.Zero && time < TimeSpan.FromMinutes(1), time.ToString());
         }
     }
 }

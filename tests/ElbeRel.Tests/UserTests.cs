@@ -226,6 +226,33 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void DeleteOfAUserChangedElsewhereFailsAndTheNextSaveStillWorks()
+        {
+            var user = AddUser("Piotr", false, true, false);
+            string login = "n" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+            RunUserList(f =>
+            {
+                Select(f, "lbUsers", user.ID);
+                using (var db = TestDb.Context())
+                {
+                    db.UPRS_User.Single(u => u.ID == user.ID).LName = "Zmieniony";
+                    db.SubmitChanges();
+                }
+                Dialogs.Click(f, "Usuń");
+                Dialogs.Click(f, "Nowy");
+                Dialogs.Find<TextBox>(f, "tbFName").Text = "Jan";
+                Dialogs.Find<TextBox>(f, "tbLogin").Text = login;
+                Dialogs.Find<TextBox>(f, "tbPass").Text = "tajne";
+                Dialogs.Click(f, "Zapisz");
+            }, d => d.Message("Yes"));
+
+            Assert.Equal("Zmieniony", Reload(user.ID).LName);
+            using (var db = TestDb.Context())
+                Assert.True(db.UPRS_User.Any(u => u.Login == login));
+        }
+
+        [Fact]
         public void AdminEndsAnotherUsersSessionButNotItsOwn()
         {
             int adminID = TestDb.Login(true);

@@ -53,7 +53,7 @@ namespace ElbeRel.Model.User
         public int UID { get { return _user.ID; } }
         public bool IsAdmin { get { return _user.IsAdmin; } }
         public DateTime? SessionTimeStart { get { return _userSession.StartTime; } }
-        public TimeSpan? SessionTime { get { return _userSession.StartTime - DateTime.Now; } }
+        public TimeSpan? SessionTime { get { return DateTime.Now - _userSession.StartTime; } }
 
         //
         // UPRS_UserSession
@@ -179,6 +179,7 @@ namespace ElbeRel.Model.User
                 }
                 else
                 {
+                    _dataContext.UPRS_UserSession.DeleteOnSubmit(_userSession);
                     msg = "Nie można pobrać obiektu użytkownika z bazy danych!";
                     _logger.Error("Nie można ustanowić obiektu użytkownika, dla UID: " + UID);
                     return false;

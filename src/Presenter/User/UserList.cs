@@ -102,17 +102,20 @@ namespace ElbeRel.Presenter.User
 
         private void DeleteUser(int id)
         {
+            UPRS_User user = null;
             try
             {
                 // Single throws when no row matches, so a stale ID ends in the generic catch and
-                // is only logged.
-                UPRS_User user = DataContext.UPRS_User.Where(u => u.ID == id).Single();
+                // is only logged. A delete that fails is taken back, so no later save retries it.
+                user = DataContext.UPRS_User.Where(u => u.ID == id).Single();
 
                 DataContext.UPRS_User.DeleteOnSubmit(user);
                 DataContext.SubmitChanges();
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
+                if (user != null)
+                    DataContext.UPRS_User.InsertOnSubmit(user);
                 using (ALMessageBox ms = new ALMessageBox())
                 {
                     ms.ShowMessage(ex.Message, "Błąd", MessageBoxIcon.Error);
@@ -122,6 +125,8 @@ namespace ElbeRel.Presenter.User
             }
             catch (Exception ex)
             {
+                if (user != null)
+                    DataContext.UPRS_User.InsertOnSubmit(user);
                 _logger.Error(ex.Message, ex);
             }
             finally
@@ -195,6 +200,10 @@ namespace ElbeRel.Presenter.User
             }
             catch(System.Data.SqlClient.SqlException ex)
             {
+                using (ALMessageBox ms = new ALMessageBox())
+                {
+                    ms.ShowMessage(ex.Message, "Błąd", MessageBoxIcon.Error);
+                }
                 _logger.Error(ex.Message, ex);
             }
             catch (Exception ex)

@@ -111,7 +111,7 @@ namespace ElbeRel.View.Shell
                     }));
                     do
                     {
-                    } while (res.IsCompleted);
+                    } while (InvokeRequired && !res.IsCompleted);
 
                     control.Dock = DockStyle.Fill;
 
@@ -121,7 +121,7 @@ namespace ElbeRel.View.Shell
                     }));
                     do
                     {
-                    } while (res.IsCompleted);
+                    } while (InvokeRequired && !res.IsCompleted);
                 }
             }
             catch (Exception)
@@ -532,8 +532,10 @@ namespace ElbeRel.View.Shell
 
         private void oProgramieToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutBox ab = new AboutBox();
-            ab.ShowDialog();
+            using (AboutBox ab = new AboutBox())
+            {
+                ab.ShowDialog();
+            }
         }
 
         private void tsmenuVIPVehicle_Click(object sender, EventArgs e)
