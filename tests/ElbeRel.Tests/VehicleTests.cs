@@ -64,6 +64,38 @@ namespace ElbeRel.Tests
             Assert.Contains(plate, plates);
         }
 
+        [Fact]
+        public void VehicleListIsEmptiedWhenTheLastVehicleHasLeft()
+        {
+            AddVisit(NewPlate(), null);
+            var list = new Presenter.Vehicle.VehicleList();
+            form.Controls.Add(list.View);
+            form.Show();
+            var grid = Dialogs.Find<DataGridView>(form, "dgvVehicles");
+            Assert.NotEqual(0, grid.Rows.Count);
+
+            // Every vehicle leaves the site: a supply ends in State 3, the other documents in State 2.
+            using (var db = TestDb.Context())
+            {
+                foreach (var s in db.UPRS_Supply.Where(x => x.State == 2))
+                    s.State = 3;
+                foreach (var s in db.UPRS_Shipping.Where(x => x.State == 1))
+                    s.State = 2;
+                foreach (var r in db.UPRS_RetPackageTransport.Where(x => x.State == 1))
+                    r.State = 2;
+                foreach (var v in db.UPRS_OtherVisit.Where(x => x.State == 1))
+                    v.State = 2;
+                db.SubmitChanges();
+                Assert.Equal(0, db.UPRS_VehiclesOnSite.Count());
+            }
+            var toolbar = Dialogs.Find<ToolStrip>(form, "toolStrip").Items;
+            toolbar["tsbtnRefresh"].PerformClick();
+
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Equal("Inne wizyty: 0", toolbar["tslbOtherVisit"].Text);
+            Assert.Equal("Razem: 0", toolbar["tslbTotal"].Text);
+        }
+
         private static string[] QuickStatus(string plate, Action<QuickCarStatus> answer)
         {
             string[] shown = null;

@@ -33,8 +33,7 @@ namespace ElbeRel.Presenter.Vehicle
                 // The query is deferred, so each Count() below sends its own query. The totals
                 // come from separate reads of the table.
                 var vehicles = from vehicle in DataContext.UPRS_VehiclesOnSite select vehicle;
-                // With no vehicles on site, nothing is bound and the count fields keep their
-                // previous text.
+                // With no vehicles on site, the empty list is bound and every count is 0.
                 if (vehicles.Count() > 0)
                 {
                     View.BindVehiclesList(vehicles);
@@ -48,6 +47,11 @@ namespace ElbeRel.Presenter.Vehicle
                     View.CountRetTransport = CountRetTransport.ToString();
                     View.CountOtherVisit = CountOtherVisit.ToString();
                     View.CountTotal = vehicles.Count().ToString();
+                }
+                else
+                {
+                    View.BindVehiclesList(vehicles);
+                    View.CountSupply = View.CountShipping = View.CountRetTransport = View.CountOtherVisit = View.CountTotal = "0";
                 }
                 
             }
