@@ -161,10 +161,11 @@ namespace ElbeRel
 
             if (File.Exists(ImgPath))
             {
-                srcImage = Image.FromFile(ImgPath);
+                using (srcImage = Image.FromFile(ImgPath))
                 using (Graphics g = Graphics.FromImage(cropingImage))
                 {
-                    g.DrawImage(srcImage, new Rectangle(XY[0], XY[1], XY[2] + XY[0], XY[3] + XY[1]));
+                    // The plate box (XY[0], XY[1]) - (XY[2], XY[3]) of the snapshot is copied as it is.
+                    g.DrawImage(srcImage, new Rectangle(0, 0, cropingImage.Width, cropingImage.Height), new Rectangle(XY[0], XY[1], cropingImage.Width, cropingImage.Height), GraphicsUnit.Pixel);
                 }
             }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using Xunit;
 
@@ -56,6 +58,30 @@ namespace ElbeRel.Tests
             var data = new VDRS_BRIVOTOData().GetLastPlate(1, VDRS_BRIVOTOData.ActionType.Out);
 
             Assert.Equal("PO777", data.Plate);
+        }
+
+        [Fact]
+        public void PlateImageIsCutFromTheSnapshotsPlateBox()
+        {
+            // A white snapshot with a red plate box from (50, 20) to (100, 60), as fields 4 to 7 give it.
+            string file = Path.Combine(_dir, "cam0001.png");
+            using (var snapshot = new Bitmap(200, 100))
+            {
+                using (var g = Graphics.FromImage(snapshot))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Red, 50, 20, 50, 40);
+                }
+                snapshot.Save(file, ImageFormat.Png);
+            }
+
+            using (var plate = (Bitmap)new VDRS_BRIVOTOData().GetPlateFromImage(file, new[] { 50, 20, 100, 60 }))
+            {
+                Assert.Equal(new Size(50, 40), plate.Size);
+                Assert.Equal(Color.Red.ToArgb(), plate.GetPixel(5, 5).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), plate.GetPixel(25, 20).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), plate.GetPixel(45, 35).ToArgb());
+            }
         }
 
         [Fact]
