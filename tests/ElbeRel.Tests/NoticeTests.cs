@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -74,6 +75,27 @@ namespace ElbeRel.Tests
             }
             Assert.False(logEnabled);
             Assert.Equal("", messages);
+        }
+
+        [Fact]
+        public void ImportLogMessagesGoAtTheEndWhateverTheUserSelected()
+        {
+            string log = null;
+            using (var dialogs = new Dialogs().Then<View.Notice.NoticeDataImport>(f =>
+            {
+                var rtb = Dialogs.Find<RichTextBox>(f, "rtbMessage");
+                f.AppendMessage(">> IMPORT DOSTAW <<", true);
+                // The user selects "IMPORT" in the log while the import goes on.
+                rtb.Select(4, 6);
+                f.AppendMessage(" Błędnie: 1", false, Color.Red);
+                log = rtb.Text;
+                f.Close();
+            }))
+            {
+                new Presenter.Notice.NoticeDataImport();
+                Assert.True(dialogs.AllAnswered);
+            }
+            Assert.Equal("\n>> IMPORT DOSTAW << Błędnie: 1", log);
         }
 
         [Fact]

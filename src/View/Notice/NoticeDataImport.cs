@@ -91,6 +91,7 @@ namespace ElbeRel.View.Notice
         /// </summary>
         private void AppendMessageInvoke(string msg, bool newLine,Color textcolor)
         {
+            rtbMessage.Select(rtbMessage.TextLength, 0);
             if (newLine)
             {
                 rtbMessage.AppendText("\n");
