@@ -45,6 +45,7 @@ namespace ElbeRel.View
         {
             set
             {
+                Image shown = pbSvrSnapshot.Image;
                 try
                 {
                     pbSvrSnapshot.Image = Image.FromFile(value);
@@ -53,6 +54,9 @@ namespace ElbeRel.View
                 {
                     pbSvrSnapshot.Image = null;
                 }
+                // The image shown before is released, and with it its file.
+                if (shown != null)
+                    shown.Dispose();
             }
         }
 
@@ -60,6 +64,7 @@ namespace ElbeRel.View
         {
             set
             {
+                Image shown = pbPlateSnapshot.Image;
                 try
                 {
                     pbPlateSnapshot.Image = Image.FromFile(value);
@@ -68,6 +73,9 @@ namespace ElbeRel.View
                 {
                     pbPlateSnapshot.Image = null;
                 }
+                // The image shown before is released, and with it its file.
+                if (shown != null)
+                    shown.Dispose();
             }
         }
 

@@ -53,6 +53,7 @@ namespace ElbeRel.View
             {
                 // If the file is missing or unreadable, the snapshot area is left empty and no
                 // error is raised.
+                Image shown = pbSvrSnapshot.BackgroundImage;
                 try
                 {
                     pbSvrSnapshot.BackgroundImage = Image.FromFile(value);
@@ -61,6 +62,9 @@ namespace ElbeRel.View
                 {
                     pbSvrSnapshot.BackgroundImage = null;
                 }
+                // The image shown before is released, and with it its file.
+                if (shown != null)
+                    shown.Dispose();
             }
         }
 
@@ -71,6 +75,7 @@ namespace ElbeRel.View
         {
             set
             {
+                Image shown = pbPlateSnapshot.Image;
                 try
                 {
                     pbPlateSnapshot.Image = Image.FromFile(value);
@@ -79,6 +84,9 @@ namespace ElbeRel.View
                 {
                     pbPlateSnapshot.Image = null;
                 }
+                // The image shown before is released, and with it its file.
+                if (shown != null)
+                    shown.Dispose();
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -90,6 +91,45 @@ namespace ElbeRel.Tests
             string plate = PromptAtGate(f => { Dialogs.Click(f, "Odczytaj"); Dialogs.Click(f, "Akceptuj"); }, out isVIP);
 
             Assert.Equal("KR5512C", plate);
+        }
+
+        /// <summary>Whether the image has been disposed: a disposed image throws on Width.</summary>
+        private static bool Disposed(Image image)
+        {
+            try
+            {
+                return image.Width < 0;
+            }
+            catch (ArgumentException)
+            {
+                return true;
+            }
+        }
+
+        [Fact]
+        public void PlatePromptReleasesTheSnapshotsOfAnEarlierRead()
+        {
+            string first = Path.Combine(_dir, "cam0001.png"), second = Path.Combine(_dir, "cam0002.png");
+            foreach (string file in new[] { first, second })
+                using (var bmp = new Bitmap(40, 20))
+                    bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            Image[] before = null, after = null;
+            bool isVIP;
+            PromptAtGate(f =>
+            {
+                var snapshot = Dialogs.Find<PictureBox>(f, "pbSvrSnapshot");
+                var plate = Dialogs.Find<PictureBox>(f, "pbPlateSnapshot");
+                f.ImgPath = first;
+                f.PlateImage = first;
+                before = new[] { snapshot.BackgroundImage, plate.Image };
+                f.ImgPath = second;
+                f.PlateImage = second;
+                after = new[] { snapshot.BackgroundImage, plate.Image };
+                Dialogs.Click(f, "Akceptuj");
+            }, out isVIP);
+
+            Assert.All(before, i => Assert.True(Disposed(i)));
+            Assert.All(after, i => Assert.False(Disposed(i)));
         }
 
         [Fact]
