@@ -79,10 +79,13 @@ namespace ElbeRel.Presenter.Notice
 				{
 					for (int i = 0; i < cols; i++)
 					{
-						if (View.DataInQuota)
-							_dataExport.AppendFormat("\"{0}\"", (row.Cells[i].Value == null) ? "" : row.Cells[i].Value.ToString());
+						string value = (row.Cells[i].Value == null) ? "" : row.Cells[i].Value.ToString();
+						// A value holding the separator, a quote or a line break is always quoted,
+						// with its quotes doubled, so it stays one cell.
+						if (View.DataInQuota || value.IndexOfAny(new char[] { (char)View.CSVSeparator, '"', '\r', '\n' }) >= 0)
+							_dataExport.AppendFormat("\"{0}\"", value.Replace("\"", "\"\""));
 						else
-							_dataExport.Append((row.Cells[i].Value == null) ? "" : row.Cells[i].Value.ToString());
+							_dataExport.Append(value);
 						// The separator goes between cells and a newline after the last cell, so
 						// each row ends with exactly one line break.
 						if (i + 1 != cols)
