@@ -112,9 +112,11 @@ namespace ElbeRel.Presenter.OtherVisit
             }
             catch (Exception e) 
             {
-                // This deletion is only queued. It reaches the database with the next
-                // SubmitChanges on this DataContext.
-                DataContext.UPRS_DocReservedNumber.DeleteOnSubmit(DataContext.UPRS_DocReservedNumber.Single(x => x.DocNumber == _otherVisit.DocNo && x.DocType == _otherVisit.DocType && x.UserSessionID == ElbeRel.Model.User.UserSession.Instance.SessionID));
+                // The visit is not saved: its queued insert is dropped and CancelRegistration
+                // deletes the reserved number at once (it logs its own failure).
+                if (DataContext.GetChangeSet().Inserts.Contains(_otherVisit))
+                    DataContext.UPRS_OtherVisit.DeleteOnSubmit(_otherVisit);
+                CancelRegistration();
                 _logger.Error(e.Message, e);
                 using(ElbeRel.View.ALMessageBox dialog = new View.ALMessageBox()) 
                 {
@@ -160,7 +162,9 @@ namespace ElbeRel.Presenter.OtherVisit
             }
             catch (Exception e)
             {
-                DataContext.UPRS_DocReservedNumber.DeleteOnSubmit(DataContext.UPRS_DocReservedNumber.Single(x => x.DocNumber == _otherVisit.DocNo && x.DocType == _otherVisit.DocType && x.UserSessionID == ElbeRel.Model.User.UserSession.Instance.SessionID));
+                if (DataContext.GetChangeSet().Inserts.Contains(_otherVisit))
+                    DataContext.UPRS_OtherVisit.DeleteOnSubmit(_otherVisit);
+                CancelRegistration();
                 _logger.Error(e.Message, e);
                 using (ElbeRel.View.ALMessageBox dialog = new View.ALMessageBox())
                 {
