@@ -113,7 +113,11 @@ namespace ElbeRel.Presenter.OtherVisit
                 DataContext.SubmitChanges();
                 View.Close();
             }
-            catch (Exception ex) { _logger.Error(ex.Message, ex); }
+            catch (Exception ex)
+            {
+                _logger.Error(ex.Message, ex);
+                System.Windows.Forms.MessageBox.Show("Wystąpił błąd podczas zapisu danych!", "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
         }
     }
 }
