@@ -90,7 +90,8 @@ namespace ElbeRel.Presenter.Notice
             }
             catch (Exception ex)
             {
-                _logger.Error(ex.Message);
+                _logger.Error(ex.Message, ex);
+                MessageBox.Show("Wystąpił błąd podczas drukowania.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -128,7 +128,7 @@ namespace ElbeRel.Presenter.OtherVisit
 				{
 					// Only a positive status narrows the query; a status whose numeric value is
 					// zero or below returns visits in every state. An unknown name makes
-					// Enum.Parse throw, which the catch only logs.
+					// Enum.Parse throw into the catch, which tells the user.
 					int dbstate = (Int16)(Status)Enum.Parse(typeof(Status), View.FState);
 					if (dbstate > 0)
 						visits = visits.Where(s => s.State == dbstate);
@@ -176,6 +176,7 @@ namespace ElbeRel.Presenter.OtherVisit
 			catch (Exception e)
 			{
 				_logger.Error(e.Message, e);
+				MessageBox.Show("Wystąpił błąd podczas filtrowania danych.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -244,7 +245,8 @@ namespace ElbeRel.Presenter.OtherVisit
 			}
 			catch (Exception ex)
 			{
-				_logger.Error(ex.Message);
+				_logger.Error(ex.Message, ex);
+				MessageBox.Show("Wystąpił błąd podczas drukowania.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 		#endregion
