@@ -90,9 +90,10 @@ namespace ElbeRel.Presenter.Notice
             }
             catch (SqlException sqlex)
             {
-                // A SQL error from the insert is counted as a failure but neither logged nor shown
-                // to the user.
+                // A SQL error from the insert is counted as a failure, logged and shown in the log.
                 int errorCode = sqlex.ErrorCode;
+                _logger.Error("Import dostawy " + sqlex.Message);
+                View.AppendMessage(sqlex.Message, false);
                 return false;
             }
             catch (Exception e)

@@ -141,7 +141,7 @@ namespace ElbeRel.View.Notice
             // 
             // saveLogFileDlg
             // 
-            this.saveLogFileDlg.Filter = "\"Text File|*.txt|All files|*.*\".";
+            this.saveLogFileDlg.Filter = "Text File|*.txt|All files|*.*";
             // 
             // timerImport
             // 
