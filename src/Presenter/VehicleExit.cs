@@ -264,6 +264,7 @@ namespace ElbeRel.Presenter
             _viewSealMarketNo.ActionName = "Numery plomb";
             _viewSealMarketNo.Submit += SetSealNoAction;
             _viewSealMarketNo.ShowDialog();
+            _viewSealMarketNo.Dispose();
         }
         /// <summary>
         /// Same flow as GetSealNo, using market numbers and SetMarketNoAction.
@@ -276,6 +277,7 @@ namespace ElbeRel.Presenter
             _viewSealMarketNo.ActionName = "Numery marketów";
             _viewSealMarketNo.Submit += SetMarketNoAction;
             _viewSealMarketNo.ShowDialog();
+            _viewSealMarketNo.Dispose();
         }
 
         /// <summary>
