@@ -264,6 +264,52 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void InfoOfAShipmentThatIsGoneShowsAnErrorAndTakesNoLock()
+        {
+            TestDb.Login(false);
+            int id;
+            using (var db = TestDb.Context())
+                id = (db.UPRS_Shipping.Max(x => (int?)x.ID) ?? 0) + 1000;
+
+            var answers = new Dialogs().Message("OK");
+            Run(answers, () => new ShippingInfo(id));
+
+            Assert.Contains(answers.Texts, t => t.Contains("Wystąpił błąd podczas pobierania danych!"));
+            Assert.DoesNotContain(Application.OpenForms.OfType<ShippingForm>(), f => f.Visible && f.LicPlate == "");
+            using (var db = TestDb.Context())
+                Assert.False(db.UPRS_DocSession.Any(d => d.ID_Doc == 0 && d.DocType == 0));
+        }
+
+        [Fact]
+        public void ShippingActionEndsTheShipmentOnlyWhenTheSealsAreConfirmed()
+        {
+            int uid = TestDb.Login(false);
+            string plate = Unique("WA", 7);
+            int id = AddShipping(plate, Unique("K", 10), uid, uid);
+
+            Run(PlatePrompt(plate).Then<DialogShipSealMarket>(f => f.Close()),
+                () => new ShippingAction(1, VDRS_BRIVOTOData.ActionType.Out));
+            using (var db = TestDb.Context())
+                Assert.Equal(1, db.UPRS_Shipping.Single(x => x.ID == id).State);
+
+            var answers = PlatePrompt(plate)
+                .Then<DialogShipSealMarket>(f =>
+                {
+                    f.Values = "PL5";
+                    Dialogs.Click(f, "Zatwierdź");
+                })
+                .Message("OK");
+            Run(answers, () => new ShippingAction(1, VDRS_BRIVOTOData.ActionType.Out));
+            Assert.Contains(answers.Texts, t => t.Contains("została zakończona"));
+            using (var db = TestDb.Context())
+            {
+                var s = db.UPRS_Shipping.Single(x => x.ID == id);
+                Assert.Equal(2, s.State);
+                Assert.Equal("PL5", s.SealNo);
+            }
+        }
+
+        [Fact]
         public void ExitByPlateTakesSealAndMarketNumbersAndClosesTheShipment()
         {
             int uid = TestDb.Login(false);

@@ -46,19 +46,21 @@ namespace ElbeRel.Presenter.Shipping
 				
                 if (_shipping != null)
                 {
-                    View.Shipping.DialogShipSealMarket dialog = new View.Shipping.DialogShipSealMarket();
-                    if (dialog.ShowDialog() == DialogResult.OK)
+                    using (View.Shipping.DialogShipSealMarket dialog = new View.Shipping.DialogShipSealMarket())
                     {
-                        _shipping.SealNo = dialog.Values;
-                        _shipping.State = 2;
+                        if (dialog.ShowDialog() == DialogResult.OK)
+                        {
+                            _shipping.SealNo = dialog.Values;
+                            _shipping.State = 2;
+
+                            // Changes are submitted and the confirmation is shown only when the
+                            // operator pressed OK in the seal dialog.
+                            DataContext.SubmitChanges();
+
+                            MessageBox.Show(string.Format("Spedycja nr {0} została zakończona.", _shipping.DocNo),
+                                "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                     }
-
-                    // Changes are submitted and the confirmation is shown whether or not the
-                    // operator pressed OK in the seal dialog.
-                    DataContext.SubmitChanges();
-
-                    MessageBox.Show(string.Format("Spedycja nr {0} została zakończona.", _shipping.DocNo),
-                        "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
@@ -70,7 +72,7 @@ namespace ElbeRel.Presenter.Shipping
             }
             catch (Exception ex)
             {
-                // Errors are only logged here, and the operator sees no message.
+                MessageBox.Show("Wystąpił błąd podczas aktualizacji danych", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _logger.Error(ex.Message, ex);
             }
         }
@@ -85,15 +87,15 @@ namespace ElbeRel.Presenter.Shipping
             Model.UPRS_Shipping result;
             try
             {
-                // Single throws when no confirmed shipment matches or when several do. Both cases
-                // return null, so duplicates read as "no shipment".
+                // No confirmed shipment gives null; several, or a database error, throw on to the
+                // caller, which shows the error.
                 result = 
-					this.DataContext.UPRS_Shipping.Single(v => v.LicPlate == _licPlate && v.State == (sbyte)Model.DocumentDefinition.RSDocState.Confirmed);
+					this.DataContext.UPRS_Shipping.SingleOrDefault(v => v.LicPlate == _licPlate && v.State == (sbyte)Model.DocumentDefinition.RSDocState.Confirmed);
             }
             catch (Exception)
             {
 
-                result = null;
+                throw;
             }
             return result;
         }

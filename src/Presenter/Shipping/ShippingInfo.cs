@@ -38,19 +38,23 @@ namespace ElbeRel.Presenter.Shipping
         private void GetShipping(int id)
         {
 
-            // Placeholder object so the session lookup below has a value to use even when the
-            // query throws and the error is only logged.
             _shipping = new UPRS_Shipping();
             try
             {
-                // Single throws when no row or several rows match the ID; that is caught and
-                // logged, and the placeholder stays in place.
+                // Single throws when no row or several rows match the ID; the error is shown and
+                // the form is neither locked nor opened.
                 _shipping = DataContext.UPRS_Shipping.Where(ship => ship.ID == id).Single();
                 GetRouteSheet(_shipping.RouteSheetID);
             }
             catch (Exception e)
             {
                 _logger.Error(e.Message);
+                using (View.ALMessageBox loadmessage = new View.ALMessageBox())
+                {
+                    loadmessage.ShowMessage("Wystąpił błąd podczas pobierania danych!", "Błąd", System.Windows.Forms.MessageBoxIcon.Hand);
+                }
+                View.Dispose();
+                return;
             }
 
 
