@@ -273,6 +273,67 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void InfoTellsWhenTheSaveFailsAndKeepsTheFormOpen()
+        {
+            int uid = TestDb.Login(false);
+            var rt = AddTransport(uid, NewPlate(), 1);
+
+            using (var d = new Dialogs()
+                .Then<RTForm>(f =>
+                {
+                    using (var db = TestDb.Context())
+                    {
+                        db.UPRS_RetPackageTransport.Single(r => r.ID == rt.ID).Driver = "Ewa Inna";
+                        db.SubmitChanges();
+                    }
+                    f.Driver = "Adam Nowak";
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Dialogs.Click(f, "Zapisz");
+                        Dialogs.Click(f, "Anuluj");
+                    }));
+                })
+                .Message("OK"))
+            {
+                new RetTransportInfo(rt.ID).ShowView();
+                Assert.True(d.AllAnswered);
+                Assert.Contains("Wystąpił błąd podczas zapisu danych!", d.Texts.Last());
+            }
+            Assert.Equal("Ewa Inna", Read(rt.ID).Driver);
+        }
+
+        [Fact]
+        public void ListShowsTheGridBesideTheFiltersAndItsMenuCancelsATransportInProgress()
+        {
+            int uid = TestDb.Login(false);
+            var rt = AddTransport(uid, NewPlate(), 1);
+
+            var list = new ReturnTransportList();
+            using (Host(list.View))
+            {
+                var table = Dialogs.Find<TableLayoutPanel>(list.View, "tblMain");
+                var grid = Dialogs.Find<DataGridView>(list.View, "dgvReturnTran");
+                Assert.Equal(1, table.GetPositionFromControl(grid).Column);
+                Assert.True(grid.Left >= Dialogs.Find<FlowLayoutPanel>(list.View, "flpLeft").Right);
+
+                ListYesterdayAndToday(list.View);
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == rt.ID);
+                grid.CurrentCell = row.Cells["DocNo"];
+                grid.ContextMenuStrip.Show(grid, new System.Drawing.Point(10, 10));
+                var cancel = grid.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Zmień Status")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Anulowana");
+                Assert.True(cancel.Enabled);
+                grid.ContextMenuStrip.Close();
+                using (var d = new Dialogs().Message("Yes").Message("OK"))
+                {
+                    cancel.PerformClick();
+                    Assert.True(d.AllAnswered);
+                }
+            }
+            Assert.Equal(6, Read(rt.ID).State);
+        }
+
+        [Fact]
         public void RouteSheetIsSavedBeforePrintingAndCanBeViewed()
         {
             int uid = TestDb.Login(false);

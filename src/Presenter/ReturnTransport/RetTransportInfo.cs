@@ -119,6 +119,10 @@ namespace ElbeRel.Presenter.ReturnTransport
              catch (Exception ex)
              {
                  _logger.Error(ex.Message, ex);
+                 using (View.ALMessageBox msg = new View.ALMessageBox())
+                 {
+                     msg.ShowMessage("Wystąpił błąd podczas zapisu danych!", "Błąd", System.Windows.Forms.MessageBoxIcon.Error);
+                 }
              }
          }
     }

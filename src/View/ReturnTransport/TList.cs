@@ -179,12 +179,12 @@ namespace ElbeRel.View.ReturnTransport
     private void contextMenuStripSupply_Opening(object sender, CancelEventArgs e)
     {
       if (dgvReturnTran.SelectedRows.Count == 1) {
-        // Only a transport in realizacja can be ended. Cancel stays disabled for every status
-        // listed here, and unlisted statuses keep whatever state the items had last.
+        // Only a transport in realizacja can be ended or cancelled. Unlisted statuses keep
+        // whatever state the items had last.
         Status fState = (Status)Enum.Parse(typeof(Status), dgvReturnTran.SelectedRows[0].Cells["State"].Value.ToString());
         switch (fState) {
           case Status.realizacja:
-            tsmenuSupplyCancel.Enabled = false;
+            tsmenuSupplyCancel.Enabled = true;
             tsmenuSupplyEnd.Enabled = true;
             break;
           case Status.zamknieta:
