@@ -109,6 +109,8 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                if (_shippping != null && _shippping.DocNo > 0)
+                    CancelRegistration();
             }
         }
 
@@ -126,6 +128,8 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                if (_shippping != null && _shippping.DocNo > 0)
+                    CancelRegistration();
             }
         }
 
@@ -261,6 +265,9 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                // A number already reserved is released again.
+                if (_shippping.DocNo > 0)
+                    CancelRegistration();
                 return false;
             }
             
@@ -409,6 +416,7 @@ namespace ElbeRel.Presenter.Shipping
         {
             _viewSealMarket = new DialogShipSealMarket();
             _viewSealMarket.ShowDialog();
+            _viewSealMarket.Dispose();
         }
 
         private Dictionary<int, string> GetSealByShipID(int shipID)

@@ -61,8 +61,8 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                // GetShipForLicPlate returns null on a query error, so an error shows the
-                // not-found message instead of reaching the catch below.
+                // GetShipForLicPlate shows a query error itself and returns null, so the data
+                // shown is cleared.
                 _shipping = GetShipForLicPlate(_vehicleExit.LicPlate);
                 if (_shipping != null)
                 {
@@ -118,7 +118,7 @@ namespace ElbeRel.Presenter.Shipping
             {
                 // With similar-plate search on, any open shipment whose plate is within the
                 // configured Levenshtein distance matches. More than one match makes
-                // SingleOrDefault throw, and the catch turns that into null.
+                // SingleOrDefault throw, and the catch shows the error and returns null.
                 if (Properties.Settings.Default.SearchSimilarPlate)
                 {
                     var qL = DataContext.UPRS_Shipping
@@ -139,6 +139,7 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                MessageBox.Show("Wystąpił błąd podczas pobierania danych!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
         }
@@ -165,6 +166,7 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                MessageBox.Show("Wystąpił błąd podczas pobierania danych!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
         }

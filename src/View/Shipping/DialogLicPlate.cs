@@ -49,6 +49,9 @@ namespace ElbeRel.View.Shipping
             {
                 components.Dispose();
             }
+            // The loaded snapshots are released with the dialog.
+            if (disposing && pbSvrSnapshot.Image != null) pbSvrSnapshot.Image.Dispose();
+            if (disposing && pbPlateSnapshot.Image != null) pbPlateSnapshot.Image.Dispose();
             base.Dispose(disposing);
         }
 
@@ -244,6 +247,8 @@ namespace ElbeRel.View.Shipping
         {
             set
             {
+                // The image shown before is disposed, so its file is not left locked.
+                Image old = pbSvrSnapshot.Image;
                 try
                 {
                     // Any load failure, including a missing file or a null path, clears the
@@ -251,6 +256,7 @@ namespace ElbeRel.View.Shipping
                     pbSvrSnapshot.Image = Image.FromFile(value);
                 }
                 catch { pbSvrSnapshot.Image = null; }
+                if (old != null) old.Dispose();
             }
         }
         /// <summary>
@@ -263,12 +269,14 @@ namespace ElbeRel.View.Shipping
         {
             set
             {
+                Image old = pbPlateSnapshot.Image;
                 try
                 {
                     // A bad plate image path clears the plate snapshot instead of throwing.
                     pbPlateSnapshot.Image = Image.FromFile(value);
                 }
                 catch (Exception) { pbPlateSnapshot.Image = null; }
+                if (old != null) old.Dispose();
             }
         }
         /// <summary>

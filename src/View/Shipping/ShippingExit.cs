@@ -39,21 +39,26 @@ namespace ElbeRel.View.Shipping {
 		/// </summary>
 		public string ImgPath {
 			set {
+				// The image shown before is disposed, so its file is not left locked.
+				Image old = pbSvrSnapshot.Image;
 				try {
 					pbSvrSnapshot.Image = Image.FromFile( value );
 				} catch {
 					pbSvrSnapshot.Image = null;
 				}
+				if ( old != null ) old.Dispose();
 			}
 		}
 
 		public string PlateImage {
 			set {
+				Image old = pbPlateSnapshot.Image;
 				try {
 					pbPlateSnapshot.Image = Image.FromFile( value );
 				} catch ( Exception ) {
 					pbPlateSnapshot.Image = null;
 				}
+				if ( old != null ) old.Dispose();
 			}
 		}
 
@@ -84,13 +89,14 @@ namespace ElbeRel.View.Shipping {
 		private void btnGuestCard_Click( object sender, EventArgs e ) {
 			// The plate is cleared even if the dialog is then cancelled.
 			LicPlate = "";
-			DialogGuestCard dialog = new DialogGuestCard();
-			var result = dialog.ShowDialog();
-			// Only OK, which needs a non-empty number, passes the card on; Escape or closing the
-			// dialog does nothing more.
-			if (result == DialogResult.OK) {
-				GuestCard = dialog.GuestCard;
-				ShipExitGuestCard.Invoke( GuestCard );
+			using (DialogGuestCard dialog = new DialogGuestCard()) {
+				var result = dialog.ShowDialog();
+				// Only OK, which needs a non-empty number, passes the card on; Escape or closing
+				// the dialog does nothing more.
+				if (result == DialogResult.OK) {
+					GuestCard = dialog.GuestCard;
+					ShipExitGuestCard.Invoke( GuestCard );
+				}
 			}
 		}
 
