@@ -75,6 +75,8 @@ namespace ElbeRel.Presenter.Routesheet
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                // ShowRouteSheet reports it and shows no blank sheet in place of the missing one.
+                throw;
             }
         }
 
@@ -113,13 +115,12 @@ namespace ElbeRel.Presenter.Routesheet
 
         /// <summary>
         /// Does nothing if the shipment already has a route sheet, so a second sheet is never
-        /// created for it. If the shipment lookup failed, _shipping is null and the RouteSheetID
-        /// check throws before reaching the try block.
+        /// created for it, or if the shipment lookup failed and left _shipping null.
         /// </summary>
         internal void CreateNewRouteSheet(int shippingID)
         {
             GetShipping(shippingID);
-            if (_shipping.RouteSheetID.HasValue)
+            if (_shipping == null || _shipping.RouteSheetID.HasValue)
             {
                 return;
             }
@@ -189,6 +190,20 @@ namespace ElbeRel.Presenter.Routesheet
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                // The transaction is rolled back and dropped, and the context is put back as the
+                // database has it: a sheet inserted in it is replaced by a new copy and a shipment
+                // changed meanwhile takes the stored values, so saving again inserts and links anew.
+                if (DataContext.Transaction != null)
+                {
+                    DataContext.Transaction.Rollback();
+                    DataContext.Transaction = null;
+                }
+                if (_routeSheet.ID != 0)
+                {
+                    _routeSheet = new UPRS_RouteSheet { DocType = _routeSheet.DocType, DocNo = _routeSheet.DocNo, RegDate = _routeSheet.RegDate,
+                        DocCreateUID = _routeSheet.DocCreateUID, DocModUID = _routeSheet.DocModUID, DocModTime = _routeSheet.DocModTime };
+                }
+                DataContext.ChangeConflicts.ResolveAll(System.Data.Linq.RefreshMode.OverwriteCurrentValues);
                 using (ALMessageBox msgbox = new ALMessageBox())
                 {
                     msgbox.ShowMessage("Wystąpił błąd podczas modyfikacji danych!", "Błąd", MessageBoxIcon.Error);
@@ -260,7 +275,11 @@ namespace ElbeRel.Presenter.Routesheet
             }
             catch (Exception ex)
             {
-                _logger.Error(ex.Message);
+                _logger.Error(ex.Message, ex);
+                using (ALMessageBox msgbox = new ALMessageBox())
+                {
+                    msgbox.ShowMessage("Wystąpił błąd podczas drukowania!", "Błąd", MessageBoxIcon.Error);
+                }
             }
         }
 
