@@ -104,6 +104,8 @@ namespace ElbeRel.Presenter.Routesheet
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                // ShowRouteSheet reports it and shows no blank sheet in place of the missing one.
+                throw;
             }
         }
 
@@ -147,7 +149,7 @@ namespace ElbeRel.Presenter.Routesheet
         internal void CreateNewRouteSheet(int supplyID)
         {
             GetSupply(supplyID);
-            if (_supply.RouteSheetID.HasValue) return;
+            if (_supply == null || _supply.RouteSheetID.HasValue) return;
            
             try
             {
@@ -265,7 +267,11 @@ namespace ElbeRel.Presenter.Routesheet
                 }
                 catch (Exception ex)
                 {
-                    _logger.Error(ex.Message);
+                    _logger.Error(ex.Message, ex);
+                    using (ALMessageBox box = new ALMessageBox())
+                    {
+                        box.ShowMessage("Wystąpił błąd podczas drukowania!", "Błąd", MessageBoxIcon.Error);
+                    }
                 }
             }
         }
