@@ -208,17 +208,27 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
-        public void NewSupplyIsRefusedForAGuestCardWithAnUnsettledSupply()
+        public void NewSupplyIsRefusedForAGuestCardWithAnUnsettledSupplyAndSavedWithAnotherCard()
         {
             TestDb.Login(false);
             string card = Card();
+            string other = Card();
             AddSupply(card, Status.realizacja, Plate());
             using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
             {
                 f.Driver = "Anna Nowak";
                 f.LicPlate = "WX54321";
                 f.GuestCard = card;
-                ClickLater(f, "Zapisz");
+                f.BeginInvoke(new Action(() =>
+                {
+                    Dialogs.Click(f, "Zapisz");
+                    // The form stays open after the refusal, so the card can be changed there.
+                    if (!f.IsDisposed)
+                    {
+                        f.GuestCard = other;
+                        Dialogs.Click(f, "Zapisz");
+                    }
+                }));
             }).Message("OK"))
             {
                 RegisterSupply(AddNotice(), dialogs);
@@ -226,7 +236,73 @@ namespace ElbeRel.Tests
             }
 
             using (var db = TestDb.Context())
+            {
                 Assert.Equal(1, db.UPRS_Supply.Count(s => s.GuestCard == card));
+                Assert.Equal(1, db.UPRS_Supply.Count(s => s.GuestCard == other));
+            }
+        }
+
+        [Fact]
+        public void FailedSaveOfANewSupplyIsReportedAndReleasesTheReservedNumber()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            // An order without a notice whose supplier is left empty cannot be stored.
+            using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
+            {
+                f.Driver = "Anna Nowak";
+                f.LicPlate = "WX12345";
+                f.GuestCard = card;
+                ClickLater(f, "Zapisz");
+            }).Message("OK"))
+            {
+                RegisterSupply(_random.Next(1000000, 2000000000), dialogs);
+                Assert.Contains(dialogs.Texts, t => t.Contains("Wystąpił błąd podczas zapisu danych!"));
+                Assert.Empty(dialogs.Unexpected);
+            }
+
+            using (var db = TestDb.Context())
+            {
+                Assert.False(db.UPRS_Supply.Any(s => s.GuestCard == card));
+                Assert.False(db.UPRS_DocReservedNumber.Any(r => r.DocType == SupplyDoc && r.UserSessionID == UserSession.Instance.SessionID));
+            }
+        }
+
+        [Fact]
+        public void OrderSearchedTwiceAndUntickedIsNotSaved()
+        {
+            TestDb.Login(false);
+            long twice = AddNotice();
+            long kept = AddNotice();
+            string card = Card();
+            using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
+            {
+                f.Driver = "Anna Nowak";
+                f.LicPlate = "WX12345";
+                f.GuestCard = card;
+                ClickLater(f, "Zapisz");
+            }))
+            {
+                new NewSupply();
+                var order = Application.OpenForms.OfType<DialogOrder>().Last();
+                foreach (long no in new[] { twice, twice, kept })
+                {
+                    Dialogs.Find<TextBox>(order, "tbOrderNo").Text = no.ToString();
+                    Dialogs.Click(order, "Szukaj");
+                }
+                var items = Dialogs.Find<ListView>(order, "lvOrders").Items;
+                items[0].Checked = true;
+                items[2].Checked = true;
+                items[0].Checked = false;
+                Dialogs.Click(order, "Akceptuj");
+                Assert.True(dialogs.AllAnswered);
+            }
+
+            using (var db = TestDb.Context())
+            {
+                int id = db.UPRS_Supply.Single(s => s.GuestCard == card).ID;
+                Assert.Equal(new[] { kept }, db.UPRS_SupplyNElement.Where(e => e.SupplyID == id).Select(e => e.SupOrderNo).ToArray());
+            }
         }
 
         [Fact]

@@ -168,10 +168,8 @@ namespace ElbeRel.Presenter.Supply
         {
             try
             {
-                // All is used only to run the assignment on each match. The lambda returns the
-                // assigned value, so a false value stops the loop after the first match. Entries
-                // repeated for the same order number may then keep an older flag.
-                _supplyOrdersAction.Where(o => o.OrderNo == ID).All(x => x.Action = val);
+                // Every entry of the order number takes the flag, also one searched twice.
+                _supplyOrdersAction.Where(o => o.OrderNo == ID).ToList().ForEach(x => x.Action = val);
                 
             }
             catch (Exception ex)
@@ -398,17 +396,21 @@ namespace ElbeRel.Presenter.Supply
                 DataContext.SubmitChanges();
 
                 DataContext.Transaction.Commit();
-
-                if (DataContext.Connection.State == System.Data.ConnectionState.Open)
-                {
-                    DataContext.Connection.Close();
-                }
             }
             catch(Exception ex)
             {
-                // Rollback here assumes BeginTransaction has already run. If the failure came
-                // before that, Transaction may be null.
-                DataContext.Transaction.Rollback();
+                // Transaction is null if the failure came before BeginTransaction. The rolled-back
+                // transaction and inserts are dropped from the context, so the close that follows
+                // only frees the reserved number.
+                if (DataContext.Transaction != null)
+                {
+                    DataContext.Transaction.Rollback();
+                    DataContext.Transaction = null;
+                }
+                foreach (object insert in DataContext.GetChangeSet().Inserts)
+                {
+                    DataContext.GetTable(insert.GetType()).DeleteOnSubmit(insert);
+                }
                 _logger.Error(ex.Message);
                 using(ALMessageBox messageBox = new ALMessageBox())
                 {
@@ -417,10 +419,14 @@ namespace ElbeRel.Presenter.Supply
             }
             finally
             {
-                // The view closes after both success and failure, and closing runs
-                // CancelRegistration through FormClosed.
-                View.Close();
+                if (DataContext.Connection.State == System.Data.ConnectionState.Open)
+                {
+                    DataContext.Connection.Close();
+                }
             }
+            // The view closes after both success and failure, and closing runs
+            // CancelRegistration through FormClosed; a refused guest card returns above instead.
+            View.Close();
         }
 
         private void CreateRouteSheet()
