@@ -260,7 +260,8 @@ namespace ElbeRel.Presenter.Supply
                     View.PlateImage = _plateData.PlateSnapshot;
 
                     //sprawdź czy pojazd jest zarejestrowany z dostawą
-                    if (GetSupplyByLicPlate(_plateData.Plate) != null)
+                    _supply = GetSupplyByLicPlate(_plateData.Plate);
+                    if (_supply != null)
                     {
                         BindSupplyInfoToView();
                         SubmitSupplyOUT();

@@ -71,10 +71,9 @@ namespace ElbeRel.Presenter.Supply
                 View.TimeOUT = supply.TimeOut.ToString();
                 View.Comments = supply.Comments;
 
-                // Single throws if the creator or modifier ID has no user row; the catch below
-                // then skips every later field, including the orders list and route sheet symbol.
-                View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == supply.DocCreateUID).Login;
-                View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == supply.DocModUID).Login;
+                // A creator or modifier ID with no user row leaves its field empty.
+                View.OpeCreate = DataContext.UPRS_User.Where(x => x.ID == supply.DocCreateUID).Select(x => x.Login).SingleOrDefault();
+                View.OpeMod = DataContext.UPRS_User.Where(x => x.ID == supply.DocModUID).Select(x => x.Login).SingleOrDefault();
                 View.ModDate = supply.DocModTime.ToString();
 
                 View.PopulateOrders(DataContext.UPRS_SupplyNElement
@@ -117,15 +116,18 @@ namespace ElbeRel.Presenter.Supply
             supply = new ElbeRel.Model.UPRS_Supply();
             try
             {
-                // Single throws when no row matches; the catch only logs, so supply stays the
-                // empty object created above and the session check still runs against its default
-                // ID and DocType.
+                // Single throws when no row matches; the catch reports it and shows no form, so
+                // no session is taken for the empty object created above.
                 supply = DataContext.UPRS_Supply.Where(sup => sup.ID == id).Single();
                 GetRouteSheet(supply.RouteSheetID);
             }
             catch (Exception ex)
             {
                 _logger.Error(ex.Message);
+                using (ALMessageBox mb = new ALMessageBox())
+                    mb.ShowMessage("Wystąpił błąd podczas pobierania danych!", "Błąd", MessageBoxIcon.Error);
+                View.Dispose();
+                return;
             }
 
             // A missing activity means no workstation holds the document, so this one claims it;

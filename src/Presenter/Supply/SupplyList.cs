@@ -130,6 +130,7 @@ namespace ElbeRel.Presenter.Supply
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                MessageBox.Show("Wystąpił błąd podczas pobierania danych!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -163,12 +164,17 @@ namespace ElbeRel.Presenter.Supply
                     scope.Complete();
                 }
             }
-            catch (TransactionAbortedException ex)
+            catch (Exception ex)
             {
                 _logger.Error(ex.Message);
+                // The change that was not stored is dropped, so a later submit does not send it.
+                System.Data.Linq.ChangeSet changes = DataContext.GetChangeSet();
+                DataContext.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, changes.Updates);
+                foreach (object deleted in changes.Deletes)
+                    DataContext.GetTable(deleted.GetType()).InsertOnSubmit(deleted);
             }
-            // The list is refreshed even when the transaction was aborted, so the grid shows what
-            // is actually stored.
+            // The list is refreshed even when the save failed, so the grid shows what is actually
+            // stored.
             View.RefreshData();
         }
 
