@@ -306,10 +306,13 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
-        public void InfoLocksTheSupplySavesTheEditAndReleasesTheLock()
+        public void InfoLocksTheSupplyRefusesACardInUseSavesTheEditAndReleasesTheLock()
         {
             TestDb.Login(false);
-            int id = AddSupply(Card(), Status.oczekuje, Plate());
+            string card = Card();
+            string used = Card();
+            int id = AddSupply(card, Status.oczekuje, Plate());
+            AddSupply(used, Status.oczekuje, Plate());
 
             var info = new SupplyInfo(id);
             using (var db = TestDb.Context())
@@ -318,6 +321,15 @@ namespace ElbeRel.Tests
 
             info.View.Driver = "Piotr Zieliński";
             info.View.RampNo = 7;
+            // The card of another open supply is refused, and the form stays open to change it.
+            info.View.GuestCard = used;
+            using (var dialogs = new Dialogs().Message("OK"))
+            {
+                Dialogs.Click(info.View, "Zapisz");
+                Assert.True(dialogs.AllAnswered);
+            }
+            Assert.False(info.View.IsDisposed);
+            info.View.GuestCard = card;
             Dialogs.Click(info.View, "Zapisz");
 
             var supply = Read(id);

@@ -273,8 +273,7 @@ namespace ElbeRel.Presenter.Supply
                     {
                         using (ALMessageBox mb = new ALMessageBox())
                             mb.ShowMessage("Dla podanej karty gościa istnieją nierozliczone dostawy!", "Uwaga", MessageBoxIcon.Warning);
-                        // This return still passes through finally, so the lock is released and
-                        // the form disposed even though nothing was saved.
+                        // The form stays open and keeps its lock, so the card can be changed.
                         return;
                     }
                     else
@@ -288,11 +287,8 @@ namespace ElbeRel.Presenter.Supply
                     using (ALMessageBox mb = new ALMessageBox())
                         mb.ShowMessage("Wystąpił błąd podczas aktualizacji danych!", "Błąd", MessageBoxIcon.Error);
                 }
-                finally
-                {
-                    DestroyDocSession();
-                    View.Dispose();
-                }
+                DestroyDocSession();
+                View.Dispose();
             }
         }
 
