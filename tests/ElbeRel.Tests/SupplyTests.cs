@@ -555,6 +555,44 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void RouteSheetSavedAgainAfterTheSupplyChangedIsLinkedOnce()
+        {
+            TestDb.Login(false);
+            int id = AddSupply(Card(), Status.realizacja, Plate());
+            var list = new SupplyList();
+            using (var dialogs = new Dialogs().Then<View.Routesheet.Routesheet>(f =>
+            {
+                // Another workstation edits the supply while its new route sheet is open: the
+                // first save fails on that change, the second one links the sheet.
+                using (var db = TestDb.Context())
+                {
+                    db.UPRS_Supply.Single(s => s.ID == id).RampNo = 9;
+                    db.SubmitChanges();
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    Dialogs.Click(f, "Zapisz");
+                    Dialogs.Click(f, "Zapisz");
+                    if (f.Visible)
+                        Dialogs.Click(f, "Anuluj");
+                }));
+            }).Message("OK"))
+            {
+                list.View.CreateRouteSheet(id);
+                Assert.True(dialogs.AllAnswered);
+                Assert.Empty(dialogs.Unexpected);
+            }
+
+            var supply = Read(id);
+            Assert.Equal(9, supply.RampNo);
+            using (var db = TestDb.Context())
+            {
+                var sheet = db.UPRS_RouteSheet.Single(r => r.ID == supply.RouteSheetID);
+                Assert.Equal(1, db.UPRS_RouteSheet.Count(r => r.DocType == sheet.DocType && r.DocNo == sheet.DocNo));
+            }
+        }
+
+        [Fact]
         public void ListPrintsItsDateRangeAndExportsItsGrid()
         {
             TestDb.Login(true);

@@ -194,7 +194,9 @@ namespace ElbeRel.Presenter.Routesheet
             try
             {
                 _routeSheet.ForkLiftQual = this.View.GetForkLiftQual();
-                DataContext.UPRS_RouteSheet.InsertOnSubmit(_routeSheet);
+                // A sheet stored by a save whose link then failed is not inserted a second time.
+                if (_routeSheet.ID == 0)
+                    DataContext.UPRS_RouteSheet.InsertOnSubmit(_routeSheet);
                 DataContext.SubmitChanges();
 
                 _supply.RouteSheetID = _routeSheet.ID;
@@ -205,6 +207,8 @@ namespace ElbeRel.Presenter.Routesheet
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                // A supply changed meanwhile takes the stored values, so saving again links it.
+                DataContext.ChangeConflicts.ResolveAll(System.Data.Linq.RefreshMode.OverwriteCurrentValues);
                 using (ALMessageBox box = new ALMessageBox())
                 {
                     box.ShowMessage("Wystąpił błąd podczas modyfikacji danych!", "Błąd", MessageBoxIcon.Error);
