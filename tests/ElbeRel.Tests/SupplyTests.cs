@@ -208,17 +208,27 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
-        public void NewSupplyIsRefusedForAGuestCardWithAnUnsettledSupply()
+        public void NewSupplyIsRefusedForAGuestCardWithAnUnsettledSupplyAndSavedWithAnotherCard()
         {
             TestDb.Login(false);
             string card = Card();
+            string other = Card();
             AddSupply(card, Status.realizacja, Plate());
             using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
             {
                 f.Driver = "Anna Nowak";
                 f.LicPlate = "WX54321";
                 f.GuestCard = card;
-                ClickLater(f, "Zapisz");
+                f.BeginInvoke(new Action(() =>
+                {
+                    Dialogs.Click(f, "Zapisz");
+                    // The form stays open after the refusal, so the card can be changed there.
+                    if (!f.IsDisposed)
+                    {
+                        f.GuestCard = other;
+                        Dialogs.Click(f, "Zapisz");
+                    }
+                }));
             }).Message("OK"))
             {
                 RegisterSupply(AddNotice(), dialogs);
@@ -226,14 +236,83 @@ namespace ElbeRel.Tests
             }
 
             using (var db = TestDb.Context())
+            {
                 Assert.Equal(1, db.UPRS_Supply.Count(s => s.GuestCard == card));
+                Assert.Equal(1, db.UPRS_Supply.Count(s => s.GuestCard == other));
+            }
         }
 
         [Fact]
-        public void InfoLocksTheSupplySavesTheEditAndReleasesTheLock()
+        public void FailedSaveOfANewSupplyIsReportedAndReleasesTheReservedNumber()
         {
             TestDb.Login(false);
-            int id = AddSupply(Card(), Status.oczekuje, Plate());
+            string card = Card();
+            // An order without a notice whose supplier is left empty cannot be stored.
+            using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
+            {
+                f.Driver = "Anna Nowak";
+                f.LicPlate = "WX12345";
+                f.GuestCard = card;
+                ClickLater(f, "Zapisz");
+            }).Message("OK"))
+            {
+                RegisterSupply(_random.Next(1000000, 2000000000), dialogs);
+                Assert.Contains(dialogs.Texts, t => t.Contains("Wystąpił błąd podczas zapisu danych!"));
+                Assert.Empty(dialogs.Unexpected);
+            }
+
+            using (var db = TestDb.Context())
+            {
+                Assert.False(db.UPRS_Supply.Any(s => s.GuestCard == card));
+                Assert.False(db.UPRS_DocReservedNumber.Any(r => r.DocType == SupplyDoc && r.UserSessionID == UserSession.Instance.SessionID));
+            }
+        }
+
+        [Fact]
+        public void OrderSearchedTwiceAndUntickedIsNotSaved()
+        {
+            TestDb.Login(false);
+            long twice = AddNotice();
+            long kept = AddNotice();
+            string card = Card();
+            using (var dialogs = new Dialogs().Then<View.Supply.Supply>(f =>
+            {
+                f.Driver = "Anna Nowak";
+                f.LicPlate = "WX12345";
+                f.GuestCard = card;
+                ClickLater(f, "Zapisz");
+            }))
+            {
+                new NewSupply();
+                var order = Application.OpenForms.OfType<DialogOrder>().Last();
+                foreach (long no in new[] { twice, twice, kept })
+                {
+                    Dialogs.Find<TextBox>(order, "tbOrderNo").Text = no.ToString();
+                    Dialogs.Click(order, "Szukaj");
+                }
+                var items = Dialogs.Find<ListView>(order, "lvOrders").Items;
+                items[0].Checked = true;
+                items[2].Checked = true;
+                items[0].Checked = false;
+                Dialogs.Click(order, "Akceptuj");
+                Assert.True(dialogs.AllAnswered);
+            }
+
+            using (var db = TestDb.Context())
+            {
+                int id = db.UPRS_Supply.Single(s => s.GuestCard == card).ID;
+                Assert.Equal(new[] { kept }, db.UPRS_SupplyNElement.Where(e => e.SupplyID == id).Select(e => e.SupOrderNo).ToArray());
+            }
+        }
+
+        [Fact]
+        public void InfoLocksTheSupplyRefusesACardInUseSavesTheEditAndReleasesTheLock()
+        {
+            TestDb.Login(false);
+            string card = Card();
+            string used = Card();
+            int id = AddSupply(card, Status.oczekuje, Plate());
+            AddSupply(used, Status.oczekuje, Plate());
 
             var info = new SupplyInfo(id);
             using (var db = TestDb.Context())
@@ -242,6 +321,15 @@ namespace ElbeRel.Tests
 
             info.View.Driver = "Piotr Zieliński";
             info.View.RampNo = 7;
+            // The card of another open supply is refused, and the form stays open to change it.
+            info.View.GuestCard = used;
+            using (var dialogs = new Dialogs().Message("OK"))
+            {
+                Dialogs.Click(info.View, "Zapisz");
+                Assert.True(dialogs.AllAnswered);
+            }
+            Assert.False(info.View.IsDisposed);
+            info.View.GuestCard = card;
             Dialogs.Click(info.View, "Zapisz");
 
             var supply = Read(id);
@@ -494,6 +582,44 @@ namespace ElbeRel.Tests
             string page = Assert.Single(pages);
             Assert.Contains("Report: Karta Obiegowa", page);
             Assert.Contains("IDSupply: " + id, page);
+        }
+
+        [Fact]
+        public void RouteSheetSavedAgainAfterTheSupplyChangedIsLinkedOnce()
+        {
+            TestDb.Login(false);
+            int id = AddSupply(Card(), Status.realizacja, Plate());
+            var list = new SupplyList();
+            using (var dialogs = new Dialogs().Then<View.Routesheet.Routesheet>(f =>
+            {
+                // Another workstation edits the supply while its new route sheet is open: the
+                // first save fails on that change, the second one links the sheet.
+                using (var db = TestDb.Context())
+                {
+                    db.UPRS_Supply.Single(s => s.ID == id).RampNo = 9;
+                    db.SubmitChanges();
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    Dialogs.Click(f, "Zapisz");
+                    Dialogs.Click(f, "Zapisz");
+                    if (f.Visible)
+                        Dialogs.Click(f, "Anuluj");
+                }));
+            }).Message("OK"))
+            {
+                list.View.CreateRouteSheet(id);
+                Assert.True(dialogs.AllAnswered);
+                Assert.Empty(dialogs.Unexpected);
+            }
+
+            var supply = Read(id);
+            Assert.Equal(9, supply.RampNo);
+            using (var db = TestDb.Context())
+            {
+                var sheet = db.UPRS_RouteSheet.Single(r => r.ID == supply.RouteSheetID);
+                Assert.Equal(1, db.UPRS_RouteSheet.Count(r => r.DocType == sheet.DocType && r.DocNo == sheet.DocNo));
+            }
         }
 
         [Fact]
