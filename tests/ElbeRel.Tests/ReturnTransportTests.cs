@@ -375,6 +375,44 @@ namespace ElbeRel.Tests
         }
 
         [Fact]
+        public void RouteSheetSavedAgainAfterAFailedSaveIsInsertedOnceAndLinked()
+        {
+            int uid = TestDb.Login(false);
+            var rt = AddTransport(uid, NewPlate(), 1);
+            var list = new ReturnTransportList();
+
+            // Another workstation edits the transport while its new route sheet is open: the
+            // first save fails on that change, the second one saves the sheet.
+            using (var d = new Dialogs().Then<View.Routesheet.Routesheet>(f =>
+            {
+                using (var db = TestDb.Context())
+                {
+                    db.UPRS_RetPackageTransport.Single(x => x.ID == rt.ID).Driver = "Ewa Kierowca";
+                    db.SubmitChanges();
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    Dialogs.Click(f, "Zapisz");
+                    Dialogs.Click(f, "Zapisz");
+                    if (f.Visible)
+                        Dialogs.Click(f, "Anuluj");
+                }));
+            }).Message("OK"))
+            {
+                list.View.CreateRouteSheet(rt.ID);
+                Assert.True(d.AllAnswered);
+            }
+
+            var saved = Read(rt.ID);
+            Assert.Equal("Ewa Kierowca", saved.Driver);
+            using (var db = TestDb.Context())
+            {
+                var sheet = db.UPRS_RouteSheet.Single(r => r.ID == saved.RouteSheetID);
+                Assert.Equal(1, db.UPRS_RouteSheet.Count(r => r.DocType == sheet.DocType && r.DocNo == sheet.DocNo));
+            }
+        }
+
+        [Fact]
         public void ListIsPrintedForItsRangeAndExported()
         {
             int uid = TestDb.Login(true);
