@@ -160,7 +160,8 @@ namespace ElbeRel.Presenter.ReturnTransport
             }
             catch (Exception ex)
             {
-                _logger.Error(ex.Message);
+                _logger.Error(ex.Message, ex);
+                MessageBox.Show("Wystąpił błąd podczas drukowania.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -450,7 +450,11 @@ namespace ElbeRel.Presenter.Supply
             }
             catch (Exception ex)
             {
-                _logger.Error(ex.Message);
+                _logger.Error(ex.Message, ex);
+                using (ALMessageBox messageBox = new ALMessageBox())
+                {
+                    messageBox.ShowMessage("Wystąpił błąd podczas drukowania!", "Błąd", MessageBoxIcon.Error);
+                }
             }
         }
 

@@ -208,7 +208,9 @@ namespace ElbeRel.Presenter.Supply
             }
             catch (Exception ex)
             {
-                _logger.Error(ex.Message);
+                _logger.Error(ex.Message, ex);
+                using (ALMessageBox mb = new ALMessageBox())
+                    mb.ShowMessage("Wystąpił błąd podczas drukowania!", "Błąd", MessageBoxIcon.Error);
             }
         }
 

@@ -196,7 +196,8 @@ namespace ElbeRel.Presenter.Supply
             }
             catch (Exception ex)
             {
-                _logger.Error(ex.Message);
+                _logger.Error(ex.Message, ex);
+                MessageBox.Show("Wystąpił błąd podczas drukowania!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             
         }

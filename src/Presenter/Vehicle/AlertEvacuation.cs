@@ -29,14 +29,15 @@ namespace ElbeRel.Presenter.Vehicle
             _reportDoc = new ReportDocument();
             try
             {
-                // If the report cannot be found or loaded, the error is logged and _printCntrl
-                // stays null, so the object is still created.
+                // If the report cannot be found or loaded, the error is logged and shown, and
+                // _printCntrl stays null, so the object is still created.
                 _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_POJAZDYLISTA));
                 _printCntrl = new PrintControler(_reportDoc);
             }
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
+                System.Windows.Forms.MessageBox.Show("Wystąpił błąd podczas drukowania!", "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
     }
