@@ -50,6 +50,40 @@ namespace ElbeRel.Tests
             f.BeginInvoke(new Action(() => Dialogs.Click(f, button)));
         }
 
+        /// <summary>
+        /// Answers a new route sheet as when another workstation changes its document while the
+        /// sheet is open: the change is stored, then Zapisz is pressed twice (the first save fails
+        /// on that change) and the sheet is cancelled if it is still open.
+        /// </summary>
+        internal static Action<View.Routesheet.Routesheet> SaveTwiceAfterAChangeElsewhere(Action<UPRSDataContext> change)
+        {
+            return f =>
+            {
+                using (var db = TestDb.Context())
+                {
+                    change(db);
+                    db.SubmitChanges();
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    Dialogs.Click(f, "Zapisz");
+                    Dialogs.Click(f, "Zapisz");
+                    if (f.Visible)
+                        Dialogs.Click(f, "Anuluj");
+                }));
+            };
+        }
+
+        /// <summary>The route sheet is stored once under its number.</summary>
+        internal static void AssertStoredOnce(int? routeSheetID)
+        {
+            using (var db = TestDb.Context())
+            {
+                var sheet = db.UPRS_RouteSheet.Single(r => r.ID == routeSheetID);
+                Assert.Equal(1, db.UPRS_RouteSheet.Count(r => r.DocType == sheet.DocType && r.DocNo == sheet.DocNo));
+            }
+        }
+
         internal static bool Reserved(short docType, int docNo)
         {
             using (var db = TestDb.Context())
@@ -383,21 +417,8 @@ namespace ElbeRel.Tests
 
             // Another workstation edits the transport while its new route sheet is open: the
             // first save fails on that change, the second one saves the sheet.
-            using (var d = new Dialogs().Then<View.Routesheet.Routesheet>(f =>
-            {
-                using (var db = TestDb.Context())
-                {
-                    db.UPRS_RetPackageTransport.Single(x => x.ID == rt.ID).Driver = "Ewa Kierowca";
-                    db.SubmitChanges();
-                }
-                f.BeginInvoke(new Action(() =>
-                {
-                    Dialogs.Click(f, "Zapisz");
-                    Dialogs.Click(f, "Zapisz");
-                    if (f.Visible)
-                        Dialogs.Click(f, "Anuluj");
-                }));
-            }).Message("OK"))
+            using (var d = new Dialogs().Then(SaveTwiceAfterAChangeElsewhere(
+                db => db.UPRS_RetPackageTransport.Single(x => x.ID == rt.ID).Driver = "Ewa Kierowca")).Message("OK"))
             {
                 list.View.CreateRouteSheet(rt.ID);
                 Assert.True(d.AllAnswered);
@@ -405,11 +426,7 @@ namespace ElbeRel.Tests
 
             var saved = Read(rt.ID);
             Assert.Equal("Ewa Kierowca", saved.Driver);
-            using (var db = TestDb.Context())
-            {
-                var sheet = db.UPRS_RouteSheet.Single(r => r.ID == saved.RouteSheetID);
-                Assert.Equal(1, db.UPRS_RouteSheet.Count(r => r.DocType == sheet.DocType && r.DocNo == sheet.DocNo));
-            }
+            AssertStoredOnce(saved.RouteSheetID);
         }
 
         [Fact]

@@ -384,30 +384,15 @@ namespace ElbeRel.Tests
             // Another workstation edits the shipment while its new route sheet is open: the first
             // save fails on that change, the second one saves the sheet.
             int id = AddShipping(Unique("WR", 7), Unique("K", 10), uid, uid);
-            Run(new Dialogs().Then<Routesheet>(f =>
-            {
-                using (var db = TestDb.Context())
-                {
-                    db.UPRS_Shipping.Single(x => x.ID == id).Driver = "Ewa Kierowca";
-                    db.SubmitChanges();
-                }
-                f.BeginInvoke(new Action(() =>
-                {
-                    Dialogs.Click(f, "Zapisz");
-                    Dialogs.Click(f, "Zapisz");
-                    if (f.Visible)
-                        Dialogs.Click(f, "Anuluj");
-                }));
-            }).Message("OK"),
+            Run(new Dialogs().Then(ReturnTransportTests.SaveTwiceAfterAChangeElsewhere(
+                db => db.UPRS_Shipping.Single(x => x.ID == id).Driver = "Ewa Kierowca")).Message("OK"),
                 () => new Presenter.Routesheet.RouteSheetShipping(true).CreateNewRouteSheet(id));
 
+            UPRS_Shipping s;
             using (var db = TestDb.Context())
-            {
-                var s = db.UPRS_Shipping.Single(x => x.ID == id);
-                Assert.Equal("Ewa Kierowca", s.Driver);
-                var sheet = db.UPRS_RouteSheet.Single(r => r.ID == s.RouteSheetID);
-                Assert.Equal(1, db.UPRS_RouteSheet.Count(r => r.DocType == sheet.DocType && r.DocNo == sheet.DocNo));
-            }
+                s = db.UPRS_Shipping.Single(x => x.ID == id);
+            Assert.Equal("Ewa Kierowca", s.Driver);
+            ReturnTransportTests.AssertStoredOnce(s.RouteSheetID);
         }
 
         [Fact]

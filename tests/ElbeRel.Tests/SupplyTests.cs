@@ -590,23 +590,10 @@ namespace ElbeRel.Tests
             TestDb.Login(false);
             int id = AddSupply(Card(), Status.realizacja, Plate());
             var list = new SupplyList();
-            using (var dialogs = new Dialogs().Then<View.Routesheet.Routesheet>(f =>
-            {
-                // Another workstation edits the supply while its new route sheet is open: the
-                // first save fails on that change, the second one links the sheet.
-                using (var db = TestDb.Context())
-                {
-                    db.UPRS_Supply.Single(s => s.ID == id).RampNo = 9;
-                    db.SubmitChanges();
-                }
-                f.BeginInvoke(new Action(() =>
-                {
-                    Dialogs.Click(f, "Zapisz");
-                    Dialogs.Click(f, "Zapisz");
-                    if (f.Visible)
-                        Dialogs.Click(f, "Anuluj");
-                }));
-            }).Message("OK"))
+            // Another workstation edits the supply while its new route sheet is open: the first
+            // save fails on that change, the second one links the sheet.
+            using (var dialogs = new Dialogs().Then(ReturnTransportTests.SaveTwiceAfterAChangeElsewhere(
+                db => db.UPRS_Supply.Single(s => s.ID == id).RampNo = 9)).Message("OK"))
             {
                 list.View.CreateRouteSheet(id);
                 Assert.True(dialogs.AllAnswered);
@@ -615,11 +602,7 @@ namespace ElbeRel.Tests
 
             var supply = Read(id);
             Assert.Equal(9, supply.RampNo);
-            using (var db = TestDb.Context())
-            {
-                var sheet = db.UPRS_RouteSheet.Single(r => r.ID == supply.RouteSheetID);
-                Assert.Equal(1, db.UPRS_RouteSheet.Count(r => r.DocType == sheet.DocType && r.DocNo == sheet.DocNo));
-            }
+            ReturnTransportTests.AssertStoredOnce(supply.RouteSheetID);
         }
 
         [Fact]

@@ -199,20 +199,7 @@ namespace ElbeRel.Presenter.Routesheet
             catch (Exception e)
             {
                 _logger.Error(e.Message, e);
-                // The transaction is rolled back and dropped, and the context is put back as the
-                // database has it: a sheet inserted in it is replaced by a new copy and a transport
-                // changed meanwhile takes the stored values, so saving again inserts and links anew.
-                if (DataContext.Transaction != null)
-                {
-                    DataContext.Transaction.Rollback();
-                    DataContext.Transaction = null;
-                }
-                if (_routeSheet.ID != 0)
-                {
-                    _routeSheet = new UPRS_RouteSheet { DocType = _routeSheet.DocType, DocNo = _routeSheet.DocNo, RegDate = _routeSheet.RegDate,
-                        DocCreateUID = _routeSheet.DocCreateUID, DocModUID = _routeSheet.DocModUID, DocModTime = _routeSheet.DocModTime };
-                }
-                DataContext.ChangeConflicts.ResolveAll(System.Data.Linq.RefreshMode.OverwriteCurrentValues);
+                _routeSheet = RouteSheetShipping.RollBackSave(DataContext, _routeSheet);
                 using (ALMessageBox alert = new ALMessageBox())
                 {
                     alert.ShowMessage("Wystąpił błąd podczas modyfikacji danych!", "Błąd", MessageBoxIcon.Error);

@@ -190,20 +190,7 @@ namespace ElbeRel.Presenter.Routesheet
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
-                // The transaction is rolled back and dropped, and the context is put back as the
-                // database has it: a sheet inserted in it is replaced by a new copy and a shipment
-                // changed meanwhile takes the stored values, so saving again inserts and links anew.
-                if (DataContext.Transaction != null)
-                {
-                    DataContext.Transaction.Rollback();
-                    DataContext.Transaction = null;
-                }
-                if (_routeSheet.ID != 0)
-                {
-                    _routeSheet = new UPRS_RouteSheet { DocType = _routeSheet.DocType, DocNo = _routeSheet.DocNo, RegDate = _routeSheet.RegDate,
-                        DocCreateUID = _routeSheet.DocCreateUID, DocModUID = _routeSheet.DocModUID, DocModTime = _routeSheet.DocModTime };
-                }
-                DataContext.ChangeConflicts.ResolveAll(System.Data.Linq.RefreshMode.OverwriteCurrentValues);
+                _routeSheet = RollBackSave(DataContext, _routeSheet);
                 using (ALMessageBox msgbox = new ALMessageBox())
                 {
                     msgbox.ShowMessage("Wystąpił błąd podczas modyfikacji danych!", "Błąd", MessageBoxIcon.Error);
@@ -218,6 +205,29 @@ namespace ElbeRel.Presenter.Routesheet
                     DataContext.Connection.Close();
                 }
             }
+        }
+
+        /// <summary>
+        /// Puts the context back as the database has it after a failed save in one transaction
+        /// (here and in RouteSheetReturnTransport): the transaction is rolled back and dropped,
+        /// and a document changed meanwhile takes the stored values. Returns the sheet to save
+        /// next: a new copy of one whose insert was rolled back, so saving again inserts and links
+        /// anew.
+        /// </summary>
+        internal static UPRS_RouteSheet RollBackSave(UPRSDataContext dataContext, UPRS_RouteSheet routeSheet)
+        {
+            if (dataContext.Transaction != null)
+            {
+                dataContext.Transaction.Rollback();
+                dataContext.Transaction = null;
+            }
+            if (routeSheet.ID != 0)
+            {
+                routeSheet = new UPRS_RouteSheet { DocType = routeSheet.DocType, DocNo = routeSheet.DocNo, RegDate = routeSheet.RegDate,
+                    DocCreateUID = routeSheet.DocCreateUID, DocModUID = routeSheet.DocModUID, DocModTime = routeSheet.DocModTime };
+            }
+            dataContext.ChangeConflicts.ResolveAll(System.Data.Linq.RefreshMode.OverwriteCurrentValues);
+            return routeSheet;
         }
 
         private void UpdateChanges()
