@@ -20,8 +20,8 @@ namespace ElbeRel.Presenter.Routesheet
         private static readonly ILog _logger = LogManager.GetLogger(typeof(RouteSheetReturnTransport));
 
         private readonly short DOC_TYPE = Convert.ToInt16(DocumentDefinition.DocType.RouteSheetDoc);        
-        private const string PRINT_ROUTESHEET_SHIPPING = "Karta Obiegowa OpZwrotne";
-        private const string PRM_SHIP_ID = "IDRetTransport";
+        private const string PRINT_ROUTESHEET_RETTRANSPORT = "Karta Obiegowa OpZwrotne";
+        private const string PRM_RETTRANSPORT_ID = "IDRetTransport";
 
         private UPRS_RetPackageTransport _retTransport;
         private UPRS_RouteSheet _routeSheet;
@@ -268,9 +268,9 @@ namespace ElbeRel.Presenter.Routesheet
                 try
                 {
                     _reportDoc = new ReportDocument();
-                    _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_ROUTESHEET_SHIPPING));
+                    _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_ROUTESHEET_RETTRANSPORT));
                     // The report is selected by the transport ID, not by the route-sheet ID.
-                    _reportDoc.SetParameterValue(PRM_SHIP_ID, _retTransport.ID);
+                    _reportDoc.SetParameterValue(PRM_RETTRANSPORT_ID, _retTransport.ID);
                     _reportDoc.SetParameterValue("PrintLocusPage", Properties.Settings.Default.PrintLocusPage);  
                     _printCntrl = new PrintControler(_reportDoc);                                            
                 }

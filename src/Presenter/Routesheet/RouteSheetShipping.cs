@@ -24,8 +24,8 @@ namespace ElbeRel.Presenter.Routesheet
         private readonly short DOC_TYPE = Convert.ToInt16(DocumentDefinition.DocType.RouteSheetDoc);
         private PrintControler _printCntrl;
         private ReportDocument _reportDoc;
-        private const string PRINT_ROUTESHEET_RETTRANSPORT = "Karta Obiegowa Spedycja";
-        private const string PRM_RETTRANSPORT_ID = "IDShipping";
+        private const string PRINT_ROUTESHEET_SHIPPING = "Karta Obiegowa Spedycja";
+        private const string PRM_SHIPPING_ID = "IDShipping";
 
         /// <summary>
         /// Save is wired once here, so the mode cannot change: a new sheet inserts a row, an
@@ -276,10 +276,10 @@ namespace ElbeRel.Presenter.Routesheet
             try
             {
                 _reportDoc = new ReportDocument();
-                _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_ROUTESHEET_RETTRANSPORT));
+                _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_ROUTESHEET_SHIPPING));
 
                 // The report is keyed by the shipment ID, not the route sheet ID.
-                _reportDoc.SetParameterValue(PRM_RETTRANSPORT_ID, _shipping.ID);
+                _reportDoc.SetParameterValue(PRM_SHIPPING_ID, _shipping.ID);
                 _reportDoc.SetParameterValue("PrintLocusPage", Properties.Settings.Default.PrintLocusPage);
                 _printCntrl = new PrintControler(_reportDoc);
             }
