@@ -481,10 +481,10 @@ namespace ElbeRel.Presenter.Supply
         private void GetVIPInfo()
         {
             //sprawdź czy pojazd o podanym numerze rejestracyjnym jest na liście pojazdów VIP
-            var aVehcile = DataContext.UPRS_VIPVehicle.Where(v => v.LicPlate == View.LicPlate).SingleOrDefault();
+            var vipVehicle = DataContext.UPRS_VIPVehicle.Where(v => v.LicPlate == View.LicPlate).SingleOrDefault();
 
-            if (aVehcile != null)
-                View.ShowVIPInfo(aVehcile.AlertType);
+            if (vipVehicle != null)
+                View.ShowVIPInfo(vipVehicle.AlertType);
         }
 
         /// <summary>

@@ -116,8 +116,8 @@ namespace ElbeRel.Presenter.Supply
                     // the other filters have run in the database. A plate passes if the pattern
                     // matches anywhere in it, not only the whole plate.
                     IEnumerable<dynamic> result = query.AsEnumerable()
-                                                       .Select(s => new { s, mathes = _licPlateRegex.Matches(s.LicPlate) })
-                                                       .Where(c => c.mathes.Count > 0)
+                                                       .Select(s => new { s, matches = _licPlateRegex.Matches(s.LicPlate) })
+                                                       .Where(c => c.matches.Count > 0)
                                                        .Select(c => c.s);
                     View.BindData(result);
                 }
