@@ -96,10 +96,10 @@ namespace ElbeRel.Presenter.Routesheet
                     View.PaletteOwn = _shipping.PalletOwn;
                     View.SetForkLiftQual(_routeSheet.ForkLiftQual);
                     View.DocRegDate = _routeSheet.RegDate.ToString();
-                    string _routeSheetSymbol = View.RouteSheetNumber = DataContext.UPRS_DocGetSymbol((int)_routeSheet.DocType, _routeSheet.DocNo,
+                    string routeSheetSymbol = View.RouteSheetNumber = DataContext.UPRS_DocGetSymbol((int)_routeSheet.DocType, _routeSheet.DocNo,
                          _routeSheet.RegDate);
-                    string _docTypeName = DataContext.UPRS_DocDefinition.Single(x => x.DocType == _routeSheet.DocType).DocDescription;
-                    View.ViewHeaderText = string.Format("{0} - {1}", _docTypeName, _routeSheetSymbol);
+                    string docTypeName = DataContext.UPRS_DocDefinition.Single(x => x.DocType == _routeSheet.DocType).DocDescription;
+                    View.ViewHeaderText = string.Format("{0} - {1}", docTypeName, routeSheetSymbol);
 
                     View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == _routeSheet.DocCreateUID).Login;
                     View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == _routeSheet.DocModUID).Login;

@@ -28,13 +28,13 @@ namespace ElbeRel.Presenter.Supply
         private string _guestCard;
         VehicleExit _vehicleExit;
 
-        public SupplyAction(ActionType _inout, int _gateNo)
+        public SupplyAction(ActionType inout, int gateNo)
         {
-            this._gateNo = _gateNo;
+            this._gateNo = gateNo;
             _viewGuestCard = new DialogGuestCard();
-            if (_inout == ActionType.In)
+            if (inout == ActionType.In)
                 SupplyActionIN();
-            else if (_inout == ActionType.Out)
+            else if (inout == ActionType.Out)
                 SupplyActionOUT();
         }
 
@@ -65,16 +65,16 @@ namespace ElbeRel.Presenter.Supply
                     View.RampNo = _supply.RampNo.HasValue ? _supply.RampNo.Value : 0;
 
                     //odnajdź ostatni numer rejestracyjny odczytany na bramie wjazdu
-                    VDRS_BRIVOTOData _brivotoData = new VDRS_BRIVOTOData();
+                    VDRS_BRIVOTOData brivotoData = new VDRS_BRIVOTOData();
                     // Only the last plate read at this gate is taken; when none is found the plate
                     // field stays empty for the operator to fill in.
-                    VDRS_BRIVOTOData.PlateData _plateData = _brivotoData.GetLastPlate(_gateNo, VDRS_BRIVOTOData.ActionType.In);
+                    VDRS_BRIVOTOData.PlateData plateData = brivotoData.GetLastPlate(_gateNo, VDRS_BRIVOTOData.ActionType.In);
                     //jeżeli taki znajdziesz, wrzuć go do standardowej rejestracji podczas wjazdu
-                    if (_plateData != null)
+                    if (plateData != null)
                     {
-                        View.LicPlate = _plateData.Plate;
-                        View.ImgPath = _plateData.CamSnapshot;
-                        View.PlateImage = _plateData.PlateSnapshot;
+                        View.LicPlate = plateData.Plate;
+                        View.ImgPath = plateData.CamSnapshot;
+                        View.PlateImage = plateData.PlateSnapshot;
                     }
 
                     //sprawdź czy pojazd nie jest na liście obsługiwanych pojazdów
@@ -214,23 +214,23 @@ namespace ElbeRel.Presenter.Supply
         /// </summary>
         private void ShowSupply()
         {
-            DocInfo _diOut = new DocInfo();
-            _diOut.Text = "Dostawa - potwierdzenie wyjazdu";
+            DocInfo diOut = new DocInfo();
+            diOut.Text = "Dostawa - potwierdzenie wyjazdu";
 
             //pobierz potrzebne informacje
             try
             {
                 // Single throws if the document type has no definition row; the catch then logs
                 // and the confirmation is never shown.
-                _diOut.DocType = DataContext.UPRS_DocDefinition.Single(x => x.DocType == _supply.DocType).DocDescription;
-                _diOut.DocRegDate = _supply.RegDate.ToString();
-                _diOut.DocSymbol = DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate);
-                _diOut.DocDriver = _supply.Driver;
-                _diOut.DocTimeIn = _supply.TimeIn.ToString();
-                _diOut.DocLicPlate = _supply.LicPlate;
+                diOut.DocType = DataContext.UPRS_DocDefinition.Single(x => x.DocType == _supply.DocType).DocDescription;
+                diOut.DocRegDate = _supply.RegDate.ToString();
+                diOut.DocSymbol = DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate);
+                diOut.DocDriver = _supply.Driver;
+                diOut.DocTimeIn = _supply.TimeIn.ToString();
+                diOut.DocLicPlate = _supply.LicPlate;
 
              //wyświetl dialog i sprawdź jaki button został kliknięty. jeżeli OK, zakończ dostawe
-             if (_diOut.ShowDialog() == DialogResult.OK)
+             if (diOut.ShowDialog() == DialogResult.OK)
              {
                  SubmitSupplyOUT();
              }
@@ -250,17 +250,17 @@ namespace ElbeRel.Presenter.Supply
 
             try
             {
-                VDRS_BRIVOTOData _brivotoData = new VDRS_BRIVOTOData();
-                VDRS_BRIVOTOData.PlateData _plateData = _brivotoData.GetLastPlate(_gateNo, VDRS_BRIVOTOData.ActionType.Out);
+                VDRS_BRIVOTOData brivotoData = new VDRS_BRIVOTOData();
+                VDRS_BRIVOTOData.PlateData plateData = brivotoData.GetLastPlate(_gateNo, VDRS_BRIVOTOData.ActionType.Out);
                 //jeżeli taki znajdziesz, wrzuć go do standardowej rejestracji podczas wyjazdu
-                if (_plateData != null)
+                if (plateData != null)
                 {
-                    View.LicPlate = _plateData.Plate;
-                    View.ImgPath = _plateData.CamSnapshot;
-                    View.PlateImage = _plateData.PlateSnapshot;
+                    View.LicPlate = plateData.Plate;
+                    View.ImgPath = plateData.CamSnapshot;
+                    View.PlateImage = plateData.PlateSnapshot;
 
                     //sprawdź czy pojazd jest zarejestrowany z dostawą
-                    _supply = GetSupplyByLicPlate(_plateData.Plate);
+                    _supply = GetSupplyByLicPlate(plateData.Plate);
                     if (_supply != null)
                     {
                         BindSupplyInfoToView();
