@@ -86,7 +86,7 @@ namespace ElbeRel.Presenter.Routesheet
             {
                 try
                 {
-                    View.DocSymbol = DataContext.UPRS_DocGetSymbol((int)_shipping.DocType, _shipping.DocNo, 
+                    View.DocSymbol = DataContext.UPRS_DocGetSymbol(_shipping.DocType, _shipping.DocNo, 
                         _shipping.RegDate);
                     View.DocType = DataContext.UPRS_DocDefinition.Single(x => x.DocType == _shipping.DocType).DocDescription;
                     View.Driver = _shipping.Driver;
@@ -96,7 +96,7 @@ namespace ElbeRel.Presenter.Routesheet
                     View.PaletteOwn = _shipping.PalletOwn;
                     View.SetForkLiftQual(_routeSheet.ForkLiftQual);
                     View.DocRegDate = _routeSheet.RegDate.ToString();
-                    string routeSheetSymbol = View.RouteSheetNumber = DataContext.UPRS_DocGetSymbol((int)_routeSheet.DocType, _routeSheet.DocNo,
+                    string routeSheetSymbol = View.RouteSheetNumber = DataContext.UPRS_DocGetSymbol(_routeSheet.DocType, _routeSheet.DocNo,
                          _routeSheet.RegDate);
                     string docTypeName = DataContext.UPRS_DocDefinition.Single(x => x.DocType == _routeSheet.DocType).DocDescription;
                     View.ViewHeaderText = string.Format("{0} - {1}", docTypeName, routeSheetSymbol);

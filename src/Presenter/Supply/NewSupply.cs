@@ -269,7 +269,7 @@ namespace ElbeRel.Presenter.Supply
                 }
 
                 string symbol = DataContext.UPRS_DocGetSymbol(
-                    (int)DOC_TYPE,
+                    DOC_TYPE,
                     _newSupply.DocNo,
                     _newSupply.RegDate);
 
@@ -385,7 +385,7 @@ namespace ElbeRel.Presenter.Supply
                     return c;
                 }).ToList();
 
-                DataContext.UPRS_SupplyNElement.InsertAllOnSubmit(_supplyOrders.Cast<UPRS_SupplyNElement>());
+                DataContext.UPRS_SupplyNElement.InsertAllOnSubmit(_supplyOrders);
                 // The reserved number must belong to this session. Single throws if it is gone,
                 // and that rolls back the whole save.
                 DataContext.UPRS_DocReservedNumber.DeleteOnSubmit(

@@ -58,7 +58,7 @@ namespace ElbeRel.Presenter.Supply
                     // confirmed exactly one waiting delivery for _guestCard, and the catch below
                     // logs anything else without showing the dialog.
                     _supply = DataContext.UPRS_Supply.Single(s => s.GuestCard == _guestCard && s.State == 1);
-                    View.SupplySymbol = DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate);
+                    View.SupplySymbol = DataContext.UPRS_DocGetSymbol(_supply.DocType, _supply.DocNo, _supply.RegDate);
                     View.RegDate = _supply.RegDate.ToString();
                     View.GuestCard = _supply.GuestCard;
                     View.Driver = _supply.Driver;
@@ -224,7 +224,7 @@ namespace ElbeRel.Presenter.Supply
                 // and the confirmation is never shown.
                 diOut.DocType = DataContext.UPRS_DocDefinition.Single(x => x.DocType == _supply.DocType).DocDescription;
                 diOut.DocRegDate = _supply.RegDate.ToString();
-                diOut.DocSymbol = DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate);
+                diOut.DocSymbol = DataContext.UPRS_DocGetSymbol(_supply.DocType, _supply.DocNo, _supply.RegDate);
                 diOut.DocDriver = _supply.Driver;
                 diOut.DocTimeIn = _supply.TimeIn.ToString();
                 diOut.DocLicPlate = _supply.LicPlate;
@@ -312,7 +312,7 @@ namespace ElbeRel.Presenter.Supply
                     DataContext.SubmitChanges();    //update dokumentu
                     //wyświetl komunikat o zakończeniu
                     MessageBox.Show(string.Format("Dostawa nr {0} została zakończona.",
-                        DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate)),
+                        DataContext.UPRS_DocGetSymbol(_supply.DocType, _supply.DocNo, _supply.RegDate)),
                        "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // Reached only after the save and message succeed; if either throws, the view
@@ -336,7 +336,7 @@ namespace ElbeRel.Presenter.Supply
         {
             if (_supply != null)
             {
-                View.SupplySymbol = DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate);
+                View.SupplySymbol = DataContext.UPRS_DocGetSymbol(_supply.DocType, _supply.DocNo, _supply.RegDate);
                 View.RegDate = _supply.RegDate.ToString();
                 View.GuestCard = _supply.GuestCard;
             }
@@ -353,7 +353,7 @@ namespace ElbeRel.Presenter.Supply
                 if (Properties.Settings.Default.SearchSimilarPlate == true)
                     return DataContext.UPRS_Supply.Select(s => new { s, lev = DataContext.UPRS_GetLevenshtein(s.LicPlate, plate) })
                                          .Where(x => x.s.State == (int)SupplyDef.Status.realizacja
-                                         && x.lev <= (int)(decimal)Properties.Settings.Default.SearchSimilarValue).Select(s => s.s).SingleOrDefault();
+                                         && x.lev <= (int)Properties.Settings.Default.SearchSimilarValue).Select(s => s.s).SingleOrDefault();
                 else
                     return DataContext.UPRS_Supply.Where(s => s.LicPlate == plate && s.State == (int)SupplyDef.Status.realizacja).SingleOrDefault();
             }
