@@ -57,7 +57,7 @@ namespace ElbeRel.Presenter.Supply
                     // Single throws when no record or several match; CheckGuestCard has already
                     // confirmed exactly one waiting delivery for _guestCard, and the catch below
                     // logs anything else without showing the dialog.
-                    _supply = DataContext.UPRS_Supply.Single(s => s.GuestCard == _guestCard && s.State == 1);
+                    _supply = DataContext.UPRS_Supply.Single(s => s.GuestCard == _guestCard && s.State == (int)SupplyDef.Status.oczekuje);
                     View.SupplySymbol = DataContext.UPRS_DocGetSymbol(_supply.DocType, _supply.DocNo, _supply.RegDate);
                     View.RegDate = _supply.RegDate.ToString();
                     View.GuestCard = _supply.GuestCard;

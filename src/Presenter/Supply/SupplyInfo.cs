@@ -83,7 +83,7 @@ namespace ElbeRel.Presenter.Supply
                 {
                     // Route sheet symbols are built with document type 1000 rather than a type
                     // stored on the route sheet.
-                    View.RouteSheet = DataContext.UPRS_DocGetSymbol(1000,
+                    View.RouteSheet = DataContext.UPRS_DocGetSymbol((int)DocumentDefinition.DocType.RouteSheetDoc,
                         _routeSheet.DocNo, _routeSheet.RegDate);
                 }
             }
