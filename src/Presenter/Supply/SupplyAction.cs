@@ -141,7 +141,6 @@ namespace ElbeRel.Presenter.Supply
         internal void SupplyActionOUT()
         {
             _vehicleExit = new VehicleExit(_gateNo, VDRS_BRIVOTOData.ActionType.Out);
-            _vehicleExit = new VehicleExit(_gateNo, VDRS_BRIVOTOData.ActionType.Out);
             _vehicleExit.SearchDocumentByLicPlate += SearchSupplyByLicPlate;
             _vehicleExit.SearchDocumentByGuestCard += SearchSupplyByGuestCard;
             _vehicleExit.SubmitExitOperation += SubmitSupplyOUT;
