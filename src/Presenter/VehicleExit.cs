@@ -138,7 +138,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _otherVisit.Driver;
                 View.DocLicPlate = _otherVisit.LicPlate;
                 View.DocRegDate = _otherVisit.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_otherVisit.DocType, _otherVisit.DocNo, _otherVisit.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_otherVisit.DocType, _otherVisit.DocNo, _otherVisit.RegDate);
                 View.DocTimeIn = _otherVisit.TimeIn.ToString();
                 // Single throws if the document type has no definition row, so the VIP check after
                 // it is skipped.
@@ -159,7 +159,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _supply.Driver;
                 View.DocLicPlate = _supply.LicPlate;
                 View.DocRegDate = _supply.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_supply.DocType, _supply.DocNo, _supply.RegDate);
                 View.DocTimeIn = _supply.TimeIn.ToString();
                 View.DocType = this.DataContext.UPRS_DocDefinition.Single(x => x.DocType == _supply.DocType).DocDescription;
                 View.LicPlate = _supply.LicPlate;
@@ -179,7 +179,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _shipping.Driver;
                 View.DocLicPlate = _shipping.LicPlate;
                 View.DocRegDate = _shipping.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_shipping.DocType, _shipping.DocNo, _shipping.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_shipping.DocType, _shipping.DocNo, _shipping.RegDate);
                 View.DocTimeIn = _shipping.TimeIn.ToString();
                 View.DocType = this.DataContext.UPRS_DocDefinition.Single(x => x.DocType == _shipping.DocType).DocDescription;
                 View.LicPlate = _shipping.LicPlate;
@@ -199,7 +199,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _retTransport.Driver;
                 View.DocLicPlate = _retTransport.LicPlate;
                 View.DocRegDate = _retTransport.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_retTransport.DocType, _retTransport.DocNo, _retTransport.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_retTransport.DocType, _retTransport.DocNo, _retTransport.RegDate);
                 View.DocTimeIn = _retTransport.TimeIn.ToString();
                 View.DocType = this.DataContext.UPRS_DocDefinition.Single(x => x.DocType == _retTransport.DocType).DocDescription;
                 View.LicPlate = _retTransport.LicPlate;

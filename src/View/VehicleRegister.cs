@@ -102,7 +102,7 @@ namespace ElbeRel.View
             InitializeComponent();
             // This overrides the 250 ms set in the designer, so the flash rate comes only from the
             // settings.
-            timer1.Interval = (int)Properties.Settings.Default.VIPAnimInterval;
+            timer1.Interval = Properties.Settings.Default.VIPAnimInterval;
         }
 
         #endregion
@@ -157,7 +157,7 @@ namespace ElbeRel.View
                     _imgIndex = 2;
                     break;
             }
-            _msgAnimCount = (int)Properties.Settings.Default.VIPAnimCount;
+            _msgAnimCount = Properties.Settings.Default.VIPAnimCount;
             timer1.Enabled = true;
         }
 

@@ -82,14 +82,14 @@ namespace ElbeRel.Presenter.Notice
 						string value = (row.Cells[i].Value == null) ? "" : row.Cells[i].Value.ToString();
 						// A value holding the separator, a quote or a line break is always quoted,
 						// with its quotes doubled, so it stays one cell.
-						if (View.DataInQuota || value.IndexOfAny(new char[] { (char)View.CSVSeparator, '"', '\r', '\n' }) >= 0)
+						if (View.DataInQuota || value.IndexOfAny(new char[] { View.CSVSeparator, '"', '\r', '\n' }) >= 0)
 							_dataExport.AppendFormat("\"{0}\"", value.Replace("\"", "\"\""));
 						else
 							_dataExport.Append(value);
 						// The separator goes between cells and a newline after the last cell, so
 						// each row ends with exactly one line break.
 						if (i + 1 != cols)
-							_dataExport.Append((char)View.CSVSeparator);
+							_dataExport.Append(View.CSVSeparator);
 						else
 							_dataExport.AppendFormat("{0}", Environment.NewLine);
 					}
@@ -122,7 +122,7 @@ namespace ElbeRel.Presenter.Notice
 				{
 					_dataExport.Append(_dataGrid.Columns[i].HeaderText);
 					if (i + 1 != _dataGrid.Columns.Count)
-						_dataExport.Append((char)View.CSVSeparator);
+						_dataExport.Append(View.CSVSeparator);
 					else
 						_dataExport.AppendFormat("{0}", Environment.NewLine);
 				}

@@ -80,7 +80,7 @@ namespace ElbeRel.Presenter.OtherVisit
 							 select new
 							 {
 								 ID = v.ID,
-								 DocNo = DataContext.UPRS_DocGetSymbol((Int32?)v.DocType, (Int32?)v.DocNo, (DateTime?)v.RegDate),
+								 DocNo = DataContext.UPRS_DocGetSymbol(v.DocType, v.DocNo, v.RegDate),
 								 RegDate = v.RegDate,
 								 Driver = v.Driver,
 								 CarModel = v.CarModel,
@@ -145,7 +145,7 @@ namespace ElbeRel.Presenter.OtherVisit
 									(h, status) => new
 									{
 										ID = h.v.ID,
-										DocNo = DataContext.UPRS_DocGetSymbol((Int32?)h.v.DocType, (Int32?)h.v.DocNo, (DateTime?)h.v.RegDate),
+										DocNo = DataContext.UPRS_DocGetSymbol(h.v.DocType, h.v.DocNo, h.v.RegDate),
 										RegDate = h.v.RegDate,
 										Driver = h.v.Driver,
 										CarModel = h.v.CarModel,
@@ -189,7 +189,7 @@ namespace ElbeRel.Presenter.OtherVisit
 				var s = DataContext.UPRS_OtherVisit.Single(v => v.ID == id);
 				s.State = state;
 				DataContext.SubmitChanges();
-				MessageBox.Show("Status wizyta nr: " + DataContext.UPRS_DocGetSymbol((int)s.DocType, s.DocNo, s.RegDate) + " został zmieniony.",
+				MessageBox.Show("Status wizyta nr: " + DataContext.UPRS_DocGetSymbol(s.DocType, s.DocNo, s.RegDate) + " został zmieniony.",
 					"Zmiana statusu", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
 				// Reload after saving so the grid shows the new state.

@@ -70,7 +70,7 @@ namespace ElbeRel.Presenter.OtherVisit
                     View.Driver = _otherVisit.Driver;
                     // The visible symbol is derived from DocType, DocNo and RegDate in the
                     // database. It becomes both the window title and the DocSymbol field.
-                    _docsymbol = DataContext.UPRS_DocGetSymbol((int)_otherVisit.DocType, _otherVisit.DocNo, _otherVisit.RegDate);
+                    _docsymbol = DataContext.UPRS_DocGetSymbol(_otherVisit.DocType, _otherVisit.DocNo, _otherVisit.RegDate);
                     View.Text = "Wizyta - " + _docsymbol;
                     View.DocSymbol = _docsymbol;
                     // Single throws if the user ID is missing. The catch below then leaves the
