@@ -137,7 +137,7 @@ namespace ElbeRel.Presenter.OtherVisit
             {
                 // AlertType 1 is part of the VIP match. With no match, vipVehicle is null and the
                 // next line throws into the catch.
-                Model.UPRS_VIPVehicle vipVehicle = DataContext.UPRS_VIPVehicle.SingleOrDefault(x => x.LicPlate == _otherVisit.LicPlate && x.AlertType == 1);
+                Model.UPRS_VIPVehicle vipVehicle = DataContext.UPRS_VIPVehicle.SingleOrDefault(x => x.LicPlate == _otherVisit.LicPlate && x.AlertType == (short)Model.VIPAlertType.AlertType.VIP);
                 if (String.IsNullOrEmpty(vipVehicle.Driver)) 
                 {
                     _otherVisit.Driver = "VIP";

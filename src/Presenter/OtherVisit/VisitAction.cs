@@ -63,7 +63,7 @@ namespace ElbeRel.Presenter.OtherVisit
         {
             try
             {
-                return DataContext.UPRS_OtherVisit.SingleOrDefault(v => v.LicPlate == plate && v.State == 1);
+                return DataContext.UPRS_OtherVisit.SingleOrDefault(v => v.LicPlate == plate && v.State == (short)Model.Shipping.Status.realizacja);
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace ElbeRel.Presenter.OtherVisit
             {
                 if (_otherVisit != null)
                 {
-                    _otherVisit.State = 2;
+                    _otherVisit.State = (short)Model.Shipping.Status.zamknieta;
                     DataContext.SubmitChanges();
 
                     MessageBox.Show(

@@ -45,7 +45,7 @@ namespace ElbeRel.Presenter.OtherVisit
             {
                 BindDataToView();
                 // State 2 marks a closed visit, which is shown read-only.
-                if (_otherVisit.State == 2) { View.DisableEditControls(); }
+                if (_otherVisit.State == (short)Model.Shipping.Status.zamknieta) { View.DisableEditControls(); }
                 View.ShowDialog();
                 View.Dispose();
             }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
+using ElbeRel.Model;
 using ElbeRel.View.Vehicle;
 
 namespace ElbeRel.Presenter.Vehicle
@@ -37,10 +38,10 @@ namespace ElbeRel.Presenter.Vehicle
                 if (vehicles.Count() > 0)
                 {
                     View.BindVehiclesList(vehicles);
-                    var CountSupply = vehicles.Count(x => x.DocType == 1010);
-                    var CountShipping = vehicles.Count(x => x.DocType == 1020);
-                    var CountRetTransport = vehicles.Count(x => x.DocType == 1030);
-                    var CountOtherVisit = vehicles.Count(x => x.DocType == 1040);
+                    var CountSupply = vehicles.Count(x => x.DocType == (short)DocumentDefinition.DocType.SupplyDoc);
+                    var CountShipping = vehicles.Count(x => x.DocType == (short)DocumentDefinition.DocType.ShippingDoc);
+                    var CountRetTransport = vehicles.Count(x => x.DocType == (short)DocumentDefinition.DocType.ReturnPackDoc);
+                    var CountOtherVisit = vehicles.Count(x => x.DocType == (short)DocumentDefinition.DocType.OtherVisitDoc);
 
                     View.CountSupply = CountSupply.ToString();
                     View.CountShipping = CountShipping.ToString();

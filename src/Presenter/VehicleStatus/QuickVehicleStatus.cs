@@ -43,10 +43,10 @@ namespace ElbeRel.Presenter.VehicleStatus
 
                 // Each Count runs the deferred query again, so the history is read five times and
                 // the totals can differ from the grid if rows change in between.
-                var totalSupply = vehicleHistory.Count(x => x.Type == 1010);
-                var totalShipping = vehicleHistory.Count(x => x.Type == 1020);
-                var totalRetTransport = vehicleHistory.Count(x => x.Type == 1030);
-                var totalOtherVisit = vehicleHistory.Count(x => x.Type == 1040);
+                var totalSupply = vehicleHistory.Count(x => x.Type == (short)DocumentDefinition.DocType.SupplyDoc);
+                var totalShipping = vehicleHistory.Count(x => x.Type == (short)DocumentDefinition.DocType.ShippingDoc);
+                var totalRetTransport = vehicleHistory.Count(x => x.Type == (short)DocumentDefinition.DocType.ReturnPackDoc);
+                var totalOtherVisit = vehicleHistory.Count(x => x.Type == (short)DocumentDefinition.DocType.OtherVisitDoc);
 
 
                 View.TotalSupply = totalSupply.ToString();
