@@ -57,7 +57,7 @@ namespace ElbeRel.Presenter
 
             View = new View.VehicleExit();
 
-            View.SearchByLicPlate += new Action(this.CallReadPlateAndSearchDocument);
+            View.SearchByLicPlate += new Action(this.CallSearchDocumentByLicPlate);
             View.SearchByGuestCard += new Action(this.CallSearchDocumentByGuestCard);
             View.ReadPlate += new Action(this.ReadPlate);
             View.SubmitOperation += new Action(this.SubmitOperation);
@@ -83,7 +83,7 @@ namespace ElbeRel.Presenter
                 SearchDocumentByLicPlate();
         }
 
-        internal void CallReadPlateAndSearchDocument()
+        internal void CallSearchDocumentByLicPlate()
         {
             if (SearchDocumentByLicPlate != null )
                 SearchDocumentByLicPlate();

@@ -43,7 +43,7 @@ namespace ElbeRel.Presenter.OtherVisit
 
 			View.GetDataForDate += new Action<DateTime, DateTime>(GetVisitsForDate);
 			View.FiltrOtherVisits += new Action(GetVisitsWithFilter);
-			View.SetOtherVisitStatus += new Action<int, short>(SetotherVisitState);
+			View.SetOtherVisitStatus += new Action<int, short>(SetOtherVisitState);
 			View.ShowOtherVisitInfo += new Action<int>(ShowOtherVisitInfo);
 
 			View.ExportData += new Action<DataGridView>(ExportData);
@@ -180,7 +180,7 @@ namespace ElbeRel.Presenter.OtherVisit
 			}
 		}
 
-		private void SetotherVisitState(int id, short state)
+		private void SetOtherVisitState(int id, short state)
 		{
 			try
 			{

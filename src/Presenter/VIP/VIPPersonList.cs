@@ -23,7 +23,7 @@ namespace ElbeRel.Presenter.VIP
             View.NewPerson += new Action(NewPerson);
             View.DeletePerson += new Action<int>(DeletePerson);
             View.ExportData += new Action<DataGridView>(ExportData);
-            View.FiltrVIPPersonList += new Action(GetVIpPersonWithFilter);
+            View.FiltrVIPPersonList += new Action(GetVIPPersonsWithFilter);
             View.ImportList += new Action(ImportPersonList);
             BindAlertType();
             GetVIPPersons();
@@ -53,7 +53,7 @@ namespace ElbeRel.Presenter.VIP
             }
         }
 
-        void GetVIpPersonWithFilter()
+        void GetVIPPersonsWithFilter()
         {
             try
             {
