@@ -157,19 +157,19 @@ namespace ElbeRel
         public Image GetPlateFromImage(string ImgPath, int[] XY)
         {
             Image srcImage;
-            Bitmap cropingImage = new Bitmap(XY[2] - XY[0], XY[3] - XY[1]);
+            Bitmap croppedImage = new Bitmap(XY[2] - XY[0], XY[3] - XY[1]);
 
             if (File.Exists(ImgPath))
             {
                 using (srcImage = Image.FromFile(ImgPath))
-                using (Graphics g = Graphics.FromImage(cropingImage))
+                using (Graphics g = Graphics.FromImage(croppedImage))
                 {
                     // The plate box (XY[0], XY[1]) - (XY[2], XY[3]) of the snapshot is copied as it is.
-                    g.DrawImage(srcImage, new Rectangle(0, 0, cropingImage.Width, cropingImage.Height), new Rectangle(XY[0], XY[1], cropingImage.Width, cropingImage.Height), GraphicsUnit.Pixel);
+                    g.DrawImage(srcImage, new Rectangle(0, 0, croppedImage.Width, croppedImage.Height), new Rectangle(XY[0], XY[1], croppedImage.Width, croppedImage.Height), GraphicsUnit.Pixel);
                 }
             }
 
-            return cropingImage;
+            return croppedImage;
         }
 
         /// <summary>

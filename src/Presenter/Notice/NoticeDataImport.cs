@@ -116,17 +116,17 @@ namespace ElbeRel.Presenter.Notice
 
                 if (dataReader.HasRows)
                 {
-                    int[] csu;
+                    int[] rowCounts;
 
                     // The counts come back as [0] rows read, [1] inserted, [2] rejected by the
                     // procedure; rows that fail to parse raise [0] only, so [0] can exceed
                     // [1]+[2].
-                    ProcessSupplies(dataReader, out csu);
+                    ProcessSupplies(dataReader, out rowCounts);
 
                     View.AppendMessage("--------------------------------", true);
-                    View.AppendMessage("Razem: " + csu[0].ToString() + " rekordów", true);
-                    View.AppendMessage(" Poprawnie: " + csu[1].ToString(), false);
-                    View.AppendMessage(" Błędnie: " + csu[2].ToString(), false);
+                    View.AppendMessage("Razem: " + rowCounts[0].ToString() + " rekordów", true);
+                    View.AppendMessage(" Poprawnie: " + rowCounts[1].ToString(), false);
+                    View.AppendMessage(" Błędnie: " + rowCounts[2].ToString(), false);
                 }
                 else
                 {
@@ -224,14 +224,14 @@ namespace ElbeRel.Presenter.Notice
 
                 if (dataReader.HasRows)
                 {
-                    int[] csu;
+                    int[] rowCounts;
 
-                    ProcessShipping(dataReader, out csu);
+                    ProcessShipping(dataReader, out rowCounts);
 
                     View.AppendMessage("--------------------------------", true);
-                    View.AppendMessage("Razem: " + csu[0].ToString() + " rekordów", true);
-                    View.AppendMessage(" Poprawnie: " + csu[1].ToString(), false);
-                    View.AppendMessage(" Błędnie: " + csu[2].ToString(), false);
+                    View.AppendMessage("Razem: " + rowCounts[0].ToString() + " rekordów", true);
+                    View.AppendMessage(" Poprawnie: " + rowCounts[1].ToString(), false);
+                    View.AppendMessage(" Błędnie: " + rowCounts[2].ToString(), false);
                 }
                 else
                 {

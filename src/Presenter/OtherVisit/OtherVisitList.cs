@@ -163,10 +163,10 @@ namespace ElbeRel.Presenter.OtherVisit
 					// .NET regex cannot be translated to SQL; every row in the date range is
 					// fetched first. Any match anywhere in the plate keeps the row, so "WA" also
 					// matches "XWA1".
-					IEnumerable<object> ol = visitSymbol.AsEnumerable().Select(p => new {p, matches = _licPlateRegex.Matches(p.LicPlate)})
+					IEnumerable<object> matchingVisits = visitSymbol.AsEnumerable().Select(p => new {p, matches = _licPlateRegex.Matches(p.LicPlate)})
 						.Where(c => c.matches.Count > 0)
 						.Select(c => c.p);
-					View.BindData(ol);
+					View.BindData(matchingVisits);
 				}
 				else
 				{

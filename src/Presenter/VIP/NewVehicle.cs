@@ -21,20 +21,20 @@ namespace ElbeRel.Presenter.VIP
         {
             try
             {
-                Model.UPRS_VIPVehicle UPRS_VIPVehicle = new Model.UPRS_VIPVehicle();
-                UPRS_VIPVehicle.LicPlate = View.LicPlate;
-                UPRS_VIPVehicle.CarModel = View.CarModel;
-                UPRS_VIPVehicle.Driver = View.Driver;
-                UPRS_VIPVehicle.Description = View.Description;
-                UPRS_VIPVehicle.AlertType = View.AlertType;
+                Model.UPRS_VIPVehicle vipVehicle = new Model.UPRS_VIPVehicle();
+                vipVehicle.LicPlate = View.LicPlate;
+                vipVehicle.CarModel = View.CarModel;
+                vipVehicle.Driver = View.Driver;
+                vipVehicle.Description = View.Description;
+                vipVehicle.AlertType = View.AlertType;
 
                 // Creator and modifier are both the logged-in user's UID on a new record.
-                UPRS_VIPVehicle.OpeCreate = ElbeRel.Model.User.UserSession.Instance.UID;
-                UPRS_VIPVehicle.OpeMod = ElbeRel.Model.User.UserSession.Instance.UID;
+                vipVehicle.OpeCreate = ElbeRel.Model.User.UserSession.Instance.UID;
+                vipVehicle.OpeMod = ElbeRel.Model.User.UserSession.Instance.UID;
                 // Modification time comes from the database clock, not the local machine.
-                UPRS_VIPVehicle.ModTime = DataContext.GetDate();
+                vipVehicle.ModTime = DataContext.GetDate();
 
-                DataContext.UPRS_VIPVehicle.InsertOnSubmit(UPRS_VIPVehicle);
+                DataContext.UPRS_VIPVehicle.InsertOnSubmit(vipVehicle);
                 DataContext.SubmitChanges();
             }
             catch (Exception ex)

@@ -190,10 +190,10 @@ namespace ElbeRel.Presenter.VIP
 
         private void BindAlertType()
         {
-            List<string> enumerator = Enum.GetNames(typeof(VIPAlertType.AlertType)).ToList();
+            List<string> alertList = Enum.GetNames(typeof(VIPAlertType.AlertType)).ToList();
             // The blank first item lets the filter select no alert level.
-            enumerator.Insert(0, "");
-            View.BindAlertType(enumerator);
+            alertList.Insert(0, "");
+            View.BindAlertType(alertList);
         }
         /// <summary>
         /// Duplicate-plate check used by the edit dialog; true means the plate is taken and the
