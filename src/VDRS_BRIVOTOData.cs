@@ -94,8 +94,7 @@ namespace ElbeRel
             var fileContent = String.Empty;
             try
             {
-                TextReader tr = null;
-                tr = File.OpenText(DATA_PATH +"\\C"+CamNo+ "_last_detection.txt");
+                TextReader tr = File.OpenText(DATA_PATH +"\\C"+CamNo+ "_last_detection.txt");
                 // Only the first line of the file is used.
                 fileContent = tr.ReadLine();
                 tr.Close();
@@ -138,8 +137,7 @@ namespace ElbeRel
                 path.RemoveAt(1);
 
             }
-            string result = string.Join("\\", path.ToArray());
-            return result;
+            return string.Join("\\", path.ToArray());
             
         }
 

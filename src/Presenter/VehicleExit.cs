@@ -120,8 +120,7 @@ namespace ElbeRel.Presenter
         /// </summary>
         internal string GetLicPlate()
         {
-            DialogResult _dialogResult = View.ShowDialog();
-            if (_dialogResult == System.Windows.Forms.DialogResult.OK)
+            if (View.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 return View.LicPlate;
             else
                 return string.Empty;

@@ -59,8 +59,7 @@ namespace ElbeRel.Presenter
         /// </summary>
         internal string GetLicPlate()
         {
-            DialogResult _dialogResult = View.ShowDialog();
-            if (_dialogResult == DialogResult.OK)
+            if (View.ShowDialog() == DialogResult.OK)
             {
                 GetVIPVehicle();
                 return View.LicPlate;

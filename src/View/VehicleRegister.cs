@@ -144,8 +144,7 @@ namespace ElbeRel.View
         /// </summary>
         internal void ShowVIPInfo(short p)
         {
-            VIPAlertType.AlertType type = (VIPAlertType.AlertType) p;
-            switch (type)
+            switch ((VIPAlertType.AlertType)p)
             {
                 case VIPAlertType.AlertType.VIP:
                     _imgIndex = 0;

@@ -91,7 +91,6 @@ namespace ElbeRel.Presenter.Notice
             catch (SqlException sqlex)
             {
                 // A SQL error from the insert is counted as a failure, logged and shown in the log.
-                int errorCode = sqlex.ErrorCode;
                 _logger.Error("Import dostawy " + sqlex.Message);
                 View.AppendMessage(sqlex.Message, false);
                 return false;

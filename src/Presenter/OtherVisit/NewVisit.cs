@@ -44,8 +44,7 @@ namespace ElbeRel.Presenter.OtherVisit
         {
             _vehicleRegister = new VehicleRegister(_gateNo, VDRS_BRIVOTOData.ActionType.In);
             _vehicleRegister.SetHeader(string.Format("{0} - Wjazd", "Inna wizyta"));
-            string licPlate = _vehicleRegister.GetLicPlate();
-            return licPlate;
+            return _vehicleRegister.GetLicPlate();
         }
 
         private void RegisterVisit()

@@ -42,12 +42,7 @@ namespace ElbeRel.View.Notice
 
         private void btnSelectFile_Click(object sender, EventArgs e)
         {
-
-
-            DialogResult _folderRes = ofdExcelF.ShowDialog();
-
-
-            if (_folderRes == DialogResult.OK)
+            if (ofdExcelF.ShowDialog() == DialogResult.OK)
             {
                 FilePath = ofdExcelF.FileName;
             }
