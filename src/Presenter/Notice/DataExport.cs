@@ -82,7 +82,7 @@ namespace ElbeRel.Presenter.Notice
 						string value = (row.Cells[i].Value == null) ? "" : row.Cells[i].Value.ToString();
 						// A value holding the separator, a quote or a line break is always quoted,
 						// with its quotes doubled, so it stays one cell.
-						if (View.DataInQuota || value.IndexOfAny(new char[] { View.CSVSeparator, '"', '\r', '\n' }) >= 0)
+						if (View.DataInQuotes || value.IndexOfAny(new char[] { View.CSVSeparator, '"', '\r', '\n' }) >= 0)
 							_dataExport.AppendFormat("\"{0}\"", value.Replace("\"", "\"\""));
 						else
 							_dataExport.Append(value);

@@ -10,7 +10,7 @@ namespace ElbeRel.View.DataManagement
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox cbSeparator;
         private System.Windows.Forms.CheckBox chbHeader;
-        private System.Windows.Forms.CheckBox chbQuota;
+        private System.Windows.Forms.CheckBox chbQuotes;
         private System.Windows.Forms.ProgressBar progressBar;
         private System.Windows.Forms.TextBox tbMessages;
         private System.Windows.Forms.Button btnExport;
@@ -35,7 +35,7 @@ namespace ElbeRel.View.DataManagement
             this.label2 = new System.Windows.Forms.Label();
             this.cbSeparator = new System.Windows.Forms.ComboBox();
             this.chbHeader = new System.Windows.Forms.CheckBox();
-            this.chbQuota = new System.Windows.Forms.CheckBox();
+            this.chbQuotes = new System.Windows.Forms.CheckBox();
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.tbMessages = new System.Windows.Forms.TextBox();
             this.btnExport = new System.Windows.Forms.Button();
@@ -96,14 +96,14 @@ namespace ElbeRel.View.DataManagement
             this.chbHeader.Text = "Nagłówki kolumn";
             this.chbHeader.UseVisualStyleBackColor = true;
             // 
-            // chbQuota
+            // chbQuotes
             // 
-            this.chbQuota.AutoSize = true;
-            this.chbQuota.Location = new System.Drawing.Point(230, 72);
-            this.chbQuota.Name = "chbQuota";
-            this.chbQuota.TabIndex = 4;
-            this.chbQuota.Text = "Wartości w cudzysłowach";
-            this.chbQuota.UseVisualStyleBackColor = true;
+            this.chbQuotes.AutoSize = true;
+            this.chbQuotes.Location = new System.Drawing.Point(230, 72);
+            this.chbQuotes.Name = "chbQuotes";
+            this.chbQuotes.TabIndex = 4;
+            this.chbQuotes.Text = "Wartości w cudzysłowach";
+            this.chbQuotes.UseVisualStyleBackColor = true;
             // 
             // progressBar
             // 
@@ -152,7 +152,7 @@ namespace ElbeRel.View.DataManagement
             this.Controls.Add(this.label2);
             this.Controls.Add(this.cbSeparator);
             this.Controls.Add(this.chbHeader);
-            this.Controls.Add(this.chbQuota);
+            this.Controls.Add(this.chbQuotes);
             this.Controls.Add(this.progressBar);
             this.Controls.Add(this.tbMessages);
             this.Controls.Add(this.btnExport);

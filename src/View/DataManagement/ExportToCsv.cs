@@ -39,9 +39,9 @@ namespace ElbeRel.View.DataManagement
             get { return chbHeader.Checked; }
         }
 
-        public bool DataInQuota
+        public bool DataInQuotes
         {
-            get { return chbQuota.Checked; }
+            get { return chbQuotes.Checked; }
         }
 
         #endregion
