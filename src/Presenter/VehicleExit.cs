@@ -222,9 +222,9 @@ namespace ElbeRel.Presenter
             View.DocRegDate = string.Empty;
         }
 
-        internal void SetMessage(string p)
+        internal void SetMessage(string message)
         {
-            View.SetMessage(p);
+            View.SetMessage(message);
         }
 
         internal void DisableGuestCardOption()
@@ -255,9 +255,9 @@ namespace ElbeRel.Presenter
         /// The current value is stored and shown for editing. On submit, the dialog result goes to
         /// SetSealNoAction, which the caller supplies.
         /// </summary>
-        internal void GetSealNo(string p)
+        internal void GetSealNo(string sealNo)
         {
-            SealNo = p;
+            SealNo = sealNo;
             _viewSealMarketNo = new DialogShipSealMarket();
             _viewSealMarketNo.Values = this.SealNo;
             _viewSealMarketNo.ActionName = "Numery plomb";
@@ -268,9 +268,9 @@ namespace ElbeRel.Presenter
         /// <summary>
         /// Same flow as GetSealNo, using market numbers and SetMarketNoAction.
         /// </summary>
-        internal void GetMarketNo(string p)
+        internal void GetMarketNo(string marketNo)
         {
-            MarketNo = p;
+            MarketNo = marketNo;
             _viewSealMarketNo = new DialogShipSealMarket();
             _viewSealMarketNo.Values = this.MarketNo;
             _viewSealMarketNo.ActionName = "Numery marketów";

@@ -88,9 +88,9 @@ namespace ElbeRel.View
 
         #endregion
 
-        internal void SetMessage(string p)
+        internal void SetMessage(string message)
         {
-            lbMessage.Text = p;
+            lbMessage.Text = message;
         }
 
         internal void DisableGuestCard()
@@ -105,11 +105,11 @@ namespace ElbeRel.View
         }
 
         /// <summary>
-        /// p is a VIPAlertType.AlertType value; any other value shows nothing.
+        /// alertType is a VIPAlertType.AlertType value; any other value shows nothing.
         /// </summary>
-        internal void ShowVIPInfo(short p)
+        internal void ShowVIPInfo(short alertType)
         {
-            switch ((VIPAlertType.AlertType)p)
+            switch ((VIPAlertType.AlertType)alertType)
             {
                 case VIPAlertType.AlertType.VIP:
                     lbVIPInfo.Text = "Pojazd VIP";

@@ -138,13 +138,13 @@ namespace ElbeRel.View
         #endregion
 
         /// <summary>
-        /// p is cast to VIPAlertType.AlertType. The indexes follow imageList1's order: 0 VIP, 1
+        /// alertType is cast to VIPAlertType.AlertType. The indexes follow imageList1's order: 0 VIP, 1
         /// warning, 2 hold. Any other value keeps the previous _imgIndex. Calling this again resets
         /// the count, so the animation restarts.
         /// </summary>
-        internal void ShowVIPInfo(short p)
+        internal void ShowVIPInfo(short alertType)
         {
-            switch ((VIPAlertType.AlertType)p)
+            switch ((VIPAlertType.AlertType)alertType)
             {
                 case VIPAlertType.AlertType.VIP:
                     _imgIndex = 0;
