@@ -11,7 +11,7 @@ namespace ElbeRel
 {
     internal class VDRS_BRIVOTOData
     {
-        #region Sctucts
+        #region Structs
 
         public class PlateData
         {
