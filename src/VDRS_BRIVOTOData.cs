@@ -11,7 +11,7 @@ namespace ElbeRel
 {
     internal class VDRS_BRIVOTOData
     {
-        #region Sctucts
+        #region Structs
 
         public class PlateData
         {
@@ -94,8 +94,7 @@ namespace ElbeRel
             var fileContent = String.Empty;
             try
             {
-                TextReader tr = null;
-                tr = File.OpenText(DATA_PATH +"\\C"+CamNo+ "_last_detection.txt");
+                TextReader tr = File.OpenText(DATA_PATH +"\\C"+CamNo+ "_last_detection.txt");
                 // Only the first line of the file is used.
                 fileContent = tr.ReadLine();
                 tr.Close();
@@ -138,8 +137,7 @@ namespace ElbeRel
                 path.RemoveAt(1);
 
             }
-            string result = string.Join("\\", path.ToArray());
-            return result;
+            return string.Join("\\", path.ToArray());
             
         }
 
@@ -157,19 +155,19 @@ namespace ElbeRel
         public Image GetPlateFromImage(string ImgPath, int[] XY)
         {
             Image srcImage;
-            Bitmap cropingImage = new Bitmap(XY[2] - XY[0], XY[3] - XY[1]);
+            Bitmap croppedImage = new Bitmap(XY[2] - XY[0], XY[3] - XY[1]);
 
             if (File.Exists(ImgPath))
             {
                 using (srcImage = Image.FromFile(ImgPath))
-                using (Graphics g = Graphics.FromImage(cropingImage))
+                using (Graphics g = Graphics.FromImage(croppedImage))
                 {
                     // The plate box (XY[0], XY[1]) - (XY[2], XY[3]) of the snapshot is copied as it is.
-                    g.DrawImage(srcImage, new Rectangle(0, 0, cropingImage.Width, cropingImage.Height), new Rectangle(XY[0], XY[1], cropingImage.Width, cropingImage.Height), GraphicsUnit.Pixel);
+                    g.DrawImage(srcImage, new Rectangle(0, 0, croppedImage.Width, croppedImage.Height), new Rectangle(XY[0], XY[1], croppedImage.Width, croppedImage.Height), GraphicsUnit.Pixel);
                 }
             }
 
-            return cropingImage;
+            return croppedImage;
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace ElbeRel.Presenter
 
             View = new View.VehicleExit();
 
-            View.SearchByLicPlate += new Action(this.CallReadPlateAndSearchDocument);
+            View.SearchByLicPlate += new Action(this.CallSearchDocumentByLicPlate);
             View.SearchByGuestCard += new Action(this.CallSearchDocumentByGuestCard);
             View.ReadPlate += new Action(this.ReadPlate);
             View.SubmitOperation += new Action(this.SubmitOperation);
@@ -83,7 +83,7 @@ namespace ElbeRel.Presenter
                 SearchDocumentByLicPlate();
         }
 
-        internal void CallReadPlateAndSearchDocument()
+        internal void CallSearchDocumentByLicPlate()
         {
             if (SearchDocumentByLicPlate != null )
                 SearchDocumentByLicPlate();
@@ -120,8 +120,7 @@ namespace ElbeRel.Presenter
         /// </summary>
         internal string GetLicPlate()
         {
-            DialogResult _dialogResult = View.ShowDialog();
-            if (_dialogResult == System.Windows.Forms.DialogResult.OK)
+            if (View.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 return View.LicPlate;
             else
                 return string.Empty;
@@ -138,7 +137,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _otherVisit.Driver;
                 View.DocLicPlate = _otherVisit.LicPlate;
                 View.DocRegDate = _otherVisit.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_otherVisit.DocType, _otherVisit.DocNo, _otherVisit.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_otherVisit.DocType, _otherVisit.DocNo, _otherVisit.RegDate);
                 View.DocTimeIn = _otherVisit.TimeIn.ToString();
                 // Single throws if the document type has no definition row, so the VIP check after
                 // it is skipped.
@@ -159,7 +158,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _supply.Driver;
                 View.DocLicPlate = _supply.LicPlate;
                 View.DocRegDate = _supply.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_supply.DocType, _supply.DocNo, _supply.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_supply.DocType, _supply.DocNo, _supply.RegDate);
                 View.DocTimeIn = _supply.TimeIn.ToString();
                 View.DocType = this.DataContext.UPRS_DocDefinition.Single(x => x.DocType == _supply.DocType).DocDescription;
                 View.LicPlate = _supply.LicPlate;
@@ -179,7 +178,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _shipping.Driver;
                 View.DocLicPlate = _shipping.LicPlate;
                 View.DocRegDate = _shipping.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_shipping.DocType, _shipping.DocNo, _shipping.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_shipping.DocType, _shipping.DocNo, _shipping.RegDate);
                 View.DocTimeIn = _shipping.TimeIn.ToString();
                 View.DocType = this.DataContext.UPRS_DocDefinition.Single(x => x.DocType == _shipping.DocType).DocDescription;
                 View.LicPlate = _shipping.LicPlate;
@@ -199,7 +198,7 @@ namespace ElbeRel.Presenter
                 View.DocDriver = _retTransport.Driver;
                 View.DocLicPlate = _retTransport.LicPlate;
                 View.DocRegDate = _retTransport.RegDate.ToString();
-                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol((int)_retTransport.DocType, _retTransport.DocNo, _retTransport.RegDate);
+                View.DocSymbol = this.DataContext.UPRS_DocGetSymbol(_retTransport.DocType, _retTransport.DocNo, _retTransport.RegDate);
                 View.DocTimeIn = _retTransport.TimeIn.ToString();
                 View.DocType = this.DataContext.UPRS_DocDefinition.Single(x => x.DocType == _retTransport.DocType).DocDescription;
                 View.LicPlate = _retTransport.LicPlate;
@@ -223,9 +222,9 @@ namespace ElbeRel.Presenter
             View.DocRegDate = string.Empty;
         }
 
-        internal void SetMessage(string p)
+        internal void SetMessage(string message)
         {
-            View.SetMessage(p);
+            View.SetMessage(message);
         }
 
         internal void DisableGuestCardOption()
@@ -256,9 +255,9 @@ namespace ElbeRel.Presenter
         /// The current value is stored and shown for editing. On submit, the dialog result goes to
         /// SetSealNoAction, which the caller supplies.
         /// </summary>
-        internal void GetSealNo(string p)
+        internal void GetSealNo(string sealNo)
         {
-            SealNo = p;
+            SealNo = sealNo;
             _viewSealMarketNo = new DialogShipSealMarket();
             _viewSealMarketNo.Values = this.SealNo;
             _viewSealMarketNo.ActionName = "Numery plomb";
@@ -269,9 +268,9 @@ namespace ElbeRel.Presenter
         /// <summary>
         /// Same flow as GetSealNo, using market numbers and SetMarketNoAction.
         /// </summary>
-        internal void GetMarketNo(string p)
+        internal void GetMarketNo(string marketNo)
         {
-            MarketNo = p;
+            MarketNo = marketNo;
             _viewSealMarketNo = new DialogShipSealMarket();
             _viewSealMarketNo.Values = this.MarketNo;
             _viewSealMarketNo.ActionName = "Numery marketów";

@@ -102,7 +102,7 @@ namespace ElbeRel.View
             InitializeComponent();
             // This overrides the 250 ms set in the designer, so the flash rate comes only from the
             // settings.
-            timer1.Interval = (int)Properties.Settings.Default.VIPAnimInterval;
+            timer1.Interval = Properties.Settings.Default.VIPAnimInterval;
         }
 
         #endregion
@@ -138,14 +138,13 @@ namespace ElbeRel.View
         #endregion
 
         /// <summary>
-        /// p is cast to VIPAlertType.AlertType. The indexes follow imageList1's order: 0 VIP, 1
+        /// alertType is cast to VIPAlertType.AlertType. The indexes follow imageList1's order: 0 VIP, 1
         /// warning, 2 hold. Any other value keeps the previous _imgIndex. Calling this again resets
         /// the count, so the animation restarts.
         /// </summary>
-        internal void ShowVIPInfo(short p)
+        internal void ShowVIPInfo(short alertType)
         {
-            VIPAlertType.AlertType type = (VIPAlertType.AlertType) p;
-            switch (type)
+            switch ((VIPAlertType.AlertType)alertType)
             {
                 case VIPAlertType.AlertType.VIP:
                     _imgIndex = 0;
@@ -157,7 +156,7 @@ namespace ElbeRel.View
                     _imgIndex = 2;
                     break;
             }
-            _msgAnimCount = (int)Properties.Settings.Default.VIPAnimCount;
+            _msgAnimCount = Properties.Settings.Default.VIPAnimCount;
             timer1.Enabled = true;
         }
 

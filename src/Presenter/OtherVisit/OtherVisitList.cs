@@ -43,7 +43,7 @@ namespace ElbeRel.Presenter.OtherVisit
 
 			View.GetDataForDate += new Action<DateTime, DateTime>(GetVisitsForDate);
 			View.FiltrOtherVisits += new Action(GetVisitsWithFilter);
-			View.SetOtherVisitStatus += new Action<int, short>(SetotherVisitState);
+			View.SetOtherVisitStatus += new Action<int, short>(SetOtherVisitState);
 			View.ShowOtherVisitInfo += new Action<int>(ShowOtherVisitInfo);
 
 			View.ExportData += new Action<DataGridView>(ExportData);
@@ -80,7 +80,7 @@ namespace ElbeRel.Presenter.OtherVisit
 							 select new
 							 {
 								 ID = v.ID,
-								 DocNo = DataContext.UPRS_DocGetSymbol((Int32?)v.DocType, (Int32?)v.DocNo, (DateTime?)v.RegDate),
+								 DocNo = DataContext.UPRS_DocGetSymbol(v.DocType, v.DocNo, v.RegDate),
 								 RegDate = v.RegDate,
 								 Driver = v.Driver,
 								 CarModel = v.CarModel,
@@ -145,7 +145,7 @@ namespace ElbeRel.Presenter.OtherVisit
 									(h, status) => new
 									{
 										ID = h.v.ID,
-										DocNo = DataContext.UPRS_DocGetSymbol((Int32?)h.v.DocType, (Int32?)h.v.DocNo, (DateTime?)h.v.RegDate),
+										DocNo = DataContext.UPRS_DocGetSymbol(h.v.DocType, h.v.DocNo, h.v.RegDate),
 										RegDate = h.v.RegDate,
 										Driver = h.v.Driver,
 										CarModel = h.v.CarModel,
@@ -163,10 +163,10 @@ namespace ElbeRel.Presenter.OtherVisit
 					// .NET regex cannot be translated to SQL; every row in the date range is
 					// fetched first. Any match anywhere in the plate keeps the row, so "WA" also
 					// matches "XWA1".
-					IEnumerable<object> ol = visitSymbol.AsEnumerable().Select(p => new {p, matches = _licPlateRegex.Matches(p.LicPlate)})
+					IEnumerable<object> matchingVisits = visitSymbol.AsEnumerable().Select(p => new {p, matches = _licPlateRegex.Matches(p.LicPlate)})
 						.Where(c => c.matches.Count > 0)
 						.Select(c => c.p);
-					View.BindData(ol);
+					View.BindData(matchingVisits);
 				}
 				else
 				{
@@ -180,7 +180,7 @@ namespace ElbeRel.Presenter.OtherVisit
 			}
 		}
 
-		private void SetotherVisitState(int id, short state)
+		private void SetOtherVisitState(int id, short state)
 		{
 			try
 			{
@@ -189,7 +189,7 @@ namespace ElbeRel.Presenter.OtherVisit
 				var s = DataContext.UPRS_OtherVisit.Single(v => v.ID == id);
 				s.State = state;
 				DataContext.SubmitChanges();
-				MessageBox.Show("Status wizyta nr: " + DataContext.UPRS_DocGetSymbol((int)s.DocType, s.DocNo, s.RegDate) + " został zmieniony.",
+				MessageBox.Show("Status wizyta nr: " + DataContext.UPRS_DocGetSymbol(s.DocType, s.DocNo, s.RegDate) + " został zmieniony.",
 					"Zmiana statusu", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
 				// Reload after saving so the grid shows the new state.
