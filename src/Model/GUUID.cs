@@ -23,7 +23,7 @@ namespace ElbeRel.Model
     /// Only RPC_S_OK returns a value; every other status throws, including RPC_S_UUID_LOCAL_ONLY,
     /// which means the identifier is unique only on this machine.
     /// </summary>
-    public static Guid mGetNewGUID()
+    public static Guid GetNewGUID()
     {
         Guid guid;
 	    int rslt = UuidCreate(out guid);

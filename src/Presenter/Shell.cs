@@ -245,7 +245,7 @@ namespace ElbeRel.Presenter
 					} 
 					else
 					{
-						code = GUUID.mGetNewGUID();						
+						code = GUUID.GetNewGUID();						
 					}
 					
 					Properties.Settings.Default.ClientGUID = code;
