@@ -10,7 +10,7 @@ namespace ElbeRel.Presenter
 {
     class DBTool : PresenterBase<IView>
     {      
-        const int INRVAL_CheckConnection = 1000;
+        const int INTERVAL_CheckConnection = 1000;
 
         public Action<bool> SqlConnectionStatus;
         
@@ -45,7 +45,7 @@ namespace ElbeRel.Presenter
         {
             // With this interval a connection check runs every second for the life of the process,
             // on a thread-pool thread rather than the UI thread.
-            _timerCheckSQLConnection = new Timer(INRVAL_CheckConnection);
+            _timerCheckSQLConnection = new Timer(INTERVAL_CheckConnection);
             _timerCheckSQLConnection.Elapsed += new ElapsedEventHandler(_timerCheckSQLConnection_Elapsed);
             _timerCheckSQLConnection.Enabled = true;
         }
