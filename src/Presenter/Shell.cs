@@ -390,7 +390,7 @@ namespace ElbeRel.Presenter
 						
 					} else {
 						View.DisableAllControlsButLogin();
-						View.SetLogingBtnAction(true);
+						View.SetLoginBtnAction(true);
 						return;
 					}
 				} else {					
@@ -398,7 +398,7 @@ namespace ElbeRel.Presenter
 				}
 			} else {
 				View.DisableAllControlsButLogin();
-				View.SetLogingBtnAction(true);
+				View.SetLoginBtnAction(true);
 			}
 			
 		}
@@ -409,7 +409,7 @@ namespace ElbeRel.Presenter
 			if ( UserSession.Instance.CreateSession(uid, out message) ) {
 				View.SetSessionInfo("Zalogowany jako: " + UserSession.Instance.UName);
 				View.EnableAllMenuControls();
-				View.SetLogingBtnAction(false);
+				View.SetLoginBtnAction(false);
 				
 				// A new timer is created on every successful login; LogoutUser stops the current
 				// one.
@@ -436,7 +436,7 @@ namespace ElbeRel.Presenter
 				_checkSessionTmr.Stop();
 				
 				View.SetSessionInfo("Niezalogowany");
-				View.SetLogingBtnAction(true);
+				View.SetLoginBtnAction(true);
 				View.DisableAllControlsButLogin();
 				
 				View.ClearLayout();

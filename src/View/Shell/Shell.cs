@@ -393,7 +393,7 @@ namespace ElbeRel.View.Shell
         {
             this.Invoke(new Action(() => { SetSessionInfo("Niezalogowany"); }));
             this.Invoke(new Action(() => { DisableAllControlsButLogin(); }));
-            this.Invoke(new Action(() => { SetLogingBtnAction(true); }));
+            this.Invoke(new Action(() => { SetLoginBtnAction(true); }));
             this.Invoke(new Action(() => { ClearLayout(); }));
         }
 
@@ -464,7 +464,7 @@ namespace ElbeRel.View.Shell
         /// login. The early return keeps each handler attached at most once, since a repeat call
         /// would otherwise add a second copy of the same handler.
         /// </summary>
-        internal void SetLogingBtnAction(bool p)
+        internal void SetLoginBtnAction(bool p)
         {
             if (_loginAction == p) return;
 
