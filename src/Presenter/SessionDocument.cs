@@ -93,17 +93,17 @@ namespace ElbeRel.Presenter
         /// <param name="docID">ID dokumentu</param>
         /// <param name="docType">Typ dokumentu</param>
         /// <returns></returns>
-        public bool DocumentActiv(int docID, short docType)
+        public bool DocumentActive(int docID, short docType)
         {
             try
             {
                 // SingleOrDefault throws if the same document has more than one session row. The
                 // catch then reports the document as not active.
-                var sesion = (from docs in DataContext.UPRS_DocSession
+                var session = (from docs in DataContext.UPRS_DocSession
                               where docs.ID_Doc == docID & docs.DocType == docType
                               select docs).SingleOrDefault();
 
-                if (sesion != null)
+                if (session != null)
                 {
                     return true;
                 }
@@ -131,24 +131,24 @@ namespace ElbeRel.Presenter
             try
             {
 
-                var docActiv = (from doc in DataContext.UPRS_DocSession
+                var docSession = (from doc in DataContext.UPRS_DocSession
                                 where doc.ID_Doc == docID & doc.DocType == docType
                                 select doc).SingleOrDefault();
-                // If no row exists, docActiv is null and reading it throws, so the method returns
+                // If no row exists, docSession is null and reading it throws, so the method returns
                 // null. Another client's row is returned, so the caller opens it read-only.
-                if (docActiv.Client != Properties.Settings.Default.ClientGUID || _localList.Exists(delegate(UPRS_DocSession doc)
+                if (docSession.Client != Properties.Settings.Default.ClientGUID || _localList.Exists(delegate(UPRS_DocSession doc)
                 {
-                    return doc.ID_Doc == docActiv.ID_Doc && doc.DocType == docActiv.DocType && doc.Client == docActiv.Client;
+                    return doc.ID_Doc == docSession.ID_Doc && doc.DocType == docSession.DocType && doc.Client == docSession.Client;
                 }))
                 {
 
-                    return docActiv;
+                    return docSession;
                 }
                 else
                 {
                     // A row of this client with no local match is left from an earlier run, so
                     // it is taken as stale and removed, and the caller gets null.
-                    RepairDocumentSession(docActiv);
+                    RepairDocumentSession(docSession);
                     return null;
                 }
             }

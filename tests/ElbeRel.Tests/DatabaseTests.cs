@@ -48,12 +48,12 @@ namespace ElbeRel.Tests
             var docs = SessionDocument.Instance;
             docs.AddDocumentSession(424242, 1010, Properties.Settings.Default.ClientGUID);
 
-            Assert.True(docs.DocumentActiv(424242, 1010));
+            Assert.True(docs.DocumentActive(424242, 1010));
             var lockRow = docs.GetDocumentActivity(424242, 1010);
             Assert.NotNull(lockRow);
 
             docs.DestroySession(lockRow);
-            Assert.False(docs.DocumentActiv(424242, 1010));
+            Assert.False(docs.DocumentActive(424242, 1010));
         }
 
         [Fact]
