@@ -150,7 +150,7 @@ namespace ElbeRel.Presenter.User
                 // stored value depends on both.
                 user.Pass = UserSession.Instance.CalculatePassword(View.UPassword,View.UFirstName);
                 user.IsAdmin = View.UIsAdmin;
-                user.Active = View.UIsActiv;
+                user.Active = View.UIsActive;
                 user.CreateDate = DataContext.GetDate();
 
                 DataContext.UPRS_User.InsertOnSubmit(user);
@@ -191,10 +191,10 @@ namespace ElbeRel.Presenter.User
                     user.Pass = UserSession.Instance.CalculatePassword(View.UPassword, View.UFirstName);
                 }
                 user.IsAdmin = View.UIsAdmin;
-                user.Active = View.UIsActiv;
+                user.Active = View.UIsActive;
 
                 //Obliczanie CRC permissions
-                user.PermCRC = UserSession.Instance.CalculateCRC(View.ULogin, View.UIsAdmin, View.UIsActiv);
+                user.PermCRC = UserSession.Instance.CalculateCRC(View.ULogin, View.UIsAdmin, View.UIsActive);
 
                 DataContext.SubmitChanges();
             }

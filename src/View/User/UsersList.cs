@@ -26,7 +26,7 @@ namespace ElbeRel.View.User
         public string ULogin { get { return tbLogin.Text; } }
         public string UPassword { get { return tbPass.Text; } }
         public bool UIsAdmin { get { return cbAdmin.Checked; } }
-        public bool UIsActiv { get { return cbActive.Checked; } }
+        public bool UIsActive { get { return cbActive.Checked; } }
         #endregion
 
         public UsersList()
