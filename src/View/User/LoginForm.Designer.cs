@@ -46,7 +46,7 @@ namespace ElbeRel.View.User
             this.btnOK.TabIndex = 2;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
-            this.btnOK.Click += new System.EventHandler(this.button1_Click);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // tbLogin
             // 
@@ -56,7 +56,7 @@ namespace ElbeRel.View.User
             this.tbLogin.Size = new System.Drawing.Size(148, 20);
             this.tbLogin.TabIndex = 0;
             this.tbLogin.TextChanged += new System.EventHandler(this.tbLogin_TextChanged);
-            this.tbLogin.Validating += new System.ComponentModel.CancelEventHandler(this.textBox1_Validating);
+            this.tbLogin.Validating += new System.ComponentModel.CancelEventHandler(this.tbLoginPass_Validating);
             // 
             // tbPass
             // 
@@ -67,7 +67,7 @@ namespace ElbeRel.View.User
             this.tbPass.TabIndex = 1;
             this.tbPass.UseSystemPasswordChar = true;
             this.tbPass.Enter += new System.EventHandler(this.tbPass_Enter);
-            this.tbPass.Validating += new System.ComponentModel.CancelEventHandler(this.textBox1_Validating);
+            this.tbPass.Validating += new System.ComponentModel.CancelEventHandler(this.tbLoginPass_Validating);
             // 
             // label2
             // 

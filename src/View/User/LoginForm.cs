@@ -37,7 +37,7 @@ namespace ElbeRel.View.User
         /// Shared by the login and password boxes. Cancelling keeps focus in an empty box until it
         /// is filled.
         /// </summary>
-        private void textBox1_Validating(object sender, CancelEventArgs e)
+        private void tbLoginPass_Validating(object sender, CancelEventArgs e)
         {
             TextBox tb = (TextBox)sender;
             string result = tb.Text;
@@ -54,7 +54,7 @@ namespace ElbeRel.View.User
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             if (TryLogin != null)
             {
