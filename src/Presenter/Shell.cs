@@ -619,9 +619,7 @@ namespace ElbeRel.Presenter
 			// Result stays null.
 			if ( SQLCONN_OK ) {
 				try {
-					var query = DataContext.UPRS_Vehicle;
-					int count = query.Count();
-					e.Result = count;
+					e.Result = DataContext.UPRS_Vehicle.Count();
 				} catch (Exception ex) {
 					_logger.Error(ex.Message);
 				}

@@ -291,8 +291,7 @@ namespace ElbeRel.Model.User
         {
             try
             {
-                bool SessionValid = _dataContext.UPRS_UserSession.Contains(_userSession);
-                return SessionValid;                
+                return _dataContext.UPRS_UserSession.Contains(_userSession);
             }
             catch (Exception ex)
             {

@@ -40,8 +40,7 @@ namespace ElbeRel.View.User
         private void tbLoginPass_Validating(object sender, CancelEventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            string result = tb.Text;
-            if (string.IsNullOrEmpty(result))
+            if (string.IsNullOrEmpty(tb.Text))
             {
                 e.Cancel = true;
                 errorProvider.SetError(tb, "Pole nie może być puste");
