@@ -43,13 +43,13 @@ namespace ElbeRel.Presenter.User
             // currently shown.
             _activeUserID = id;
 
-            // FirstOrDefault yields null for a deleted or missing ID; the User.ID access below
+            // FirstOrDefault yields null for a deleted or missing ID; the user.ID access below
             // then throws inside the try, and the error is logged instead of reaching the view.
-            UPRS_User User = DataContext.UPRS_User.Where(u => u.ID == id && u.Deleted == false).FirstOrDefault(); 
+            UPRS_User user = DataContext.UPRS_User.Where(u => u.ID == id && u.Deleted == false).FirstOrDefault(); 
             try
             {
-                View.BindUser(User);
-                View.BindUserSession(GetUserSession(User.ID));
+                View.BindUser(user);
+                View.BindUserSession(GetUserSession(user.ID));
             }
             catch (Exception ex)
             {
