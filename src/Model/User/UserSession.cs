@@ -142,27 +142,27 @@ namespace ElbeRel.Model.User
         /// <summary>
         /// Tworzy sesje użytkownika
         /// </summary>
-        /// <param name="UID">ID Użytkownika</param>
+        /// <param name="uid">ID Użytkownika</param>
         /// <param name="msg">Zwracana informacja, zwrotna</param>
         /// <returns>Zwraca true jeżeli operacja tworzenia sesji zakończyła sie sukcesem</returns>
-        internal bool CreateSession(int UID, out string msg)
+        internal bool CreateSession(int uid, out string msg)
         {
             msg = "";
             try
             {
-                if (IsTheyActiveSession(UID))
+                if (IsTheyActiveSession(uid))
                 {
                     msg = "W systemie istnieją już sesję dla tego użytkownika! Skontaktuj się z administratorem";
                     return false;
                 }
 
                 _userSession = new UPRS_UserSession();
-                _userSession.UserID = UID;
+                _userSession.UserID = uid;
                 _userSession.StartTime = _dataContext.GetDate();
 
                 _dataContext.UPRS_UserSession.InsertOnSubmit(_userSession);
 
-                _user = GetUser(UID);
+                _user = GetUser(uid);
 
                 if (_user != null)
                 {
@@ -181,7 +181,7 @@ namespace ElbeRel.Model.User
                 {
                     _dataContext.UPRS_UserSession.DeleteOnSubmit(_userSession);
                     msg = "Nie można pobrać obiektu użytkownika z bazy danych!";
-                    _logger.Error("Nie można ustanowić obiektu użytkownika, dla UID: " + UID);
+                    _logger.Error("Nie można ustanowić obiektu użytkownika, dla UID: " + uid);
                     return false;
                 }
             }
