@@ -97,7 +97,7 @@ namespace ElbeRel.Presenter
 		{
 			
 			_splash.AppendMessage("Próba podłączenia do bazy danych ...", true);
-			CreateDataContext();
+			CheckDatabaseConnection();
 
 		}
 		
@@ -128,7 +128,7 @@ namespace ElbeRel.Presenter
 			View.EnableTimer(true);
 		}
 		
-		private void CreateDataContext()
+		private void CheckDatabaseConnection()
 		{
 			string msg;
             if (!ValidSqlConnection(out msg))
