@@ -97,7 +97,7 @@ namespace ElbeRel.Presenter
 		{
 			
 			_splash.AppendMessage("Próba podłączenia do bazy danych ...", true);
-			CreateDataContext();
+			CheckDatabaseConnection();
 
 		}
 		
@@ -128,7 +128,7 @@ namespace ElbeRel.Presenter
 			View.EnableTimer(true);
 		}
 		
-		private void CreateDataContext()
+		private void CheckDatabaseConnection()
 		{
 			string msg;
             if (!ValidSqlConnection(out msg))
@@ -245,7 +245,7 @@ namespace ElbeRel.Presenter
 					} 
 					else
 					{
-						code = GUUID.mGetNewGUID();						
+						code = GUUID.GetNewGUID();						
 					}
 					
 					Properties.Settings.Default.ClientGUID = code;
@@ -390,7 +390,7 @@ namespace ElbeRel.Presenter
 						
 					} else {
 						View.DisableAllControlsButLogin();
-						View.SetLogingBtnAction(true);
+						View.SetLoginBtnAction(true);
 						return;
 					}
 				} else {					
@@ -398,7 +398,7 @@ namespace ElbeRel.Presenter
 				}
 			} else {
 				View.DisableAllControlsButLogin();
-				View.SetLogingBtnAction(true);
+				View.SetLoginBtnAction(true);
 			}
 			
 		}
@@ -409,7 +409,7 @@ namespace ElbeRel.Presenter
 			if ( UserSession.Instance.CreateSession(uid, out message) ) {
 				View.SetSessionInfo("Zalogowany jako: " + UserSession.Instance.UName);
 				View.EnableAllMenuControls();
-				View.SetLogingBtnAction(false);
+				View.SetLoginBtnAction(false);
 				
 				// A new timer is created on every successful login; LogoutUser stops the current
 				// one.
@@ -436,7 +436,7 @@ namespace ElbeRel.Presenter
 				_checkSessionTmr.Stop();
 				
 				View.SetSessionInfo("Niezalogowany");
-				View.SetLogingBtnAction(true);
+				View.SetLoginBtnAction(true);
 				View.DisableAllControlsButLogin();
 				
 				View.ClearLayout();
@@ -619,9 +619,7 @@ namespace ElbeRel.Presenter
 			// Result stays null.
 			if ( SQLCONN_OK ) {
 				try {
-					var query = DataContext.UPRS_Vehicle;
-					int count = query.Count();
-					e.Result = count;
+					e.Result = DataContext.UPRS_Vehicle.Count();
 				} catch (Exception ex) {
 					_logger.Error(ex.Message);
 				}

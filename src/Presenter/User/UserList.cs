@@ -43,13 +43,13 @@ namespace ElbeRel.Presenter.User
             // currently shown.
             _activeUserID = id;
 
-            // FirstOrDefault yields null for a deleted or missing ID; the User.ID access below
+            // FirstOrDefault yields null for a deleted or missing ID; the user.ID access below
             // then throws inside the try, and the error is logged instead of reaching the view.
-            UPRS_User User = DataContext.UPRS_User.Where(u => u.ID == id && u.Deleted == false).FirstOrDefault(); 
+            UPRS_User user = DataContext.UPRS_User.Where(u => u.ID == id && u.Deleted == false).FirstOrDefault(); 
             try
             {
-                View.BindUser(User);
-                View.BindUserSession(GetUserSession(User.ID));
+                View.BindUser(user);
+                View.BindUserSession(GetUserSession(user.ID));
             }
             catch (Exception ex)
             {
@@ -150,7 +150,7 @@ namespace ElbeRel.Presenter.User
                 // stored value depends on both.
                 user.Pass = UserSession.Instance.CalculatePassword(View.UPassword,View.UFirstName);
                 user.IsAdmin = View.UIsAdmin;
-                user.Active = View.UIsActiv;
+                user.Active = View.UIsActive;
                 user.CreateDate = DataContext.GetDate();
 
                 DataContext.UPRS_User.InsertOnSubmit(user);
@@ -191,10 +191,10 @@ namespace ElbeRel.Presenter.User
                     user.Pass = UserSession.Instance.CalculatePassword(View.UPassword, View.UFirstName);
                 }
                 user.IsAdmin = View.UIsAdmin;
-                user.Active = View.UIsActiv;
+                user.Active = View.UIsActive;
 
                 //Obliczanie CRC permissions
-                user.PermCRC = UserSession.Instance.CalculateCRC(View.ULogin, View.UIsAdmin, View.UIsActiv);
+                user.PermCRC = UserSession.Instance.CalculateCRC(View.ULogin, View.UIsAdmin, View.UIsActive);
 
                 DataContext.SubmitChanges();
             }

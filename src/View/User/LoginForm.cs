@@ -37,11 +37,10 @@ namespace ElbeRel.View.User
         /// Shared by the login and password boxes. Cancelling keeps focus in an empty box until it
         /// is filled.
         /// </summary>
-        private void textBox1_Validating(object sender, CancelEventArgs e)
+        private void tbLoginPass_Validating(object sender, CancelEventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            string result = tb.Text;
-            if (string.IsNullOrEmpty(result))
+            if (string.IsNullOrEmpty(tb.Text))
             {
                 e.Cancel = true;
                 errorProvider.SetError(tb, "Pole nie może być puste");
@@ -54,7 +53,7 @@ namespace ElbeRel.View.User
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             if (TryLogin != null)
             {
