@@ -24,7 +24,7 @@ namespace ElbeRel.Presenter.Shipping
     {
         private static ILog _logger = LogManager.GetLogger(typeof(NewShipping));
         private VehicleRegister _vehicleRegister;
-        private UPRS_Shipping _shippping;
+        private UPRS_Shipping _shipping;
         private UPRS_ShippingNotice _shipNotice;
         private readonly short DOC_TYPE = 1020;
         private View.Shipping.DialogShipSealMarket _viewSealMarket;
@@ -35,8 +35,8 @@ namespace ElbeRel.Presenter.Shipping
         public NewShipping(int gateNo)
         {
             _gateNo = gateNo;
-            _shippping = new UPRS_Shipping();
-            _shippping.DocType = DOC_TYPE;
+            _shipping = new UPRS_Shipping();
+            _shipping.DocType = DOC_TYPE;
             View = new View.Shipping.Shipping();
             View.SubmitRegistration += new Action(SubmitRegistration);
             View.CancelRegistration += new Action(CancelRegistration);
@@ -59,21 +59,21 @@ namespace ElbeRel.Presenter.Shipping
                 // Registration time comes from the database clock, not the workstation. It also
                 // becomes the initial modification time and is used when building the document
                 // symbol.
-                _shippping.RegDate = DataContext.GetDate();
-                _shippping.LicPlate = GetLicPlate();
+                _shipping.RegDate = DataContext.GetDate();
+                _shipping.LicPlate = GetLicPlate();
 
                 // An empty plate means the plate dialog was abandoned. Nothing has been reserved
                 // yet, so returning needs no cleanup.
-                if (String.IsNullOrEmpty(_shippping.LicPlate))
+                if (String.IsNullOrEmpty(_shipping.LicPlate))
                     return;
 
                 if (ElbeRel.Properties.Settings.Default.SearchSimilarPlate)
                 {
-                    GetShippingNoticeLev(_shippping.LicPlate);
+                    GetShippingNoticeLev(_shipping.LicPlate);
                 }
                 else
                 { 
-                    GetShippingNotice(_shippping.LicPlate);
+                    GetShippingNotice(_shipping.LicPlate);
                 }
             }
             catch (Exception ex)
@@ -90,10 +90,10 @@ namespace ElbeRel.Presenter.Shipping
                 // shown. The exception is only logged and no form appears.
                 _shipNotice = DataContext.UPRS_ShippingNotice.Single(x => x.ShipNo == ShipNo
                                && x.Shipped == false);
-                _shippping.ShipNo = _shipNotice.ShipNo;
-                _shippping.Driver = _shipNotice.Driver;
-                _shippping.Shipper = _shipNotice.Shipper;
-                _shippping.LicPlate = _shipNotice.LicPlate;
+                _shipping.ShipNo = _shipNotice.ShipNo;
+                _shipping.Driver = _shipNotice.Driver;
+                _shipping.Shipper = _shipNotice.Shipper;
+                _shipping.LicPlate = _shipNotice.LicPlate;
 
                 // Order matters here. The header reserves the number before the operator IDs are
                 // set, and BindDataToView reads both. If either returns false, the form is not
@@ -109,7 +109,7 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
-                if (_shippping != null && _shippping.DocNo > 0)
+                if (_shipping != null && _shipping.DocNo > 0)
                     CancelRegistration();
             }
         }
@@ -128,7 +128,7 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
-                if (_shippping != null && _shippping.DocNo > 0)
+                if (_shipping != null && _shipping.DocNo > 0)
                     CancelRegistration();
             }
         }
@@ -139,22 +139,22 @@ namespace ElbeRel.Presenter.Shipping
             {
                 // The view values overwrite anything copied from the notice, so operator edits to
                 // driver, shipper or plates are what gets saved.
-                _shippping.ShipNo = View.ShipNo;
-                _shippping.Shipper = View.Shipper;
-                _shippping.Driver = View.Driver;
-                _shippping.DriverPhone = View.DriverPhone;
-                _shippping.Comments = View.Comments;
-                _shippping.GuestCard = View.GuestCard;
-                _shippping.LicPlate = View.LicPlate;
-                _shippping.LicPlateTrailer = View.LicPlateTrailer;
-                _shippping.PackOwn = View.PackOwn;
-                _shippping.PalletOwn = View.PalletOwn;
-                _shippping.PalletIn = View.PalletIn;
+                _shipping.ShipNo = View.ShipNo;
+                _shipping.Shipper = View.Shipper;
+                _shipping.Driver = View.Driver;
+                _shipping.DriverPhone = View.DriverPhone;
+                _shipping.Comments = View.Comments;
+                _shipping.GuestCard = View.GuestCard;
+                _shipping.LicPlate = View.LicPlate;
+                _shipping.LicPlateTrailer = View.LicPlateTrailer;
+                _shipping.PackOwn = View.PackOwn;
+                _shipping.PalletOwn = View.PalletOwn;
+                _shipping.PalletIn = View.PalletIn;
                 // Every new shipping is saved in the realizacja state, which is the same state
                 // UncommitedGuestCard treats as unsettled.
-                _shippping.State = (int)ElbeRel.Model.Shipping.Status.realizacja;
+                _shipping.State = (int)ElbeRel.Model.Shipping.Status.realizacja;
 
-                if (UncommitedGuestCard(_shippping.GuestCard))
+                if (UncommitedGuestCard(_shipping.GuestCard))
                 {
                     using (ALMessageBox msg = new ALMessageBox())
                     {
@@ -163,8 +163,8 @@ namespace ElbeRel.Presenter.Shipping
                     }
                     return;
                 }
-                _shippping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
-                _shippping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
+                _shipping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
+                _shipping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
 
                 // The notice is only marked shipped when the form was opened from a notice. It is
                 // saved in the same SubmitChanges as the new shipping, so both commit or neither
@@ -174,13 +174,13 @@ namespace ElbeRel.Presenter.Shipping
                     _shipNotice.Shipped = true;
                 }
 
-                DataContext.UPRS_Shipping.InsertOnSubmit(_shippping);
+                DataContext.UPRS_Shipping.InsertOnSubmit(_shipping);
                 // The reserved number row must belong to this session, doc type and number. Single
                 // throws if it is already gone, and then the whole submit, including the new
                 // shipping row, is rolled back and reported as a save error.
                 DataContext.UPRS_DocReservedNumber.DeleteOnSubmit(
                     DataContext.UPRS_DocReservedNumber.Single(x => x.DocNumber ==
-                     _shippping.DocNo && x.DocType == _shippping.DocType && x.UserSessionID ==
+                     _shipping.DocNo && x.DocType == _shipping.DocType && x.UserSessionID ==
                      UserSession.Instance.SessionID));
                 DataContext.SubmitChanges();
 
@@ -212,11 +212,11 @@ namespace ElbeRel.Presenter.Shipping
                 // The finally block closes the form even if the release fails.
                 DataContext.UPRS_DocReservedNumber.DeleteOnSubmit(
                     DataContext.UPRS_DocReservedNumber.Single(x => x.DocNumber ==
-                     _shippping.DocNo && x.DocType == _shippping.DocType && x.UserSessionID ==
+                     _shipping.DocNo && x.DocType == _shipping.DocType && x.UserSessionID ==
                      UserSession.Instance.SessionID));
                 DataContext.SubmitChanges();
                 _shipNotice = null;
-                _shippping = null;
+                _shipping = null;
             }
             catch (Exception e)
             {
@@ -240,7 +240,7 @@ namespace ElbeRel.Presenter.Shipping
             if (dr == DialogResult.Yes)
             {
                 RouteSheetShipping rSheetShipping = new RouteSheetShipping(true);
-                rSheetShipping.CreateNewRouteSheet(_shippping.ID);
+                rSheetShipping.CreateNewRouteSheet(_shipping.ID);
             }
 
         }
@@ -255,18 +255,18 @@ namespace ElbeRel.Presenter.Shipping
                 // less is treated as failure, so the form never opens without a reserved number.
                 DataContext.UPRS_CreateNextDocNumber((short?)DOC_TYPE, UserSession.Instance.SessionID, ref Number);
                 if (Number != null && Number > 0)
-                    _shippping.DocNo = (int)Number;
+                    _shipping.DocNo = (int)Number;
                 else
                     throw new Exception("Nie można utworzyć kolejnego numeru dokumentu");
 
-                _docsymbol = DataContext.UPRS_DocGetSymbol((int?)DOC_TYPE, _shippping.DocNo, _shippping.RegDate);
+                _docsymbol = DataContext.UPRS_DocGetSymbol((int?)DOC_TYPE, _shipping.DocNo, _shipping.RegDate);
                 return true;
             }
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
                 // A number already reserved is released again.
-                if (_shippping.DocNo > 0)
+                if (_shipping.DocNo > 0)
                     CancelRegistration();
                 return false;
             }
@@ -277,9 +277,9 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                _shippping.DocCreateUID = UserSession.Instance.UID;
-                _shippping.DocModUID = UserSession.Instance.UID;
-                _shippping.DocModTime = _shippping.RegDate;
+                _shipping.DocCreateUID = UserSession.Instance.UID;
+                _shipping.DocModUID = UserSession.Instance.UID;
+                _shipping.DocModTime = _shipping.RegDate;
 
                 return true;
             }
@@ -292,16 +292,16 @@ namespace ElbeRel.Presenter.Shipping
 
         private void BindDataToView()
         {
-            View.RegDate = _shippping.RegDate.ToString();
+            View.RegDate = _shipping.RegDate.ToString();
             View.DocumentFormHeader = "Spedycja - " + _docsymbol;
             View.DocSymbol = _docsymbol;
-            View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == _shippping.DocCreateUID).Login;
-            View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == _shippping.DocModUID).Login;
-            View.ModDate = _shippping.DocModTime.ToString();
-            View.Driver = _shippping.Driver;
-            View.LicPlate = _shippping.LicPlate;
-            View.ShipNo = _shippping.ShipNo;
-            View.Shipper = _shippping.Shipper;
+            View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocCreateUID).Login;
+            View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocModUID).Login;
+            View.ModDate = _shipping.DocModTime.ToString();
+            View.Driver = _shipping.Driver;
+            View.LicPlate = _shipping.LicPlate;
+            View.ShipNo = _shipping.ShipNo;
+            View.Shipper = _shipping.Shipper;
         }
 
         private void GetShippingNotice(string licPlate)
