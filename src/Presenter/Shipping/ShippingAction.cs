@@ -26,7 +26,7 @@ namespace ElbeRel.Presenter.Shipping
             _gateNo = gateNo;
             if (inout == VDRS_BRIVOTOData.ActionType.Out)
             {
-                ShippingtActionOut();
+                ShippingActionOut();
             }
         }
 
@@ -37,7 +37,7 @@ namespace ElbeRel.Presenter.Shipping
 
         }
 
-        private void ShippingtActionOut()
+        private void ShippingActionOut()
         {
             this.GetLicPlate();
             try
