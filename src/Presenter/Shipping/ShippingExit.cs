@@ -88,7 +88,7 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                _shipping = GetSupplyForGuestCard(_vehicleExit.GuestCard);
+                _shipping = GetShipForGuestCard(_vehicleExit.GuestCard);
 
                 if (_shipping != null)
                 {
@@ -144,10 +144,10 @@ namespace ElbeRel.Presenter.Shipping
             }
         }
 
-        private UPRS_Shipping GetSupplyForGuestCard(string _guestCard)
+        private UPRS_Shipping GetShipForGuestCard(string guestCard)
         {
             IQueryable<UPRS_Shipping> q = DataContext.UPRS_Shipping.
-                Where(s => s.GuestCard == _guestCard && s.State == 1);
+                Where(s => s.GuestCard == guestCard && s.State == 1);
             try
             {
                 // Only one open shipment for the card is accepted. None or several give null, so a
