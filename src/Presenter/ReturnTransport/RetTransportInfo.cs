@@ -9,18 +9,18 @@ namespace ElbeRel.Presenter.ReturnTransport
     class RetTransportInfo : PresenterBase<ElbeRel.View.ReturnTransport.ReturnTransport>
     {
         private UPRS_RetPackageTransport _retTransport;
-        private int _visitID;
+        private int _retTransportID;
         private static ILog _logger = LogManager.GetLogger(typeof(RetTransportInfo));
         private string _docsymbol;
 
         public RetTransportInfo(int ID)
         {
-            _visitID = ID;
+            _retTransportID = ID;
 
             View = new View.ReturnTransport.ReturnTransport();
             View.UpdateReturnTransport += new Action(UpdateRetTransport);
 
-            _retTransport = GetReturnTransportByID(_visitID);
+            _retTransport = GetReturnTransportByID(_retTransportID);
         }
 
         private UPRS_RetPackageTransport GetReturnTransportByID(int ID)
