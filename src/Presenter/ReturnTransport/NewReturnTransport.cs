@@ -44,7 +44,7 @@ namespace ElbeRel.Presenter.ReturnTransport
 
             // Runs from the constructor, so the dialog is already closed once construction
             // returns.
-            RegisterVisit();
+            RegisterRetTransport();
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace ElbeRel.Presenter.ReturnTransport
         /// document number could be reserved. Any other exception is logged and shown as a generic
         /// error.
         /// </summary>
-        private void RegisterVisit()
+        private void RegisterRetTransport()
         {
             try
             {
@@ -85,7 +85,7 @@ namespace ElbeRel.Presenter.ReturnTransport
 
                 // Short-circuit order matters: operator info is filled in only after a number is
                 // reserved, because DocModTime copies RegDate set by the header step.
-                if (SetRetTransportHeader() && SetNewVisitOpeInfo())
+                if (SetRetTransportHeader() && SetRetTransportOpeInfo())
                 {
                     BindDataToView();
                     View.ShowDialog();
@@ -271,7 +271,7 @@ namespace ElbeRel.Presenter.ReturnTransport
         ///     Set Who - when doc create and who done last modification in dataitem row
         /// </summary>
         /// <returns>boolean value</returns>
-        private bool SetNewVisitOpeInfo()
+        private bool SetRetTransportOpeInfo()
         {
             try
             {

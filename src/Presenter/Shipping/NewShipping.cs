@@ -98,7 +98,7 @@ namespace ElbeRel.Presenter.Shipping
                 // Order matters here. The header reserves the number before the operator IDs are
                 // set, and BindDataToView reads both. If either returns false, the form is not
                 // shown.
-                if (SetNewShipHeader() && SetNewVisitOpeInfo())
+                if (SetNewShipHeader() && SetNewShipOpeInfo())
                 {
                     BindDataToView();
                     View.DisableNoticeControls();
@@ -118,7 +118,7 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                if (SetNewShipHeader() && SetNewVisitOpeInfo())
+                if (SetNewShipHeader() && SetNewShipOpeInfo())
                 {
                     BindDataToView();
                     View.ShowDialog();
@@ -273,7 +273,7 @@ namespace ElbeRel.Presenter.Shipping
             
         }
 
-        private bool SetNewVisitOpeInfo()
+        private bool SetNewShipOpeInfo()
         {
             try
             {
