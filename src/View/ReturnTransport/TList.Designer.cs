@@ -191,8 +191,8 @@ namespace ElbeRel.View.ReturnTransport
       this.dgvReturnTran.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
       this.dgvReturnTran.Size = new System.Drawing.Size(835, 483);
       this.dgvReturnTran.TabIndex = 6;
-      this.dgvReturnTran.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSupplies_CellDoubleClick);
-      this.dgvReturnTran.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvSupplies_DataBindingComplete);
+      this.dgvReturnTran.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvReturnTran_CellDoubleClick);
+      this.dgvReturnTran.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvReturnTran_DataBindingComplete);
       this.dgvReturnTran.KeyUp += new System.Windows.Forms.KeyEventHandler(this.TList_KeyUp);
       // 
       // ID

@@ -112,7 +112,7 @@ namespace ElbeRel.View.ReturnTransport
       return string.Empty;
     }
 
-    private int GetSupplyIDFromSelectedGrid()
+    private int GetRetTransportIDFromSelectedGrid()
     {
       if (dgvReturnTran.SelectedRows.Count == 1) {
         // An empty selection yields 0.
@@ -122,7 +122,7 @@ namespace ElbeRel.View.ReturnTransport
     }
     
     #region Event Handler dla DataGridView...
-    private void dgvSupplies_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+    private void dgvReturnTran_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
     {
       foreach (DataGridViewRow dgvr in dgvReturnTran.Rows) {
         // A positive Activ value marks the row red and takes precedence over any status colour.
@@ -148,7 +148,7 @@ namespace ElbeRel.View.ReturnTransport
       }
     }
 
-    private void dgvSupplies_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    private void dgvReturnTran_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
       if (ShowRTInfo != null && dgvReturnTran.SelectedRows.Count == 1) {
         ShowRTInfo(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value));
