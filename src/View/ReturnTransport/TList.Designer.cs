@@ -9,10 +9,10 @@ namespace ElbeRel.View.ReturnTransport
     private System.Windows.Forms.TableLayoutPanel tblMain;
     private System.Windows.Forms.FlowLayoutPanel flpLeft;
     private System.Windows.Forms.Button btnSearch;
-    private System.Windows.Forms.ContextMenuStrip contextMenuStripSupply;
+    private System.Windows.Forms.ContextMenuStrip contextMenuStripRetTransport;
     private System.Windows.Forms.ToolStripMenuItem zmieńStatusToolStripMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem tsmenuSupplyEnd;
-    private System.Windows.Forms.ToolStripMenuItem tsmenuSupplyCancel;
+    private System.Windows.Forms.ToolStripMenuItem tsmenuRetTransportEnd;
+    private System.Windows.Forms.ToolStripMenuItem tsmenuRetTransportCancel;
     private System.Windows.Forms.DataGridView dgvReturnTran;
     private System.Windows.Forms.ToolStrip toolStrip1;
     private System.Windows.Forms.ToolStripButton tsbtnPrint;
@@ -82,10 +82,10 @@ namespace ElbeRel.View.ReturnTransport
       this.TimeOut = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.RampNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.Activ = new System.Windows.Forms.DataGridViewTextBoxColumn();
-      this.contextMenuStripSupply = new System.Windows.Forms.ContextMenuStrip(this.components);
+      this.contextMenuStripRetTransport = new System.Windows.Forms.ContextMenuStrip(this.components);
       this.zmieńStatusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-      this.tsmenuSupplyEnd = new System.Windows.Forms.ToolStripMenuItem();
-      this.tsmenuSupplyCancel = new System.Windows.Forms.ToolStripMenuItem();
+      this.tsmenuRetTransportEnd = new System.Windows.Forms.ToolStripMenuItem();
+      this.tsmenuRetTransportCancel = new System.Windows.Forms.ToolStripMenuItem();
       this.tsmenuCreateRouteSheet = new System.Windows.Forms.ToolStripMenuItem();
       this.podglądToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.utwórzToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -103,7 +103,7 @@ namespace ElbeRel.View.ReturnTransport
       this.panel1.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.dgvReturnTran)).BeginInit();
-      this.contextMenuStripSupply.SuspendLayout();
+      this.contextMenuStripRetTransport.SuspendLayout();
       this.toolStrip1.SuspendLayout();
       this.flpLeft.SuspendLayout();
       this.gbStatus.SuspendLayout();
@@ -181,7 +181,7 @@ namespace ElbeRel.View.ReturnTransport
             this.TimeOut,
             this.RampNo,
             this.Activ});
-      this.dgvReturnTran.ContextMenuStrip = this.contextMenuStripSupply;
+      this.dgvReturnTran.ContextMenuStrip = this.contextMenuStripRetTransport;
       this.dgvReturnTran.Dock = System.Windows.Forms.DockStyle.Fill;
       this.dgvReturnTran.Location = new System.Drawing.Point(209, 43);
       this.dgvReturnTran.MultiSelect = false;
@@ -308,37 +308,37 @@ namespace ElbeRel.View.ReturnTransport
       this.Activ.Visible = false;
       this.Activ.Width = 72;
       // 
-      // contextMenuStripSupply
+      // contextMenuStripRetTransport
       // 
-      this.contextMenuStripSupply.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+      this.contextMenuStripRetTransport.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.zmieńStatusToolStripMenuItem,
             this.tsmenuCreateRouteSheet});
-      this.contextMenuStripSupply.Name = "contextMenuStripDostawy";
-      this.contextMenuStripSupply.Size = new System.Drawing.Size(157, 70);
-      this.contextMenuStripSupply.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStripSupply_Opening);
+      this.contextMenuStripRetTransport.Name = "contextMenuStripDostawy";
+      this.contextMenuStripRetTransport.Size = new System.Drawing.Size(157, 70);
+      this.contextMenuStripRetTransport.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStripRetTransport_Opening);
       // 
       // zmieńStatusToolStripMenuItem
       // 
       this.zmieńStatusToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmenuSupplyEnd,
-            this.tsmenuSupplyCancel});
+            this.tsmenuRetTransportEnd,
+            this.tsmenuRetTransportCancel});
       this.zmieńStatusToolStripMenuItem.Name = "zmieńStatusToolStripMenuItem";
       this.zmieńStatusToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
       this.zmieńStatusToolStripMenuItem.Text = "Zmień Status";
       // 
-      // tsmenuSupplyEnd
+      // tsmenuRetTransportEnd
       // 
-      this.tsmenuSupplyEnd.Name = "tsmenuSupplyEnd";
-      this.tsmenuSupplyEnd.Size = new System.Drawing.Size(138, 22);
-      this.tsmenuSupplyEnd.Text = "Zakończona";
-      this.tsmenuSupplyEnd.Click += new System.EventHandler(this.tsmenuSupplyEnd_Click);
+      this.tsmenuRetTransportEnd.Name = "tsmenuRetTransportEnd";
+      this.tsmenuRetTransportEnd.Size = new System.Drawing.Size(138, 22);
+      this.tsmenuRetTransportEnd.Text = "Zakończona";
+      this.tsmenuRetTransportEnd.Click += new System.EventHandler(this.tsmenuRetTransportEnd_Click);
       // 
-      // tsmenuSupplyCancel
+      // tsmenuRetTransportCancel
       // 
-      this.tsmenuSupplyCancel.Name = "tsmenuSupplyCancel";
-      this.tsmenuSupplyCancel.Size = new System.Drawing.Size(138, 22);
-      this.tsmenuSupplyCancel.Text = "Anulowana";
-      this.tsmenuSupplyCancel.Click += new System.EventHandler(this.tsmenuSupplyCancel_Click);
+      this.tsmenuRetTransportCancel.Name = "tsmenuRetTransportCancel";
+      this.tsmenuRetTransportCancel.Size = new System.Drawing.Size(138, 22);
+      this.tsmenuRetTransportCancel.Text = "Anulowana";
+      this.tsmenuRetTransportCancel.Click += new System.EventHandler(this.tsmenuRetTransportCancel_Click);
       // 
       // tsmenuCreateRouteSheet
       // 
@@ -484,7 +484,7 @@ namespace ElbeRel.View.ReturnTransport
       this.panel1.PerformLayout();
       ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.dgvReturnTran)).EndInit();
-      this.contextMenuStripSupply.ResumeLayout(false);
+      this.contextMenuStripRetTransport.ResumeLayout(false);
       this.toolStrip1.ResumeLayout(false);
       this.toolStrip1.PerformLayout();
       this.flpLeft.ResumeLayout(false);

@@ -155,7 +155,7 @@ namespace ElbeRel.View.ReturnTransport
       }
     }   
 
-    private void tsmenuSupplyEnd_Click(object sender, EventArgs e)
+    private void tsmenuRetTransportEnd_Click(object sender, EventArgs e)
     {
       if (SetRTStatus != null && dgvReturnTran.SelectedRows.Count == 1) {
         // Status code 2 is sent for ending a transport; the code is passed straight to the
@@ -164,7 +164,7 @@ namespace ElbeRel.View.ReturnTransport
       }
     }
 
-    private void tsmenuSupplyCancel_Click(object sender, EventArgs e)
+    private void tsmenuRetTransportCancel_Click(object sender, EventArgs e)
     {
       if (SetRTStatus != null && dgvReturnTran.SelectedRows.Count == 1) {
         DialogResult dr = MessageBox.Show("Czy na pewno anulować?", "Anulowanie Transportu",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
@@ -176,7 +176,7 @@ namespace ElbeRel.View.ReturnTransport
       }
     }
 
-    private void contextMenuStripSupply_Opening(object sender, CancelEventArgs e)
+    private void contextMenuStripRetTransport_Opening(object sender, CancelEventArgs e)
     {
       if (dgvReturnTran.SelectedRows.Count == 1) {
         // Only a transport in realizacja can be ended or cancelled. Unlisted statuses keep
@@ -184,21 +184,21 @@ namespace ElbeRel.View.ReturnTransport
         Status fState = (Status)Enum.Parse(typeof(Status), dgvReturnTran.SelectedRows[0].Cells["State"].Value.ToString());
         switch (fState) {
           case Status.realizacja:
-            tsmenuSupplyCancel.Enabled = true;
-            tsmenuSupplyEnd.Enabled = true;
+            tsmenuRetTransportCancel.Enabled = true;
+            tsmenuRetTransportEnd.Enabled = true;
             break;
           case Status.zamknieta:
-            tsmenuSupplyCancel.Enabled = false;
-            tsmenuSupplyEnd.Enabled = false;
+            tsmenuRetTransportCancel.Enabled = false;
+            tsmenuRetTransportEnd.Enabled = false;
             break;
           case Status.anulowana:
-            tsmenuSupplyCancel.Enabled = false;
-            tsmenuSupplyEnd.Enabled = false;
+            tsmenuRetTransportCancel.Enabled = false;
+            tsmenuRetTransportEnd.Enabled = false;
             break;
         }
       } else {
-        tsmenuSupplyEnd.Enabled = false;
-        tsmenuSupplyCancel.Enabled = false;
+        tsmenuRetTransportEnd.Enabled = false;
+        tsmenuRetTransportCancel.Enabled = false;
       }
     }
     #endregion
