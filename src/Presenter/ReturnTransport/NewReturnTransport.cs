@@ -115,7 +115,7 @@ namespace ElbeRel.Presenter.ReturnTransport
 
                 // Entry time is taken from the database clock, not the workstation clock.
                 _retTransport.TimeIn = this.DataContext.GetDate();
-                _retTransport.State = 1; // regitered vehicle
+                _retTransport.State = (short)Model.Shipping.Status.realizacja; // registered vehicle
 
                 this.DataContext.UPRS_RetPackageTransport.InsertOnSubmit(_retTransport);
 

@@ -63,7 +63,7 @@ namespace ElbeRel.Presenter.ReturnTransport
         {
             try
             {
-                return DataContext.UPRS_RetPackageTransport.SingleOrDefault(r => r.LicPlate == plate && r.State == 1);
+                return DataContext.UPRS_RetPackageTransport.SingleOrDefault(r => r.LicPlate == plate && r.State == (int)Model.Shipping.Status.realizacja);
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace ElbeRel.Presenter.ReturnTransport
             {
                 if (_retTransport != null)
                 {
-                    _retTransport.State = 2;
+                    _retTransport.State = (short)Model.Shipping.Status.zamknieta;
                     DataContext.SubmitChanges();
 
                     MessageBox.Show(

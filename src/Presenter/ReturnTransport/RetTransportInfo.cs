@@ -47,7 +47,7 @@ namespace ElbeRel.Presenter.ReturnTransport
             {
                 BindDataToView();
 
-                if (_retTransport.State == 2) // Wizyta poprawnie zakończona - blokada edycji
+                if (_retTransport.State == (short)Model.Shipping.Status.zamknieta) // Wizyta poprawnie zakończona - blokada edycji
                 {
                     View.DisableEditControls();
                 }

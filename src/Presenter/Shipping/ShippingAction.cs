@@ -51,7 +51,7 @@ namespace ElbeRel.Presenter.Shipping
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
                             _shipping.SealNo = dialog.Values;
-                            _shipping.State = 2;
+                            _shipping.State = (short)Model.Shipping.Status.zamknieta;
 
                             // Changes are submitted and the confirmation is shown only when the
                             // operator pressed OK in the seal dialog.

@@ -4,6 +4,7 @@ using ElbeRel.Model;
 using System.Windows.Forms;
 using System;
 using ElbeRel.Properties;
+using static ElbeRel.Model.Shipping;
 
 namespace ElbeRel.Presenter.Shipping
 {
@@ -123,7 +124,7 @@ namespace ElbeRel.Presenter.Shipping
                 {
                     var qL = DataContext.UPRS_Shipping
                             .Select(s => new { s, lev = DataContext.UPRS_GetLevenshtein(s.LicPlate, plate) })
-                            .Where(h => h.s.State == 1 && h.lev <= (int)Properties.Settings.Default.SearchSimilarValue)
+                            .Where(h => h.s.State == (int)Status.realizacja && h.lev <= (int)Properties.Settings.Default.SearchSimilarValue)
                             .Select(h => h.s);
 
                     return qL.SingleOrDefault();
@@ -131,7 +132,7 @@ namespace ElbeRel.Presenter.Shipping
 
                 // In exact search the plate must match exactly and the shipment must be open.
                 var q = DataContext.UPRS_Shipping
-                    .Where(s => s.LicPlate == plate && s.State == 1);
+                    .Where(s => s.LicPlate == plate && s.State == (int)Status.realizacja);
 
                 return q.SingleOrDefault();
 
@@ -147,7 +148,7 @@ namespace ElbeRel.Presenter.Shipping
         private UPRS_Shipping GetShipForGuestCard(string guestCard)
         {
             IQueryable<UPRS_Shipping> q = DataContext.UPRS_Shipping.
-                Where(s => s.GuestCard == guestCard && s.State == 1);
+                Where(s => s.GuestCard == guestCard && s.State == (int)Status.realizacja);
             try
             {
                 // Only one open shipment for the card is accepted. None or several give null, so a
@@ -181,7 +182,7 @@ namespace ElbeRel.Presenter.Shipping
             {
                 if (_shipping != null)
                 {
-                    _shipping.State = 2;
+                    _shipping.State = (short)Status.zamknieta;
                     DataContext.SubmitChanges();
 
                     MessageBox.Show(

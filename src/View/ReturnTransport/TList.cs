@@ -160,7 +160,7 @@ namespace ElbeRel.View.ReturnTransport
       if (SetRTStatus != null && dgvReturnTran.SelectedRows.Count == 1) {
         // Status code 2 is sent for ending a transport; the code is passed straight to the
         // presenter.
-        SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)2);
+        SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)Status.zamknieta);
       }
     }
 
@@ -171,7 +171,7 @@ namespace ElbeRel.View.ReturnTransport
         if (dr == DialogResult.Yes)
         {
             // Status code 6 is sent for cancelling, and only after the user confirms with Yes.
-            SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)6);
+            SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)Status.anulowana);
         }
       }
     }
