@@ -26,7 +26,7 @@ namespace ElbeRel.Presenter.Shipping
         private VehicleRegister _vehicleRegister;
         private UPRS_Shipping _shipping;
         private UPRS_ShippingNotice _shipNotice;
-        private readonly short DOC_TYPE = 1020;
+        private readonly short DOC_TYPE = (short)DocumentDefinition.DocType.ShippingDoc;
         private View.Shipping.DialogShipSealMarket _viewSealMarket;
         private Int32 _gateNo = 0;
         private string _docsymbol;

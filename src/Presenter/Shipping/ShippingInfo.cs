@@ -130,8 +130,7 @@ namespace ElbeRel.Presenter.Shipping
             View.Text = "Spedycja " + _docsymbol + " " + Enum.GetName(typeof(Status), _shipping.State); // Model.Shipping.Status
             if (_routeSheet != null) 
             {
-                // The document type is passed as the literal 1000 to build the route sheet symbol.
-                View.RouteSheet = DataContext.UPRS_DocGetSymbol(1000, _routeSheet.DocNo, _routeSheet.RegDate);
+                View.RouteSheet = DataContext.UPRS_DocGetSymbol((int)DocumentDefinition.DocType.RouteSheetDoc, _routeSheet.DocNo, _routeSheet.RegDate);
             }
             if (_shipping.TimeIn != null)
             {
