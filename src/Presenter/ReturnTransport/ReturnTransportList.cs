@@ -110,7 +110,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                         select new
                         {
                             ID = rt.ID,
-                            DocNo = DataContext.UPRS_DocGetSymbol((int?)rt.DocType, (int?)rt.DocNo, (DateTime?)rt.RegDate),
+                            DocNo = DataContext.UPRS_DocGetSymbol(rt.DocType, rt.DocNo, rt.RegDate),
                             RegDate = rt.RegDate,
                             Driver = rt.Driver,
                             DriverPhone = rt.DriverPhone,
@@ -183,7 +183,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 var rt = DataContext.UPRS_RetPackageTransport.Where(v => v.ID == id).Single();
                 rt.State = state;
                 DataContext.SubmitChanges();
-                MessageBox.Show("Transport Op. zwrotne nr: " + DataContext.UPRS_DocGetSymbol((int) rt.DocType, rt.DocNo,
+                MessageBox.Show("Transport Op. zwrotne nr: " + DataContext.UPRS_DocGetSymbol(rt.DocType, rt.DocNo,
                     rt.RegDate) + " został zmieniony.", "Zmiana statusu", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 View.RefreshData();
             }

@@ -253,13 +253,13 @@ namespace ElbeRel.Presenter.Shipping
                 // The stored procedure reserves the next number for this doc type under the user's
                 // session and returns it through the ref parameter. Null or any value of zero or
                 // less is treated as failure, so the form never opens without a reserved number.
-                DataContext.UPRS_CreateNextDocNumber((short?)DOC_TYPE, UserSession.Instance.SessionID, ref Number);
+                DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref Number);
                 if (Number != null && Number > 0)
                     _shipping.DocNo = (int)Number;
                 else
                     throw new Exception("Nie można utworzyć kolejnego numeru dokumentu");
 
-                _docsymbol = DataContext.UPRS_DocGetSymbol((int?)DOC_TYPE, _shipping.DocNo, _shipping.RegDate);
+                _docsymbol = DataContext.UPRS_DocGetSymbol(DOC_TYPE, _shipping.DocNo, _shipping.RegDate);
                 return true;
             }
             catch (Exception ex)

@@ -33,7 +33,7 @@ namespace ElbeRel.Presenter.Shipping
                             select new
                             {
                                 ID = s.ID,
-                                DocNo = DataContext.UPRS_DocGetSymbol((int?)s.DocType, (int?)s.DocNo, (DateTime?)s.RegDate),
+                                DocNo = DataContext.UPRS_DocGetSymbol(s.DocType, s.DocNo, s.RegDate),
                                 RegDate = s.RegDate,
                                 Driver = s.Driver,
                                 LicPlate = s.LicPlate,
