@@ -399,7 +399,7 @@ namespace ElbeRel.Presenter.Shipping
                 // realizacja state. A failed query returns false, which lets the registration
                 // through.
                 int count = DataContext.UPRS_Shipping.Where(c => c.GuestCard == guestCard
-                    && (int)c.State == Convert.ToInt16(Status.realizacja)).Count();
+                    && c.State == Convert.ToInt16(Status.realizacja)).Count();
                 if (count > 0)
                     return true;
                 else
