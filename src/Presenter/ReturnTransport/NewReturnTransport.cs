@@ -57,9 +57,7 @@ namespace ElbeRel.Presenter.ReturnTransport
             // the operator cancelled the plate dialog.
             _vehicleRegister = new VehicleRegister(this._gateNo, VDRS_BRIVOTOData.ActionType.In);
             _vehicleRegister.SetHeader("Op. zwrotne - Wjazd");
-            string licplate = _vehicleRegister.GetLicPlate();
-
-            return licplate;
+            return _vehicleRegister.GetLicPlate();
         }
 
         /// <summary>

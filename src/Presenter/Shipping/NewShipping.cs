@@ -48,8 +48,7 @@ namespace ElbeRel.Presenter.Shipping
         {
             _vehicleRegister = new VehicleRegister(_gateNo, VDRS_BRIVOTOData.ActionType.In);
             _vehicleRegister.SetHeader("Spedycja - Wjazd");
-            string licPlate = _vehicleRegister.GetLicPlate();
-            return licPlate;
+            return _vehicleRegister.GetLicPlate();
         }
 
         private void RegisterShipping()

@@ -53,7 +53,7 @@ namespace ElbeRel.Presenter.Shipping
 
         private void ShowShippingInfo(int id)
         {
-            ShippingInfo doc = new ShippingInfo(id);
+            new ShippingInfo(id);
         }
     }
 }
