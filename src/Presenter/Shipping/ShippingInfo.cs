@@ -118,8 +118,8 @@ namespace ElbeRel.Presenter.Shipping
             View.DriverPhone = _shipping.DriverPhone;
             View.Comments = _shipping.Comments;
             // Single throws if the user ID has no match in UPRS_User.
-            View.OpeCreate = Queryable.Single(DataContext.UPRS_User, x => x.ID == _shipping.DocCreateUID).Login;
-            View.OpeMod = Queryable.Single(DataContext.UPRS_User, x => x.ID == _shipping.DocModUID).Login;
+            View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocCreateUID).Login;
+            View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocModUID).Login;
             View.ModDate = _shipping.DocModTime.ToString();
             View.MarketNoList = this._shipping.UPRS_ShippingMarketNo.ToDictionary(x => x.ID, x => x.ShipMarketNo);
             View.SealNoList = this._shipping.UPRS_ShippingSealNo.ToDictionary(x => x.ID, x => x.SealNo);
