@@ -22,8 +22,8 @@ namespace ElbeRel.Presenter.ReturnTransport
     internal partial class ReturnTransportList : PresenterBase<TList>
     {
         private static ILog _logger = LogManager.GetLogger(typeof (ReturnTransportList));
-        private const string PRINT_WIZYTYLISTA = "Lista Op. zwrotne";
-        private const string PRM_WIZYTYLISTA_DATA = "DataZakres";
+        private const string PRINT_OPZWROTNELISTA = "Lista Op. zwrotne";
+        private const string PRM_OPZWROTNELISTA_DATA = "DataZakres";
 
         private Regex _licPlateRegex;
 
@@ -149,13 +149,13 @@ namespace ElbeRel.Presenter.ReturnTransport
             try
             {
                 _reportDoc = new ReportDocument();
-                _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_WIZYTYLISTA));
+                _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_OPZWROTNELISTA));
 
                 _prmDateRange = new ParameterRangeValue();
                 // The range is the one last listed; before any listing it is DateTime.MinValue.
                 _prmDateRange.StartValue = _startDate;
                 _prmDateRange.EndValue = _endDate;
-                _reportDoc.SetParameterValue(PRM_WIZYTYLISTA_DATA, _prmDateRange);
+                _reportDoc.SetParameterValue(PRM_OPZWROTNELISTA_DATA, _prmDateRange);
                 _printCntrl = new PrintControler(_reportDoc);
             }
             catch (Exception ex)
