@@ -81,13 +81,13 @@ namespace ElbeRel.Presenter.Shipping
             }
         }
 
-        private void CreateNewShip(Int64 ShipNo)
+        private void CreateNewShip(Int64 shipNo)
         {
             try
             {
                 // Single throws when the chosen notice was shipped or removed after the list was
                 // shown. The exception is only logged and no form appears.
-                _shipNotice = DataContext.UPRS_ShippingNotice.Single(x => x.ShipNo == ShipNo
+                _shipNotice = DataContext.UPRS_ShippingNotice.Single(x => x.ShipNo == shipNo
                                && x.Shipped == false);
                 _shipping.ShipNo = _shipNotice.ShipNo;
                 _shipping.Driver = _shipNotice.Driver;
@@ -248,13 +248,13 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                int? Number = -1;
+                int? number = -1;
                 // The stored procedure reserves the next number for this doc type under the user's
                 // session and returns it through the ref parameter. Null or any value of zero or
                 // less is treated as failure, so the form never opens without a reserved number.
-                DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref Number);
-                if (Number != null && Number > 0)
-                    _shipping.DocNo = (int)Number;
+                DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref number);
+                if (number != null && number > 0)
+                    _shipping.DocNo = (int)number;
                 else
                     throw new Exception("Nie można utworzyć kolejnego numeru dokumentu");
 
@@ -307,16 +307,16 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                IQueryable<UPRS_ShippingNotice> sPosition = (DataContext.UPRS_ShippingNotice.
+                IQueryable<UPRS_ShippingNotice> notices = (DataContext.UPRS_ShippingNotice.
                     Where(sn => sn.LicPlate == licPlate && sn.Shipped == false));
 
                 // The notice picker opens even for a single match, so the operator always confirms
                 // which notice is used. Cancelling the picker ends registration without reserving
                 // a number.
-                if (sPosition.Count() > 0) //awizo istnieje
+                if (notices.Count() > 0) //awizo istnieje
                 {
                     var showShippingNotice = new ShippingNotice();
-                    showShippingNotice.BindShippingNotice(sPosition);
+                    showShippingNotice.BindShippingNotice(notices);
                     if (showShippingNotice.ShowDialog() == DialogResult.OK)
                     {
                         CreateNewShip(showShippingNotice.ShipNo);
@@ -352,16 +352,16 @@ namespace ElbeRel.Presenter.Shipping
                 // With a similarity limit of 2, a plate typed as "WA12345" still matches a notice
                 // stored as "WA12346" (distance 1). Both sides are trimmed before comparing. The
                 // distance is computed in the database for every open notice.
-                var sPosition = (from n in DataContext.UPRS_ShippingNotice
+                var notices = (from n in DataContext.UPRS_ShippingNotice
                                 let lev = DataContext.UPRS_GetLevenshtein(n.LicPlate.Trim(), licPlate.Trim())
                                 where n.Shipped == false
                                 && lev.Value <= (int)Properties.Settings.Default.SearchSimilarValue
                                 select n);
 
-                if (sPosition.Count() > 0) //awizo istnieje
+                if (notices.Count() > 0) //awizo istnieje
                 {
                     var showShippingNotice = new ShippingNotice();
-                    showShippingNotice.BindShippingNotice(sPosition);
+                    showShippingNotice.BindShippingNotice(notices);
                     if (showShippingNotice.ShowDialog() == DialogResult.OK)
                     {
                         CreateNewShip(showShippingNotice.ShipNo);
