@@ -23,7 +23,7 @@ namespace ElbeRel.View.Shipping
             this.chShipper = new System.Windows.Forms.ColumnHeader();
             this.chPeriodTimeType = new System.Windows.Forms.ColumnHeader();
             this.chTimeSpan = new System.Windows.Forms.ColumnHeader();
-            this.btnRegisterSupply = new System.Windows.Forms.Button();
+            this.btnRegisterShip = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.chLicPlate = new System.Windows.Forms.ColumnHeader();
             this.SuspendLayout();
@@ -49,7 +49,7 @@ namespace ElbeRel.View.Shipping
             this.lvOrderStatus.TabIndex = 5;
             this.lvOrderStatus.UseCompatibleStateImageBehavior = false;
             this.lvOrderStatus.View = System.Windows.Forms.View.Details;
-            this.lvOrderStatus.DoubleClick += new System.EventHandler(this.btnRegisterSupply_Click);
+            this.lvOrderStatus.DoubleClick += new System.EventHandler(this.btnRegisterShip_Click);
             // 
             // chTransNo
             // 
@@ -78,15 +78,15 @@ namespace ElbeRel.View.Shipping
             this.chTimeSpan.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.chTimeSpan.Width = 100;
             // 
-            // btnRegisterSupply
+            // btnRegisterShip
             // 
-            this.btnRegisterSupply.Location = new System.Drawing.Point(802, 182);
-            this.btnRegisterSupply.Name = "btnRegisterSupply";
-            this.btnRegisterSupply.Size = new System.Drawing.Size(75, 39);
-            this.btnRegisterSupply.TabIndex = 6;
-            this.btnRegisterSupply.Text = "Rejestracja Spedycji";
-            this.btnRegisterSupply.UseVisualStyleBackColor = true;
-            this.btnRegisterSupply.Click += new System.EventHandler(this.btnRegisterSupply_Click);
+            this.btnRegisterShip.Location = new System.Drawing.Point(802, 182);
+            this.btnRegisterShip.Name = "btnRegisterShip";
+            this.btnRegisterShip.Size = new System.Drawing.Size(75, 39);
+            this.btnRegisterShip.TabIndex = 6;
+            this.btnRegisterShip.Text = "Rejestracja Spedycji";
+            this.btnRegisterShip.UseVisualStyleBackColor = true;
+            this.btnRegisterShip.Click += new System.EventHandler(this.btnRegisterShip_Click);
             // 
             // label2
             // 
@@ -104,12 +104,12 @@ namespace ElbeRel.View.Shipping
             // 
             // ShippingNotice
             // 
-            this.AcceptButton = this.btnRegisterSupply;
+            this.AcceptButton = this.btnRegisterShip;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(889, 237);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.btnRegisterSupply);
+            this.Controls.Add(this.btnRegisterShip);
             this.Controls.Add(this.lvOrderStatus);
             this.MaximizeBox = false;
             this.Name = "ShippingNotice";
@@ -128,7 +128,7 @@ namespace ElbeRel.View.Shipping
         private System.Windows.Forms.ColumnHeader chDriver;
         private System.Windows.Forms.ColumnHeader chPeriodTimeType;
         private System.Windows.Forms.ColumnHeader chTimeSpan;
-        private System.Windows.Forms.Button btnRegisterSupply;
+        private System.Windows.Forms.Button btnRegisterShip;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ColumnHeader chShipper;
         private System.Windows.Forms.ColumnHeader chLicPlate;

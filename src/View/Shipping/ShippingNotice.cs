@@ -125,7 +125,7 @@ namespace ElbeRel.View.Shipping
             return (Math.Round(tspan.TotalDays)).ToString() + " dni";
         }
 
-        private void btnRegisterSupply_Click(object sender, EventArgs e)
+        private void btnRegisterShip_Click(object sender, EventArgs e)
         {
             if (lvOrderStatus.SelectedItems.Count != 1)
             {
