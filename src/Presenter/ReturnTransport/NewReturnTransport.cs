@@ -90,12 +90,12 @@ namespace ElbeRel.Presenter.ReturnTransport
                     View.Dispose();
                 }
             }
-            catch (Exception _errmsg)
+            catch (Exception ex)
             {
-                _logger.Error(_errmsg.Message, _errmsg);
-                using (ALMessageBox _almessage = new ALMessageBox())
+                _logger.Error(ex.Message, ex);
+                using (ALMessageBox almessage = new ALMessageBox())
                 {
-                    _almessage.ShowMessage("Nie można utworzyć dokumentu!", "Błąd", MessageBoxIcon.Error);
+                    almessage.ShowMessage("Nie można utworzyć dokumentu!", "Błąd", MessageBoxIcon.Error);
                 }
             }
 
@@ -128,12 +128,12 @@ namespace ElbeRel.Presenter.ReturnTransport
                 CreateRouteSheet();
 
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                _logger.Error(_ex.Message, _ex);
-                using (ALMessageBox _almsgbox = new ALMessageBox())
+                _logger.Error(ex.Message, ex);
+                using (ALMessageBox almsgbox = new ALMessageBox())
                 {
-                    _almsgbox.ShowMessage("Wystąpił błąd podczas zapisu danych!", "Błąd", MessageBoxIcon.Error);
+                    almsgbox.ShowMessage("Wystąpił błąd podczas zapisu danych!", "Błąd", MessageBoxIcon.Error);
                 }
 
             }
@@ -166,11 +166,11 @@ namespace ElbeRel.Presenter.ReturnTransport
 
         private void CreateRouteSheet()
         {
-            DialogResult _dialogResult = MessageBox.Show("Utworzyć kartę obiegową?", "Karta obiegowa", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (_dialogResult == System.Windows.Forms.DialogResult.Yes)
+            DialogResult dialogResult = MessageBox.Show("Utworzyć kartę obiegową?", "Karta obiegowa", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dialogResult == System.Windows.Forms.DialogResult.Yes)
             {
-                RouteSheetReturnTransport _retTransportRouteSheet = new RouteSheetReturnTransport(true);
-                _retTransportRouteSheet.CreateNewRouteSheet(_retTransport.ID);
+                RouteSheetReturnTransport retTransportRouteSheet = new RouteSheetReturnTransport(true);
+                retTransportRouteSheet.CreateNewRouteSheet(_retTransport.ID);
             }
         }
 
@@ -243,11 +243,11 @@ namespace ElbeRel.Presenter.ReturnTransport
                 _retTransport.RegDate = this.DataContext.GetDate();
 
                 // Starts at -1 so that an output left unset by the call still fails the > 0 check.
-                int? _docNo = -1;
-                this.DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref _docNo);
-                if (_docNo.HasValue && _docNo > 0)
+                int? docNo = -1;
+                this.DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref docNo);
+                if (docNo.HasValue && docNo > 0)
                 {
-                    _retTransport.DocNo = _docNo.Value;
+                    _retTransport.DocNo = docNo.Value;
                 }
                 else
                 {
@@ -278,9 +278,9 @@ namespace ElbeRel.Presenter.ReturnTransport
                 _retTransport.DocModTime = _retTransport.RegDate;
                 return true;
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                _logger.Error(_ex.Message, _ex);
+                _logger.Error(ex.Message, ex);
                 return false;
             }
         }
@@ -296,9 +296,9 @@ namespace ElbeRel.Presenter.ReturnTransport
                 int count = this.DataContext.UPRS_VehiclesOnSite.Where(v => v.LicPlate == licPlate).Count();
                 return (count > 0) ? true : false;
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                _logger.Error(_ex.Message, _ex);
+                _logger.Error(ex.Message, ex);
                 return true;
             }
         }

@@ -133,15 +133,15 @@ namespace ElbeRel.Presenter.ReturnTransport
         private void BindRetTransportStates()
         {
             // An empty first entry lets the filter select no status.
-            List<string> _stateList = Enum.GetNames(typeof(Status)).ToList();
-            _stateList.Insert(0,string.Empty);
-            View.BindStates(_stateList);
+            List<string> stateList = Enum.GetNames(typeof(Status)).ToList();
+            stateList.Insert(0,string.Empty);
+            View.BindStates(stateList);
         }
 
         private void ExportData(DataGridView dgv)
         {
-            DataExport _exp = new DataExport();
-            _exp.ExportDataGridtoCsv(dgv);
+            DataExport export = new DataExport();
+            export.ExportDataGridtoCsv(dgv);
         }
 
         private void PrintData()
