@@ -195,7 +195,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 View.Driver = _retTransport.Driver;
                 View.Phone = _retTransport.DriverPhone;
                 View.PackOwn = _retTransport.PackOwn;
-                View.PalletIn = _retTransport.PackReturn;
+                View.PackReturn = _retTransport.PackReturn;
                 View.PalletOwn = _retTransport.PalletOwn;
                 //ramp no
                 View.RampNo = _retTransport.RampNo;
@@ -219,7 +219,7 @@ namespace ElbeRel.Presenter.ReturnTransport
             _retTransport.Driver = View.Driver;
             _retTransport.DriverPhone = View.Phone;
             _retTransport.PackOwn = View.PackOwn;
-            _retTransport.PackReturn = View.PalletIn;
+            _retTransport.PackReturn = View.PackReturn;
             _retTransport.PalletOwn = View.PalletOwn;
             _retTransport.LicPlate = View.LicPlate;
             _retTransport.LicPlateTrailer = View.LicPlateTrailer;

@@ -74,7 +74,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                     View.LicPlateTrailer = _retTransport.LicPlateTrailer;
                     View.Comments = _retTransport.Comments;
                     View.PackOwn = _retTransport.PackOwn;
-                    View.PalletIn = _retTransport.PackReturn;
+                    View.PackReturn = _retTransport.PackReturn;
                     View.PalletOwn = _retTransport.PalletOwn;
                     View.RampNo = _retTransport.RampNo;
 
@@ -99,7 +99,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 _retTransport.Driver = View.Driver;
                 _retTransport.DriverPhone = View.Phone;
                 _retTransport.PackOwn = View.PackOwn;
-                _retTransport.PackReturn = View.PalletIn;
+                _retTransport.PackReturn = View.PackReturn;
                 _retTransport.PalletOwn = View.PalletOwn;
                 _retTransport.LicPlate = View.LicPlate;
                 _retTransport.LicPlateTrailer = View.LicPlateTrailer;

@@ -96,7 +96,7 @@ namespace ElbeRel.View.ReturnTransport
             set { nudPackOwn.Value = value.HasValue ? value.Value : 0; }
         }
 
-        public int? PalletIn
+        public int? PackReturn
         {
             get { return (int)nudPalletIn.Value; }
             set { nudPalletIn.Value = value.HasValue ? value.Value : 0; }
