@@ -277,7 +277,7 @@ namespace ElbeRel.Presenter.Shipping
                 _routeSheet = new UPRS_RouteSheet();
                 // Single throws if the ID does not exist; after the log, _routeSheet keeps the
                 // empty placeholder from the line above.
-                _routeSheet = Enumerable.Single(DataContext.UPRS_RouteSheet, r => r.ID == _shipping.RouteSheetID);
+                _routeSheet = DataContext.UPRS_RouteSheet.AsEnumerable().Single(r => r.ID == _shipping.RouteSheetID);
             }
             catch (Exception e) 
             {
