@@ -44,7 +44,7 @@ namespace ElbeRel.Presenter.ReturnTransport
 
             // Runs from the constructor, so the dialog is already closed once construction
             // returns.
-            RegisterVisit();
+            RegisterRetTransport();
         }
 
         /// <summary>
@@ -57,9 +57,7 @@ namespace ElbeRel.Presenter.ReturnTransport
             // the operator cancelled the plate dialog.
             _vehicleRegister = new VehicleRegister(this._gateNo, VDRS_BRIVOTOData.ActionType.In);
             _vehicleRegister.SetHeader("Op. zwrotne - Wjazd");
-            string licplate = _vehicleRegister.GetLicPlate();
-
-            return licplate;
+            return _vehicleRegister.GetLicPlate();
         }
 
         /// <summary>
@@ -67,7 +65,7 @@ namespace ElbeRel.Presenter.ReturnTransport
         /// document number could be reserved. Any other exception is logged and shown as a generic
         /// error.
         /// </summary>
-        private void RegisterVisit()
+        private void RegisterRetTransport()
         {
             try
             {
@@ -85,19 +83,19 @@ namespace ElbeRel.Presenter.ReturnTransport
 
                 // Short-circuit order matters: operator info is filled in only after a number is
                 // reserved, because DocModTime copies RegDate set by the header step.
-                if (SetRetTransportHeader() && SetNewVisitOpeInfo())
+                if (SetRetTransportHeader() && SetRetTransportOpeInfo())
                 {
                     BindDataToView();
                     View.ShowDialog();
                     View.Dispose();
                 }
             }
-            catch (Exception _errmsg)
+            catch (Exception ex)
             {
-                _logger.Error(_errmsg.Message, _errmsg);
-                using (ALMessageBox _almessage = new ALMessageBox())
+                _logger.Error(ex.Message, ex);
+                using (ALMessageBox almessage = new ALMessageBox())
                 {
-                    _almessage.ShowMessage("Nie można utworzyć dokumentu!", "Błąd", MessageBoxIcon.Error);
+                    almessage.ShowMessage("Nie można utworzyć dokumentu!", "Błąd", MessageBoxIcon.Error);
                 }
             }
 
@@ -115,7 +113,7 @@ namespace ElbeRel.Presenter.ReturnTransport
 
                 // Entry time is taken from the database clock, not the workstation clock.
                 _retTransport.TimeIn = this.DataContext.GetDate();
-                _retTransport.State = 1; // regitered vehicle
+                _retTransport.State = (short)Model.Shipping.Status.realizacja; // registered vehicle
 
                 this.DataContext.UPRS_RetPackageTransport.InsertOnSubmit(_retTransport);
 
@@ -130,12 +128,12 @@ namespace ElbeRel.Presenter.ReturnTransport
                 CreateRouteSheet();
 
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                _logger.Error(_ex.Message, _ex);
-                using (ALMessageBox _almsgbox = new ALMessageBox())
+                _logger.Error(ex.Message, ex);
+                using (ALMessageBox almsgbox = new ALMessageBox())
                 {
-                    _almsgbox.ShowMessage("Wystąpił błąd podczas zapisu danych!", "Błąd", MessageBoxIcon.Error);
+                    almsgbox.ShowMessage("Wystąpił błąd podczas zapisu danych!", "Błąd", MessageBoxIcon.Error);
                 }
 
             }
@@ -168,11 +166,11 @@ namespace ElbeRel.Presenter.ReturnTransport
 
         private void CreateRouteSheet()
         {
-            DialogResult _dialogResult = MessageBox.Show("Utworzyć kartę obiegową?", "Karta obiegowa", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (_dialogResult == System.Windows.Forms.DialogResult.Yes)
+            DialogResult dialogResult = MessageBox.Show("Utworzyć kartę obiegową?", "Karta obiegowa", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dialogResult == System.Windows.Forms.DialogResult.Yes)
             {
-                RouteSheetReturnTransport _retTransportRouteSheet = new RouteSheetReturnTransport(true);
-                _retTransportRouteSheet.CreateNewRouteSheet(_retTransport.ID);
+                RouteSheetReturnTransport retTransportRouteSheet = new RouteSheetReturnTransport(true);
+                retTransportRouteSheet.CreateNewRouteSheet(_retTransport.ID);
             }
         }
 
@@ -197,7 +195,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 View.Driver = _retTransport.Driver;
                 View.Phone = _retTransport.DriverPhone;
                 View.PackOwn = _retTransport.PackOwn;
-                View.PalletIn = _retTransport.PackReturn;
+                View.PackReturn = _retTransport.PackReturn;
                 View.PalletOwn = _retTransport.PalletOwn;
                 //ramp no
                 View.RampNo = _retTransport.RampNo;
@@ -221,7 +219,7 @@ namespace ElbeRel.Presenter.ReturnTransport
             _retTransport.Driver = View.Driver;
             _retTransport.DriverPhone = View.Phone;
             _retTransport.PackOwn = View.PackOwn;
-            _retTransport.PackReturn = View.PalletIn;
+            _retTransport.PackReturn = View.PackReturn;
             _retTransport.PalletOwn = View.PalletOwn;
             _retTransport.LicPlate = View.LicPlate;
             _retTransport.LicPlateTrailer = View.LicPlateTrailer;
@@ -245,11 +243,11 @@ namespace ElbeRel.Presenter.ReturnTransport
                 _retTransport.RegDate = this.DataContext.GetDate();
 
                 // Starts at -1 so that an output left unset by the call still fails the > 0 check.
-                int? _docNo = -1;
-                this.DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref _docNo);
-                if (_docNo.HasValue && _docNo > 0)
+                int? docNo = -1;
+                this.DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref docNo);
+                if (docNo.HasValue && docNo > 0)
                 {
-                    _retTransport.DocNo = _docNo.Value;
+                    _retTransport.DocNo = docNo.Value;
                 }
                 else
                 {
@@ -271,7 +269,7 @@ namespace ElbeRel.Presenter.ReturnTransport
         ///     Set Who - when doc create and who done last modification in dataitem row
         /// </summary>
         /// <returns>boolean value</returns>
-        private bool SetNewVisitOpeInfo()
+        private bool SetRetTransportOpeInfo()
         {
             try
             {
@@ -280,9 +278,9 @@ namespace ElbeRel.Presenter.ReturnTransport
                 _retTransport.DocModTime = _retTransport.RegDate;
                 return true;
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                _logger.Error(_ex.Message, _ex);
+                _logger.Error(ex.Message, ex);
                 return false;
             }
         }
@@ -298,9 +296,9 @@ namespace ElbeRel.Presenter.ReturnTransport
                 int count = this.DataContext.UPRS_VehiclesOnSite.Where(v => v.LicPlate == licPlate).Count();
                 return (count > 0) ? true : false;
             }
-            catch (Exception _ex)
+            catch (Exception ex)
             {
-                _logger.Error(_ex.Message, _ex);
+                _logger.Error(ex.Message, ex);
                 return true;
             }
         }

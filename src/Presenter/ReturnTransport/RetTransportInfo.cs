@@ -9,18 +9,18 @@ namespace ElbeRel.Presenter.ReturnTransport
     class RetTransportInfo : PresenterBase<ElbeRel.View.ReturnTransport.ReturnTransport>
     {
         private UPRS_RetPackageTransport _retTransport;
-        private int _visitID;
+        private int _retTransportID;
         private static ILog _logger = LogManager.GetLogger(typeof(RetTransportInfo));
         private string _docsymbol;
 
         public RetTransportInfo(int ID)
         {
-            _visitID = ID;
+            _retTransportID = ID;
 
             View = new View.ReturnTransport.ReturnTransport();
             View.UpdateReturnTransport += new Action(UpdateRetTransport);
 
-            _retTransport = GetReturnTransportByID(_visitID);
+            _retTransport = GetReturnTransportByID(_retTransportID);
         }
 
         private UPRS_RetPackageTransport GetReturnTransportByID(int ID)
@@ -47,7 +47,7 @@ namespace ElbeRel.Presenter.ReturnTransport
             {
                 BindDataToView();
 
-                if (_retTransport.State == 2) // Wizyta poprawnie zakończona - blokada edycji
+                if (_retTransport.State == (short)Model.Shipping.Status.zamknieta) // Wizyta poprawnie zakończona - blokada edycji
                 {
                     View.DisableEditControls();
                 }
@@ -74,7 +74,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                     View.LicPlateTrailer = _retTransport.LicPlateTrailer;
                     View.Comments = _retTransport.Comments;
                     View.PackOwn = _retTransport.PackOwn;
-                    View.PalletIn = _retTransport.PackReturn;
+                    View.PackReturn = _retTransport.PackReturn;
                     View.PalletOwn = _retTransport.PalletOwn;
                     View.RampNo = _retTransport.RampNo;
 
@@ -99,7 +99,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 _retTransport.Driver = View.Driver;
                 _retTransport.DriverPhone = View.Phone;
                 _retTransport.PackOwn = View.PackOwn;
-                _retTransport.PackReturn = View.PalletIn;
+                _retTransport.PackReturn = View.PackReturn;
                 _retTransport.PalletOwn = View.PalletOwn;
                 _retTransport.LicPlate = View.LicPlate;
                 _retTransport.LicPlateTrailer = View.LicPlateTrailer;

@@ -22,8 +22,8 @@ namespace ElbeRel.Presenter.ReturnTransport
     internal partial class ReturnTransportList : PresenterBase<TList>
     {
         private static ILog _logger = LogManager.GetLogger(typeof (ReturnTransportList));
-        private const string PRINT_WIZYTYLISTA = "Lista Op. zwrotne";
-        private const string PRM_WIZYTYLISTA_DATA = "DataZakres";
+        private const string PRINT_OPZWROTNELISTA = "Lista Op. zwrotne";
+        private const string PRM_OPZWROTNELISTA_DATA = "DataZakres";
 
         private Regex _licPlateRegex;
 
@@ -110,7 +110,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                         select new
                         {
                             ID = rt.ID,
-                            DocNo = DataContext.UPRS_DocGetSymbol((int?)rt.DocType, (int?)rt.DocNo, (DateTime?)rt.RegDate),
+                            DocNo = DataContext.UPRS_DocGetSymbol(rt.DocType, rt.DocNo, rt.RegDate),
                             RegDate = rt.RegDate,
                             Driver = rt.Driver,
                             DriverPhone = rt.DriverPhone,
@@ -133,15 +133,15 @@ namespace ElbeRel.Presenter.ReturnTransport
         private void BindRetTransportStates()
         {
             // An empty first entry lets the filter select no status.
-            List<string> _stateList = Enum.GetNames(typeof(Status)).ToList();
-            _stateList.Insert(0,string.Empty);
-            View.BindStates(_stateList);
+            List<string> stateList = Enum.GetNames(typeof(Status)).ToList();
+            stateList.Insert(0,string.Empty);
+            View.BindStates(stateList);
         }
 
         private void ExportData(DataGridView dgv)
         {
-            DataExport _exp = new DataExport();
-            _exp.ExportDataGridtoCsv(dgv);
+            DataExport export = new DataExport();
+            export.ExportDataGridtoCsv(dgv);
         }
 
         private void PrintData()
@@ -149,13 +149,13 @@ namespace ElbeRel.Presenter.ReturnTransport
             try
             {
                 _reportDoc = new ReportDocument();
-                _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_WIZYTYLISTA));
+                _reportDoc.Load(ReportRepository.Instance.GetReportByName(PRINT_OPZWROTNELISTA));
 
                 _prmDateRange = new ParameterRangeValue();
                 // The range is the one last listed; before any listing it is DateTime.MinValue.
                 _prmDateRange.StartValue = _startDate;
                 _prmDateRange.EndValue = _endDate;
-                _reportDoc.SetParameterValue(PRM_WIZYTYLISTA_DATA, _prmDateRange);
+                _reportDoc.SetParameterValue(PRM_OPZWROTNELISTA_DATA, _prmDateRange);
                 _printCntrl = new PrintControler(_reportDoc);
             }
             catch (Exception ex)
@@ -183,7 +183,7 @@ namespace ElbeRel.Presenter.ReturnTransport
                 var rt = DataContext.UPRS_RetPackageTransport.Where(v => v.ID == id).Single();
                 rt.State = state;
                 DataContext.SubmitChanges();
-                MessageBox.Show("Transport Op. zwrotne nr: " + DataContext.UPRS_DocGetSymbol((int) rt.DocType, rt.DocNo,
+                MessageBox.Show("Transport Op. zwrotne nr: " + DataContext.UPRS_DocGetSymbol(rt.DocType, rt.DocNo,
                     rt.RegDate) + " został zmieniony.", "Zmiana statusu", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 View.RefreshData();
             }

@@ -24,9 +24,9 @@ namespace ElbeRel.Presenter.Shipping
     {
         private static ILog _logger = LogManager.GetLogger(typeof(NewShipping));
         private VehicleRegister _vehicleRegister;
-        private UPRS_Shipping _shippping;
+        private UPRS_Shipping _shipping;
         private UPRS_ShippingNotice _shipNotice;
-        private readonly short DOC_TYPE = 1020;
+        private readonly short DOC_TYPE = (short)DocumentDefinition.DocType.ShippingDoc;
         private View.Shipping.DialogShipSealMarket _viewSealMarket;
         private Int32 _gateNo = 0;
         private string _docsymbol;
@@ -35,8 +35,8 @@ namespace ElbeRel.Presenter.Shipping
         public NewShipping(int gateNo)
         {
             _gateNo = gateNo;
-            _shippping = new UPRS_Shipping();
-            _shippping.DocType = DOC_TYPE;
+            _shipping = new UPRS_Shipping();
+            _shipping.DocType = DOC_TYPE;
             View = new View.Shipping.Shipping();
             View.SubmitRegistration += new Action(SubmitRegistration);
             View.CancelRegistration += new Action(CancelRegistration);
@@ -48,8 +48,7 @@ namespace ElbeRel.Presenter.Shipping
         {
             _vehicleRegister = new VehicleRegister(_gateNo, VDRS_BRIVOTOData.ActionType.In);
             _vehicleRegister.SetHeader("Spedycja - Wjazd");
-            string licPlate = _vehicleRegister.GetLicPlate();
-            return licPlate;
+            return _vehicleRegister.GetLicPlate();
         }
 
         private void RegisterShipping()
@@ -59,21 +58,21 @@ namespace ElbeRel.Presenter.Shipping
                 // Registration time comes from the database clock, not the workstation. It also
                 // becomes the initial modification time and is used when building the document
                 // symbol.
-                _shippping.RegDate = DataContext.GetDate();
-                _shippping.LicPlate = GetLicPlate();
+                _shipping.RegDate = DataContext.GetDate();
+                _shipping.LicPlate = GetLicPlate();
 
                 // An empty plate means the plate dialog was abandoned. Nothing has been reserved
                 // yet, so returning needs no cleanup.
-                if (String.IsNullOrEmpty(_shippping.LicPlate))
+                if (String.IsNullOrEmpty(_shipping.LicPlate))
                     return;
 
                 if (ElbeRel.Properties.Settings.Default.SearchSimilarPlate)
                 {
-                    GetShippingNoticeLev(_shippping.LicPlate);
+                    GetShippingNoticeLev(_shipping.LicPlate);
                 }
                 else
                 { 
-                    GetShippingNotice(_shippping.LicPlate);
+                    GetShippingNotice(_shipping.LicPlate);
                 }
             }
             catch (Exception ex)
@@ -82,23 +81,23 @@ namespace ElbeRel.Presenter.Shipping
             }
         }
 
-        private void CreateNewShip(Int64 ShipNo)
+        private void CreateNewShip(Int64 shipNo)
         {
             try
             {
                 // Single throws when the chosen notice was shipped or removed after the list was
                 // shown. The exception is only logged and no form appears.
-                _shipNotice = DataContext.UPRS_ShippingNotice.Single(x => x.ShipNo == ShipNo
+                _shipNotice = DataContext.UPRS_ShippingNotice.Single(x => x.ShipNo == shipNo
                                && x.Shipped == false);
-                _shippping.ShipNo = _shipNotice.ShipNo;
-                _shippping.Driver = _shipNotice.Driver;
-                _shippping.Shipper = _shipNotice.Shipper;
-                _shippping.LicPlate = _shipNotice.LicPlate;
+                _shipping.ShipNo = _shipNotice.ShipNo;
+                _shipping.Driver = _shipNotice.Driver;
+                _shipping.Shipper = _shipNotice.Shipper;
+                _shipping.LicPlate = _shipNotice.LicPlate;
 
                 // Order matters here. The header reserves the number before the operator IDs are
                 // set, and BindDataToView reads both. If either returns false, the form is not
                 // shown.
-                if (SetNewShipHeader() && SetNewVisitOpeInfo())
+                if (SetNewShipHeader() && SetNewShipOpeInfo())
                 {
                     BindDataToView();
                     View.DisableNoticeControls();
@@ -109,7 +108,7 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
-                if (_shippping != null && _shippping.DocNo > 0)
+                if (_shipping != null && _shipping.DocNo > 0)
                     CancelRegistration();
             }
         }
@@ -118,7 +117,7 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                if (SetNewShipHeader() && SetNewVisitOpeInfo())
+                if (SetNewShipHeader() && SetNewShipOpeInfo())
                 {
                     BindDataToView();
                     View.ShowDialog();
@@ -128,7 +127,7 @@ namespace ElbeRel.Presenter.Shipping
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
-                if (_shippping != null && _shippping.DocNo > 0)
+                if (_shipping != null && _shipping.DocNo > 0)
                     CancelRegistration();
             }
         }
@@ -139,22 +138,22 @@ namespace ElbeRel.Presenter.Shipping
             {
                 // The view values overwrite anything copied from the notice, so operator edits to
                 // driver, shipper or plates are what gets saved.
-                _shippping.ShipNo = View.ShipNo;
-                _shippping.Shipper = View.Shipper;
-                _shippping.Driver = View.Driver;
-                _shippping.DriverPhone = View.DriverPhone;
-                _shippping.Comments = View.Comments;
-                _shippping.GuestCard = View.GuestCard;
-                _shippping.LicPlate = View.LicPlate;
-                _shippping.LicPlateTrailer = View.LicPlateTrailer;
-                _shippping.PackOwn = View.PackOwn;
-                _shippping.PalletOwn = View.PalletOwn;
-                _shippping.PalletIn = View.PalletIn;
+                _shipping.ShipNo = View.ShipNo;
+                _shipping.Shipper = View.Shipper;
+                _shipping.Driver = View.Driver;
+                _shipping.DriverPhone = View.DriverPhone;
+                _shipping.Comments = View.Comments;
+                _shipping.GuestCard = View.GuestCard;
+                _shipping.LicPlate = View.LicPlate;
+                _shipping.LicPlateTrailer = View.LicPlateTrailer;
+                _shipping.PackOwn = View.PackOwn;
+                _shipping.PalletOwn = View.PalletOwn;
+                _shipping.PalletIn = View.PalletIn;
                 // Every new shipping is saved in the realizacja state, which is the same state
                 // UncommitedGuestCard treats as unsettled.
-                _shippping.State = (int)ElbeRel.Model.Shipping.Status.realizacja;
+                _shipping.State = (int)ElbeRel.Model.Shipping.Status.realizacja;
 
-                if (UncommitedGuestCard(_shippping.GuestCard))
+                if (UncommitedGuestCard(_shipping.GuestCard))
                 {
                     using (ALMessageBox msg = new ALMessageBox())
                     {
@@ -163,8 +162,8 @@ namespace ElbeRel.Presenter.Shipping
                     }
                     return;
                 }
-                _shippping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
-                _shippping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
+                _shipping.UPRS_ShippingSealNo.AddRange(GetSealFromView());
+                _shipping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
 
                 // The notice is only marked shipped when the form was opened from a notice. It is
                 // saved in the same SubmitChanges as the new shipping, so both commit or neither
@@ -174,13 +173,13 @@ namespace ElbeRel.Presenter.Shipping
                     _shipNotice.Shipped = true;
                 }
 
-                DataContext.UPRS_Shipping.InsertOnSubmit(_shippping);
+                DataContext.UPRS_Shipping.InsertOnSubmit(_shipping);
                 // The reserved number row must belong to this session, doc type and number. Single
                 // throws if it is already gone, and then the whole submit, including the new
                 // shipping row, is rolled back and reported as a save error.
                 DataContext.UPRS_DocReservedNumber.DeleteOnSubmit(
                     DataContext.UPRS_DocReservedNumber.Single(x => x.DocNumber ==
-                     _shippping.DocNo && x.DocType == _shippping.DocType && x.UserSessionID ==
+                     _shipping.DocNo && x.DocType == _shipping.DocType && x.UserSessionID ==
                      UserSession.Instance.SessionID));
                 DataContext.SubmitChanges();
 
@@ -212,11 +211,11 @@ namespace ElbeRel.Presenter.Shipping
                 // The finally block closes the form even if the release fails.
                 DataContext.UPRS_DocReservedNumber.DeleteOnSubmit(
                     DataContext.UPRS_DocReservedNumber.Single(x => x.DocNumber ==
-                     _shippping.DocNo && x.DocType == _shippping.DocType && x.UserSessionID ==
+                     _shipping.DocNo && x.DocType == _shipping.DocType && x.UserSessionID ==
                      UserSession.Instance.SessionID));
                 DataContext.SubmitChanges();
                 _shipNotice = null;
-                _shippping = null;
+                _shipping = null;
             }
             catch (Exception e)
             {
@@ -240,7 +239,7 @@ namespace ElbeRel.Presenter.Shipping
             if (dr == DialogResult.Yes)
             {
                 RouteSheetShipping rSheetShipping = new RouteSheetShipping(true);
-                rSheetShipping.CreateNewRouteSheet(_shippping.ID);
+                rSheetShipping.CreateNewRouteSheet(_shipping.ID);
             }
 
         }
@@ -249,37 +248,37 @@ namespace ElbeRel.Presenter.Shipping
         {
             try
             {
-                int? Number = -1;
+                int? number = -1;
                 // The stored procedure reserves the next number for this doc type under the user's
                 // session and returns it through the ref parameter. Null or any value of zero or
                 // less is treated as failure, so the form never opens without a reserved number.
-                DataContext.UPRS_CreateNextDocNumber((short?)DOC_TYPE, UserSession.Instance.SessionID, ref Number);
-                if (Number != null && Number > 0)
-                    _shippping.DocNo = (int)Number;
+                DataContext.UPRS_CreateNextDocNumber(DOC_TYPE, UserSession.Instance.SessionID, ref number);
+                if (number != null && number > 0)
+                    _shipping.DocNo = (int)number;
                 else
                     throw new Exception("Nie można utworzyć kolejnego numeru dokumentu");
 
-                _docsymbol = DataContext.UPRS_DocGetSymbol((int?)DOC_TYPE, _shippping.DocNo, _shippping.RegDate);
+                _docsymbol = DataContext.UPRS_DocGetSymbol(DOC_TYPE, _shipping.DocNo, _shipping.RegDate);
                 return true;
             }
             catch (Exception ex)
             {
                 _logger.Error(ex.Message, ex);
                 // A number already reserved is released again.
-                if (_shippping.DocNo > 0)
+                if (_shipping.DocNo > 0)
                     CancelRegistration();
                 return false;
             }
             
         }
 
-        private bool SetNewVisitOpeInfo()
+        private bool SetNewShipOpeInfo()
         {
             try
             {
-                _shippping.DocCreateUID = UserSession.Instance.UID;
-                _shippping.DocModUID = UserSession.Instance.UID;
-                _shippping.DocModTime = _shippping.RegDate;
+                _shipping.DocCreateUID = UserSession.Instance.UID;
+                _shipping.DocModUID = UserSession.Instance.UID;
+                _shipping.DocModTime = _shipping.RegDate;
 
                 return true;
             }
@@ -292,32 +291,32 @@ namespace ElbeRel.Presenter.Shipping
 
         private void BindDataToView()
         {
-            View.RegDate = _shippping.RegDate.ToString();
+            View.RegDate = _shipping.RegDate.ToString();
             View.DocumentFormHeader = "Spedycja - " + _docsymbol;
             View.DocSymbol = _docsymbol;
-            View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == _shippping.DocCreateUID).Login;
-            View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == _shippping.DocModUID).Login;
-            View.ModDate = _shippping.DocModTime.ToString();
-            View.Driver = _shippping.Driver;
-            View.LicPlate = _shippping.LicPlate;
-            View.ShipNo = _shippping.ShipNo;
-            View.Shipper = _shippping.Shipper;
+            View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocCreateUID).Login;
+            View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocModUID).Login;
+            View.ModDate = _shipping.DocModTime.ToString();
+            View.Driver = _shipping.Driver;
+            View.LicPlate = _shipping.LicPlate;
+            View.ShipNo = _shipping.ShipNo;
+            View.Shipper = _shipping.Shipper;
         }
 
         private void GetShippingNotice(string licPlate)
         {
             try
             {
-                IQueryable<UPRS_ShippingNotice> sPosition = (DataContext.UPRS_ShippingNotice.
+                IQueryable<UPRS_ShippingNotice> notices = (DataContext.UPRS_ShippingNotice.
                     Where(sn => sn.LicPlate == licPlate && sn.Shipped == false));
 
                 // The notice picker opens even for a single match, so the operator always confirms
                 // which notice is used. Cancelling the picker ends registration without reserving
                 // a number.
-                if (sPosition.Count() > 0) //awizo istnieje
+                if (notices.Count() > 0) //awizo istnieje
                 {
                     var showShippingNotice = new ShippingNotice();
-                    showShippingNotice.BindShippingNotice(sPosition);
+                    showShippingNotice.BindShippingNotice(notices);
                     if (showShippingNotice.ShowDialog() == DialogResult.OK)
                     {
                         CreateNewShip(showShippingNotice.ShipNo);
@@ -353,16 +352,16 @@ namespace ElbeRel.Presenter.Shipping
                 // With a similarity limit of 2, a plate typed as "WA12345" still matches a notice
                 // stored as "WA12346" (distance 1). Both sides are trimmed before comparing. The
                 // distance is computed in the database for every open notice.
-                var sPosition = (from n in DataContext.UPRS_ShippingNotice
+                var notices = (from n in DataContext.UPRS_ShippingNotice
                                 let lev = DataContext.UPRS_GetLevenshtein(n.LicPlate.Trim(), licPlate.Trim())
                                 where n.Shipped == false
                                 && lev.Value <= (int)Properties.Settings.Default.SearchSimilarValue
                                 select n);
 
-                if (sPosition.Count() > 0) //awizo istnieje
+                if (notices.Count() > 0) //awizo istnieje
                 {
                     var showShippingNotice = new ShippingNotice();
-                    showShippingNotice.BindShippingNotice(sPosition);
+                    showShippingNotice.BindShippingNotice(notices);
                     if (showShippingNotice.ShowDialog() == DialogResult.OK)
                     {
                         CreateNewShip(showShippingNotice.ShipNo);
@@ -399,7 +398,7 @@ namespace ElbeRel.Presenter.Shipping
                 // realizacja state. A failed query returns false, which lets the registration
                 // through.
                 int count = DataContext.UPRS_Shipping.Where(c => c.GuestCard == guestCard
-                    && (int)c.State == Convert.ToInt16(Status.realizacja)).Count();
+                    && c.State == Convert.ToInt16(Status.realizacja)).Count();
                 if (count > 0)
                     return true;
                 else

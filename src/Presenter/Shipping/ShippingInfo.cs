@@ -118,8 +118,8 @@ namespace ElbeRel.Presenter.Shipping
             View.DriverPhone = _shipping.DriverPhone;
             View.Comments = _shipping.Comments;
             // Single throws if the user ID has no match in UPRS_User.
-            View.OpeCreate = Queryable.Single(DataContext.UPRS_User, x => x.ID == _shipping.DocCreateUID).Login;
-            View.OpeMod = Queryable.Single(DataContext.UPRS_User, x => x.ID == _shipping.DocModUID).Login;
+            View.OpeCreate = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocCreateUID).Login;
+            View.OpeMod = DataContext.UPRS_User.Single(x => x.ID == _shipping.DocModUID).Login;
             View.ModDate = _shipping.DocModTime.ToString();
             View.MarketNoList = this._shipping.UPRS_ShippingMarketNo.ToDictionary(x => x.ID, x => x.ShipMarketNo);
             View.SealNoList = this._shipping.UPRS_ShippingSealNo.ToDictionary(x => x.ID, x => x.SealNo);
@@ -130,8 +130,7 @@ namespace ElbeRel.Presenter.Shipping
             View.Text = "Spedycja " + _docsymbol + " " + Enum.GetName(typeof(Status), _shipping.State); // Model.Shipping.Status
             if (_routeSheet != null) 
             {
-                // The document type is passed as the literal 1000 to build the route sheet symbol.
-                View.RouteSheet = DataContext.UPRS_DocGetSymbol(1000, _routeSheet.DocNo, _routeSheet.RegDate);
+                View.RouteSheet = DataContext.UPRS_DocGetSymbol((int)DocumentDefinition.DocType.RouteSheetDoc, _routeSheet.DocNo, _routeSheet.RegDate);
             }
             if (_shipping.TimeIn != null)
             {
@@ -278,7 +277,7 @@ namespace ElbeRel.Presenter.Shipping
                 _routeSheet = new UPRS_RouteSheet();
                 // Single throws if the ID does not exist; after the log, _routeSheet keeps the
                 // empty placeholder from the line above.
-                _routeSheet = Enumerable.Single(DataContext.UPRS_RouteSheet, r => r.ID == _shipping.RouteSheetID);
+                _routeSheet = DataContext.UPRS_RouteSheet.AsEnumerable().Single(r => r.ID == _shipping.RouteSheetID);
             }
             catch (Exception e) 
             {

@@ -112,7 +112,7 @@ namespace ElbeRel.View.ReturnTransport
       return string.Empty;
     }
 
-    private int GetSupplyIDFromSelectedGrid()
+    private int GetRetTransportIDFromSelectedGrid()
     {
       if (dgvReturnTran.SelectedRows.Count == 1) {
         // An empty selection yields 0.
@@ -122,7 +122,7 @@ namespace ElbeRel.View.ReturnTransport
     }
     
     #region Event Handler dla DataGridView...
-    private void dgvSupplies_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+    private void dgvReturnTran_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
     {
       foreach (DataGridViewRow dgvr in dgvReturnTran.Rows) {
         // A positive Activ value marks the row red and takes precedence over any status colour.
@@ -148,35 +148,35 @@ namespace ElbeRel.View.ReturnTransport
       }
     }
 
-    private void dgvSupplies_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    private void dgvReturnTran_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
       if (ShowRTInfo != null && dgvReturnTran.SelectedRows.Count == 1) {
         ShowRTInfo(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value));
       }
     }   
 
-    private void tsmenuSupplyEnd_Click(object sender, EventArgs e)
+    private void tsmenuRetTransportEnd_Click(object sender, EventArgs e)
     {
       if (SetRTStatus != null && dgvReturnTran.SelectedRows.Count == 1) {
         // Status code 2 is sent for ending a transport; the code is passed straight to the
         // presenter.
-        SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)2);
+        SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)Status.zamknieta);
       }
     }
 
-    private void tsmenuSupplyCancel_Click(object sender, EventArgs e)
+    private void tsmenuRetTransportCancel_Click(object sender, EventArgs e)
     {
       if (SetRTStatus != null && dgvReturnTran.SelectedRows.Count == 1) {
         DialogResult dr = MessageBox.Show("Czy na pewno anulować?", "Anulowanie Transportu",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
         if (dr == DialogResult.Yes)
         {
             // Status code 6 is sent for cancelling, and only after the user confirms with Yes.
-            SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)6);
+            SetRTStatus(Convert.ToInt32(dgvReturnTran.SelectedRows[0].Cells["ID"].Value), (Int16)Status.anulowana);
         }
       }
     }
 
-    private void contextMenuStripSupply_Opening(object sender, CancelEventArgs e)
+    private void contextMenuStripRetTransport_Opening(object sender, CancelEventArgs e)
     {
       if (dgvReturnTran.SelectedRows.Count == 1) {
         // Only a transport in realizacja can be ended or cancelled. Unlisted statuses keep
@@ -184,21 +184,21 @@ namespace ElbeRel.View.ReturnTransport
         Status fState = (Status)Enum.Parse(typeof(Status), dgvReturnTran.SelectedRows[0].Cells["State"].Value.ToString());
         switch (fState) {
           case Status.realizacja:
-            tsmenuSupplyCancel.Enabled = true;
-            tsmenuSupplyEnd.Enabled = true;
+            tsmenuRetTransportCancel.Enabled = true;
+            tsmenuRetTransportEnd.Enabled = true;
             break;
           case Status.zamknieta:
-            tsmenuSupplyCancel.Enabled = false;
-            tsmenuSupplyEnd.Enabled = false;
+            tsmenuRetTransportCancel.Enabled = false;
+            tsmenuRetTransportEnd.Enabled = false;
             break;
           case Status.anulowana:
-            tsmenuSupplyCancel.Enabled = false;
-            tsmenuSupplyEnd.Enabled = false;
+            tsmenuRetTransportCancel.Enabled = false;
+            tsmenuRetTransportEnd.Enabled = false;
             break;
         }
       } else {
-        tsmenuSupplyEnd.Enabled = false;
-        tsmenuSupplyCancel.Enabled = false;
+        tsmenuRetTransportEnd.Enabled = false;
+        tsmenuRetTransportCancel.Enabled = false;
       }
     }
     #endregion
