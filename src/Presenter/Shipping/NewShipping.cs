@@ -150,10 +150,10 @@ namespace ElbeRel.Presenter.Shipping
                 _shipping.PalletOwn = View.PalletOwn;
                 _shipping.PalletIn = View.PalletIn;
                 // Every new shipping is saved in the realizacja state, which is the same state
-                // UncommitedGuestCard treats as unsettled.
+                // UncommittedGuestCard treats as unsettled.
                 _shipping.State = (int)ElbeRel.Model.Shipping.Status.realizacja;
 
-                if (UncommitedGuestCard(_shipping.GuestCard))
+                if (UncommittedGuestCard(_shipping.GuestCard))
                 {
                     using (ALMessageBox msg = new ALMessageBox())
                     {
@@ -390,7 +390,7 @@ namespace ElbeRel.Presenter.Shipping
             }
         }
 
-        private bool UncommitedGuestCard(string guestCard)
+        private bool UncommittedGuestCard(string guestCard)
         {
             try
             {

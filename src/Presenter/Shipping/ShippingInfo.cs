@@ -206,7 +206,7 @@ namespace ElbeRel.Presenter.Shipping
                 _shipping.UPRS_ShippingMarketNo.AddRange(GetMarketNoFromView());
                 // The open-shipment check runs only when the card number changed, so saving again
                 // with an unchanged card is not blocked.
-                if (_shipping.GuestCard != View.GuestCard && UncommitedGuestCard(View.GuestCard))
+                if (_shipping.GuestCard != View.GuestCard && UncommittedGuestCard(View.GuestCard))
                 {
                     using (View.ALMessageBox hasguestcard = new View.ALMessageBox())
                     {
@@ -243,7 +243,7 @@ namespace ElbeRel.Presenter.Shipping
         /// True when any shipment with this card is still in the realizacja state. Query errors are
         /// logged and count as false, so a failed check does not block the save.
         /// </summary>
-        private bool UncommitedGuestCard(String guestCard) 
+        private bool UncommittedGuestCard(String guestCard) 
         {
             try
             {

@@ -355,7 +355,7 @@ namespace ElbeRel.Presenter.Supply
 
                 // A guest card still tied to a waiting or in-progress delivery stops the save. The
                 // form stays open so the card can be changed.
-                if (UncommitedGuestCard(_newSupply.GuestCard))
+                if (UncommittedGuestCard(_newSupply.GuestCard))
                 {
                 using(ALMessageBox messageBox = new ALMessageBox())
                 {
@@ -531,7 +531,7 @@ namespace ElbeRel.Presenter.Supply
         /// </summary>
         /// <param name="guestCard"></param>
         /// <returns></returns>
-        private bool UncommitedGuestCard(string guestCard)
+        private bool UncommittedGuestCard(string guestCard)
         {
             
             try

@@ -271,7 +271,7 @@ namespace ElbeRel.Presenter.Supply
                     supply.DocModUID = UserSession.Instance.UID;
 
                     //sprawdzamy czy mamy nierozliczone dostawy dla danej kartyGościa
-                    if (UncommitedGuestCard(supply.GuestCard, supply.ID))
+                    if (UncommittedGuestCard(supply.GuestCard, supply.ID))
                     {
                         using (ALMessageBox mb = new ALMessageBox())
                             mb.ShowMessage("Dla podanej karty gościa istnieją nierozliczone dostawy!", "Uwaga", MessageBoxIcon.Warning);
@@ -298,7 +298,7 @@ namespace ElbeRel.Presenter.Supply
         /// Counts other deliveries on the same guest card that are still waiting or in progress. An
         /// exception yields false, which lets the save continue.
         /// </summary>
-        private bool UncommitedGuestCard(string guestCard, int ID)
+        private bool UncommittedGuestCard(string guestCard, int ID)
         {
             try
             {
