@@ -369,9 +369,9 @@ namespace ElbeRel.View.Shell
         /// <summary>
         /// Starts or stops the periodic vehicle-count polling.
         /// </summary>
-        internal void EnableTimer(bool p)
+        internal void EnableTimer(bool enable)
         {
-            if (p)
+            if (enable)
                 timerVehicleCount.Enabled = true;
             else
                 timerVehicleCount.Enabled = false;
@@ -399,9 +399,9 @@ namespace ElbeRel.View.Shell
 
         #region IShellView Members - UserControls
 
-        internal void SetSessionInfo(string p)
+        internal void SetSessionInfo(string info)
         {
-            tslbUserData.Text = p;
+            tslbUserData.Text = info;
         }
 
         #endregion
@@ -460,15 +460,15 @@ namespace ElbeRel.View.Shell
         }
 
         /// <summary>
-        /// Swaps which handler tsmenuLogout runs and its caption; p true means the item acts as
+        /// Swaps which handler tsmenuLogout runs and its caption; login true means the item acts as
         /// login. The early return keeps each handler attached at most once, since a repeat call
         /// would otherwise add a second copy of the same handler.
         /// </summary>
-        internal void SetLoginBtnAction(bool p)
+        internal void SetLoginBtnAction(bool login)
         {
-            if (_loginAction == p) return;
+            if (_loginAction == login) return;
 
-            if (!p)
+            if (!login)
             {
                 tsmenuLogout.Click -= new EventHandler(tsmenuLogin_Click);
                 tsmenuLogout.Click += new EventHandler(tsmenuLogout_Click);
@@ -476,7 +476,7 @@ namespace ElbeRel.View.Shell
                 tsmenuLogout.Text = "Wyloguj";
             }
             else
-                if (p)
+                if (login)
                 {
                     tsmenuLogout.Click += new EventHandler(tsmenuLogin_Click);
                     tsmenuLogout.Click -= new EventHandler(tsmenuLogout_Click);
@@ -484,7 +484,7 @@ namespace ElbeRel.View.Shell
                     tsmenuLogout.Text = "Zaloguj";
                 }
 
-            _loginAction = p;
+            _loginAction = login;
         }
 
         /// <summary>

@@ -67,10 +67,10 @@ namespace ElbeRel.View.User
         }
 
 
-        internal void SetError(string p)
+        internal void SetError(string message)
         {
             lbResult.Visible = true;
-            lbResult.Text = p;
+            lbResult.Text = message;
         }
 
         private void tbPass_Enter(object sender, EventArgs e)
