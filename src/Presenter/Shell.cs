@@ -274,7 +274,7 @@ namespace ElbeRel.Presenter
 			//
 			//Menu -> EvidenceGroup
 			//
-			View.ShowNoticelist += new Action(ShowNoticeList);
+			View.ShowNoticeList += new Action(ShowNoticeList);
 			View.ShowVehicleList += new Action(ShowVehicleList);
 			View.GetVehicleCount += new Action(GetVehicleCount);
 			View.EvacuationAlert += new Action(CallEvacuationAlert);

@@ -47,7 +47,7 @@ namespace ElbeRel.Presenter.Supply
             View.SupplyINAction += SubmitSupplyIN;
             View.CheckLicPlate += GetVIPInfo;
 
-            View.GateNO = _gateNo;
+            View.GateNo = _gateNo;
             View.SetAction(ActionType.In);
 
             if (CheckGuestCard(PromptForGuestCard(), SupplyDef.Status.oczekuje))

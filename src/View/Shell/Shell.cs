@@ -42,7 +42,7 @@ namespace ElbeRel.View.Shell
         public Action ShowShippingList;
         public Action NewShip;
         public Action ShippingEntryWNotice;
-        public Action ShowNoticelist;
+        public Action ShowNoticeList;
         public Action ShowVehicleList;
         public Action GetVehicleCount;
         public Action EvacuationAlert;
@@ -263,7 +263,7 @@ namespace ElbeRel.View.Shell
 
         private void tsmenuNoticeList_Click(object sender, EventArgs e)
         {
-            CallAction(ShowNoticelist);
+            CallAction(ShowNoticeList);
         }
 
         private void tsmenuVehicleList_Click(object sender, EventArgs e)

@@ -21,7 +21,7 @@ namespace ElbeRel.View.Supply
         }
 
         #region Properties
-        public int GateNO { set { lbGateNo.Text = value.ToString(); } }
+        public int GateNo { set { lbGateNo.Text = value.ToString(); } }
         public string SupplySymbol { set { tbSymbol.Text = value; } }
         public string RegDate { set { tbRegDate.Text = value; } }
         public string GuestCard { set { tbGuestCard.Text = value; } }
