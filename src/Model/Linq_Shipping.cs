@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data;
-using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
